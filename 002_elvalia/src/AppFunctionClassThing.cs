@@ -1,0 +1,8 @@
+internal class AppFunctionClassThing
+{
+	public static void MyAppMainFunction()
+	{
+		// Run blocks, pumping window messages until this form closes.
+		System.Windows.Forms.Application.Run(new elvalia.Form1());
+	}
+}

@@ -1,0 +1,171 @@
+/// 电池放电电压和时间曲线测试仪
+
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Meter
+{
+	/// <summary>
+	/// batvmeter
+	/// </summary>
+	public partial class batvMeter:PictureBox
+	{
+
+		private System.ComponentModel.Container components = null;
+		private string cValue;           
+		private decimal dVl;
+		private decimal dVh;
+		private bool bHighlight;
+		private int xwidth;
+		private int yheight;
+		private Graphics g;
+		//添加最大量程变量
+		private decimal dmaxlc;
+		private string cUnit;
+		//构造函数
+		public batvMeter()
+		{
+			InitializeComponent();
+			// UserPaint, DoubleBuffer and AllPaintingInWmPaint together make all drawing happen in
+			// OnPaint into an off-screen buffer, which avoids flicker.
+			this.SetStyle(ControlStyles.UserPaint,true);
+			this.SetStyle(ControlStyles.DoubleBuffer,true);
+			this.SetStyle(ControlStyles.AllPaintingInWmPaint,true);
+			this.UpdateStyles();
+			this.initdata();
+
+		}
+		//释放资源
+		protected override void Dispose(bool disposing)
+		{
+			if( disposing )
+			{
+				if(components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+
+		#region 组件设计器生成的代码
+		private void InitializeComponent()
+		{
+		}
+		#endregion
+
+		//初始化数据
+		private void initdata()
+		{
+			this.cValue="0.00";
+			this.bHighlight=true;
+			cUnit = "V";
+			// The default full-scale range is 40 and the default unit is volts.
+			dmaxlc = 40;
+		}
+		///添加最大量程变量
+		public decimal MaxLc
+		{
+			get
+			{
+				return this.dmaxlc;
+			}
+			set
+			{
+				this.dmaxlc = value;
+			}
+		}
+
+		public string Unit
+		{
+			get
+			{
+				return this.cUnit;
+			}
+			set
+			{
+				this.cUnit = value;
+			}
+		}
+
+		public string Value
+		{
+			get
+			{
+				return this.cValue;
+			}
+			set
+			{
+				this.cValue=value;
+				// An empty reading, "OPEN" or "---" is stored as "0", so the text held here is
+				// always a number or caller text.
+				if ((this.cValue.Length==0)||(this.cValue.Equals("OPEN"))||(this.cValue.Equals("---")))
+				{
+					this.cValue="0";
+				}
+			}
+		}
+		public decimal Vl
+		{
+			get
+			{
+				return this.dVl;
+			}
+			set
+			{
+				this.dVl=value;
+			}
+		}
+		public decimal Vh
+		{
+			get
+			{
+				return this.dVh;
+			}
+			set
+			{
+				this.dVh=value;
+			}
+		}
+
+		public bool Highlight
+		{
+			get
+			{
+				return this.bHighlight;
+			}
+			set
+			{
+				this.bHighlight=value;
+			}
+		}
+		//重写该函数,画出仪表刻度等
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint (e);
+			// The Graphics object is only valid during this paint call, so it is refreshed on
+			// every paint.
+			this.g=e.Graphics;
+			// Drawing is skipped while the control has no area.
+			if ((this.Width>0)&&(this.Height>0))
+			{
+				this.batvpaint();
+			}
+		}
+		///角度
+		private void kdpaint1(Pen kdpen,double kdangle,int bl1,int bl2,int bl3)
+		{
+			// The angle is given in degrees. The tick runs along a ray from (xwidth/2,
+			// yheight-18). The outer end is at radius yheight-bl3 and the inner end is scaled by
+			// bl1/bl2. For example, with radius 100, bl1=9 and bl2=10, the inner end is at 90.
+			double bb = Math.PI*kdangle/180;
+			int x2,x4,y2,y4;
+			x2 = this.xwidth/2 + (int)((this.yheight -bl3) * Math.Cos(bb));
+			y2 = this.yheight - 18 + (int)((this.yheight - bl3) * Math.Sin(bb));
+			x4 = this.xwidth/2  + (int)((this.yheight -bl3) * Math.Cos(bb)*bl1/bl2);
+			y4 = this.yheight - 18 + (int)((this.yheight - bl3) * Math.Sin(bb)*bl1/bl2);
+			g.DrawLine(kdpen,x2,y2,x4,y4);
+		}
+	}
+}

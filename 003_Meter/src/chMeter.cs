@@ -1,0 +1,138 @@
+///****电池放电电压曲线测试仪
+
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Meter
+{
+	/// <summary>
+	/// chMeter 的摘要说明。
+	/// </summary>
+	public partial class chMeter:PictureBox
+	{
+		private System.ComponentModel.Container components = null;
+		private string cValue;           
+		private decimal dVl;
+		private decimal dVh;
+		private bool bHighlight;
+		private int xwidth;
+		private int yheight;
+		private Graphics g;
+
+		//构造函数
+		public chMeter()
+		{
+			InitializeComponent();
+			// These three styles route all drawing through OnPaint into an off-screen buffer, so
+			// the meter does not flicker.
+			this.SetStyle(ControlStyles.UserPaint,true);
+			this.SetStyle(ControlStyles.DoubleBuffer,true);
+			this.SetStyle(ControlStyles.AllPaintingInWmPaint,true);
+			this.UpdateStyles();
+			this.initdata();
+
+		}
+		//释放资源
+		protected override void Dispose(bool disposing)
+		{
+			if( disposing )
+			{
+				if(components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+
+		#region 组件设计器生成的代码
+		private void InitializeComponent()
+		{
+		}
+		#endregion
+
+		//初始化数据
+		private void initdata()
+		{
+			this.cValue="0.00";
+			this.bHighlight=true;
+		}
+		public string Value
+		{
+			get
+			{
+				return this.cValue;
+			}
+			set
+			{
+				this.cValue=value;
+				// An empty reading, "OPEN" or "---" is replaced by "0" so that the displayed value
+				// stays numeric.
+				if ((this.cValue.Length==0)||(this.cValue.Equals("OPEN"))||(this.cValue.Equals("---")))
+				{
+					this.cValue="0";
+				}
+			}
+		}
+		public decimal Vl
+		{
+			get
+			{
+				return this.dVl;
+			}
+			set
+			{
+				this.dVl=value;
+			}
+		}
+		public decimal Vh
+		{
+			get
+			{
+				return this.dVh;
+			}
+			set
+			{
+				this.dVh=value;
+			}
+		}
+
+		public bool Highlight
+		{
+			get
+			{
+				return this.bHighlight;
+			}
+			set
+			{
+				this.bHighlight=value;
+			}
+		}
+		//重写该函数,画出仪表刻度等
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint (e);
+			// The Graphics object is only valid for this paint call, so the tick helper reads it
+			// from this field.
+			this.g=e.Graphics;
+			if ((this.Width>0)&&(this.Height>0))
+			{
+				this.chpaint();
+			}
+		}
+		private void kdpaint1(Pen kdpen,double kdangle,int bl1,int bl2,int bl3)
+		{
+			// The angle is in degrees. Ticks lie on a ray from (xwidth/2, yheight-18). The inner
+			// end is the outer radius scaled by bl1/bl2, so for example radius 100 with 9/10 gives
+			// 90.
+			double bb = Math.PI*kdangle/180;
+			int x2,x4,y2,y4;
+			x2 = this.xwidth/2 + (int)((this.yheight -bl3) * Math.Cos(bb));
+			y2 = this.yheight - 18 + (int)((this.yheight - bl3) * Math.Sin(bb));
+			x4 = this.xwidth/2  + (int)((this.yheight -bl3) * Math.Cos(bb)*bl1/bl2);
+			y4 = this.yheight - 18 + (int)((this.yheight - bl3) * Math.Sin(bb)*bl1/bl2);
+			g.DrawLine(kdpen,x2,y2,x4,y4);
+		}
+	}
+}

@@ -1,0 +1,205 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.IO ;
+
+namespace Meter
+{
+	/// <summary>
+	/// Summary description for frmSetupCom.
+	/// </summary>
+	public partial class frmSetupCom : System.Windows.Forms.Form
+	{
+		public frmData frmdata;
+		private System.Windows.Forms.GroupBox gbxDataBits;
+		private System.Windows.Forms.RadioButton rbnDb8;
+		private System.Windows.Forms.RadioButton rbnDb7;
+		private System.Windows.Forms.GroupBox gbxBaudRate;
+		private System.Windows.Forms.RadioButton rbnBr19200;
+		private System.Windows.Forms.RadioButton rbnBr9600;
+		private System.Windows.Forms.RadioButton rbnBr4800;
+		private System.Windows.Forms.RadioButton rbnBr2400;
+		private System.Windows.Forms.RadioButton rbnBr1200;
+		private System.Windows.Forms.Button bntCancel;
+		private System.Windows.Forms.Button bntOk;
+		private System.Windows.Forms.GroupBox gbxStopBit;
+		private System.Windows.Forms.RadioButton rbnSb2;
+		private System.Windows.Forms.RadioButton rbnSb1;
+		private System.Windows.Forms.GroupBox gbxEcho;
+		private System.Windows.Forms.GroupBox gbxComPort;
+		private System.Windows.Forms.RadioButton rbnCpcom4;
+		private System.Windows.Forms.RadioButton rbnCpcom3;
+		private System.Windows.Forms.RadioButton rbnCpcom2;
+		private System.Windows.Forms.RadioButton rbnCpcom1;
+		private System.Windows.Forms.GroupBox gbxParity;
+		private System.Windows.Forms.RadioButton rbnPeven;
+		private System.Windows.Forms.RadioButton rbnPodd;
+		private System.Windows.Forms.RadioButton rbnPnone;
+		private System.Windows.Forms.GroupBox gbxFlowControl;
+		private System.Windows.Forms.RadioButton rbnFcxonrts;
+		private System.Windows.Forms.RadioButton rbnFcrts;
+		private System.Windows.Forms.RadioButton rbnFcxonxoff;
+		private System.Windows.Forms.RadioButton rbnFcnone;
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.GroupBox groupBox1;
+		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.GroupBox groupBox2;
+		private System.Windows.Forms.RadioButton rbnEon;
+		private System.Windows.Forms.RadioButton rbnEoff;
+		private System.Windows.Forms.NumericUpDown nudID;
+		private System.Windows.Forms.GroupBox groupBox4;
+		private System.Windows.Forms.CheckBox chkMonitor;
+		private System.Windows.Forms.GroupBox groupBox3;
+		private System.Windows.Forms.Label label3;
+		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.NumericUpDown nudTimer;
+		private System.Windows.Forms.GroupBox gbxLineType;
+		private System.Windows.Forms.GroupBox gbxPhone;
+		private System.Windows.Forms.Label label5;
+		private System.Windows.Forms.Label label6;
+		private System.Windows.Forms.RadioButton rbnModem;
+		private System.Windows.Forms.RadioButton rbnCom;
+		private System.Windows.Forms.TextBox txtPhoneNumber;
+		private System.Windows.Forms.TextBox txtDescription;
+		private System.Windows.Forms.ComboBox cmbcontroller;
+		private System.Windows.Forms.RadioButton rbnCpcom5;
+		private System.Windows.Forms.RadioButton rbnCpcom10;
+		private System.Windows.Forms.RadioButton rbnCpcom9;
+		private System.Windows.Forms.RadioButton rbnCpcom8;
+		private System.Windows.Forms.RadioButton rbnCpcom7;
+		private System.Windows.Forms.RadioButton rbnCpcom6;
+		private System.Windows.Forms.RadioButton radioButton1;
+		private System.Windows.Forms.GroupBox groupBox5;
+		private System.Windows.Forms.Label label7;
+		private System.Windows.Forms.Label label8;
+		private System.Windows.Forms.GroupBox groupBox6;
+		private System.Windows.Forms.NumericUpDown nudRt;
+		private System.ComponentModel.Container components = null;
+
+		public StreamWriter datatmpw;
+		public StreamReader datatmpr;
+		public string cBaudRate;
+		public string cDataBits;
+		public string cParily;
+		public string cStopBits;
+		public int intComPort ;
+		public string cFlowControl ;
+		public  string cSetting ;
+		public  string cComPort;
+		public string cLanguage;
+		public string cType;
+		public string cID;
+		public string cMonitorOn;
+		public string cMonitorTime;
+		public decimal dMonitorTime;
+		public string cPreDial;
+		public string cSufDial;
+		public string cPreHangup;
+		public string cSufHangup;
+		public string cOriginate;
+		public string cLineType;
+		public string cPhoneNumber;
+		public string cDescription;
+		public string cModBusType;
+		public string cResponseTime ;
+		public string cProductName ;
+
+		public frmSetupCom()
+		{
+			// Required for Windows Form Designer support
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+					{
+						components.Dispose();
+					}
+			}
+			base.Dispose( disposing );
+		}
+
+		/// <summary>
+		/// Handler with no body; closing must come from the button's DialogResult or the form
+		/// itself.
+		/// </summary>
+		private void bntCancel_Click(object sender, System.EventArgs e)
+		{
+			
+		}
+
+	
+
+		/// <summary>
+		/// frmdata must be assigned before the form is shown, because its dssys is bound here.
+		/// </summary>
+		private void frmSetupCom_Load(object sender, System.EventArgs e)
+		{
+			string cFile;
+			cFile=null;
+			// The Text binding writes the typed or chosen controller type back into
+			// data_address.controller_type, while the DataSource fills the list from the same
+			// table.
+			cmbcontroller.DataBindings.Add(new Binding("Text",frmdata.dssys,"data_address.controller_type"));
+			cmbcontroller.DataSource=frmdata.dssys.data_address;
+			cmbcontroller.DisplayMember="controller_type";
+			cmbcontroller.ValueMember="controller_type";
+
+
+			cFile="setup.ini";
+			// Reads saved settings when setup.ini exists in the working directory, otherwise loads
+			// defaults. Either path must set cLanguage, or the Equals call below throws.
+			if (File.Exists(cFile))
+				getsetting();
+			else
+				setdefault();
+			
+			// Any value other than exactly "English" (case-sensitive) switches the captions to
+			// Chinese. The designer text is kept for English.
+			if (cLanguage.Equals("English"))
+			{
+			}
+			else
+			{
+				label2.Text="控制器型号:";
+				label3.Text="秒";
+				label4.Text="监控时间间隔:";
+				label5.Text="电话号码:";
+				label6.Text="说    明:";
+				label8.Text="应答时间:";
+				groupBox1.Text="控制器";
+				groupBox3.Text="监控定时";
+				groupBox4.Text="监控";
+				groupBox5.Text="通信";
+				gbxBaudRate.Text="波特率";
+				gbxDataBits.Text="数据位";
+				gbxStopBit.Text="停止位";
+				gbxParity.Text="校验";
+				gbxComPort.Text="端口";
+				gbxFlowControl.Text="数据流";
+				gbxLineType.Text="连接类型";				      
+				gbxPhone.Text="电话号码";
+				rbnCom.Text="串行端口";
+				bntOk.Text="确定(&O)";
+				bntCancel.Text="取消(&C)";
+				this.Text="通信设置";
+			}
+		}
+
+		/// <summary>
+		/// Both streams are closed unconditionally, so datatmpw and datatmpr must be assigned
+		/// before the form closes, or this throws a NullReferenceException.
+		/// </summary>
+		private void frmSetupCom_Closed(object sender, System.EventArgs e)
+		{
+			datatmpw.Close();
+			datatmpr.Close();
+		}
+	}
+}

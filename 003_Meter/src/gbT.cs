@@ -1,0 +1,670 @@
+namespace Meter
+{
+    using System;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Drawing;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+
+    public partial class gbT : UserControl
+    {
+        private string lcGbLabel1;
+        private string lcBigLabel1;
+        private string lcEnLabel1;
+        private string lcGbLabel2;
+        private string lcBigLabel2;
+        private string lcEnLabel2;
+        private string lcGbLabel3;
+        private string lcBigLabel3;
+        private string lcEnLabel3;
+        private string lcGbLabel4;
+        private string lcBigLabel4;
+        private string lcEnLabel4;
+        private string lcTextCn;
+        private string lcTextEn;
+        private string lcTextBig;
+        private decimal ldMax;
+        private decimal ldMin;
+        private decimal ldInval;
+        private string lccontroller_type;
+        private string lcLanguage;
+        private string lcMeterId;
+        private string lcMeterType;
+        private string lcValue;
+        private string lcAlarm1;
+        private string lcAlarm2;
+        private string lcAlarm3;
+        private string lcAlarm4;
+        private int liDecimalPlaces;
+        public dsSys dsSys1;
+        private Container components;
+        public GroupBox groupBox1;
+        public Label lblUnit;
+        public TextBox textBox1;
+        public NumericUpDown numericUpDown2;
+        public NumericUpDown numericUpDown1;
+        public Label label2;
+        public Label label1;
+        public tMeter oMeter1;
+        public Button button1;
+        public Button button2;
+
+        public gbT()
+        {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// U1 marshalling mirrors a one-byte bool and does not affect managed callers.
+        /// </summary>
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void gbT_Load(object sender, EventArgs e)
+        {
+            this.oMeter1.AlarmMax = this.numericUpDown1.Value;
+            this.oMeter1.pAlarmMax = this.numericUpDown2.Value;
+        }
+
+        private void gbT_Paint(object sender, PaintEventArgs e)
+        {
+            // The alarm values are pushed to the meter on every paint, so a change made through
+            // the spinners shows up even when readdata has not run.
+            this.oMeter1.AlarmMax = this.numericUpDown1.Value;
+            this.oMeter1.pAlarmMax = this.numericUpDown2.Value;
+            this.oMeter1.Refresh();
+            // Map a setpoint to a y offset on the meter: a setpoint of 30 gives 100, and 0 gives
+            // 130. Values below 0 would give more than 130, so the offset is capped at 130 to keep
+            // the handle from running below the meter.
+            int num = 130 - Convert.ToInt32((decimal)(this.numericUpDown1.Value));
+            int num2 = 130 - Convert.ToInt32((decimal)(this.numericUpDown2.Value));
+            if (num > 130)
+            {
+                num = 130;
+            }
+            if (num2 > 130)
+            {
+                num2 = 130;
+            }
+            // Centre the drag handle on the computed offset by subtracting half its height. Only Y
+            // moves; X keeps the layout position.
+            Point location = new Point(((Control) this.button1).Location.X, ((Control) this.oMeter1).Location.Y + (num - (((Control) this.button1).Height / 2)));
+            ((Control) this.button1).Location = location;
+            Point point2 = new Point(((Control) this.button2).Location.X, ((Control) this.oMeter1).Location.Y + (num2 - (((Control) this.button2).Height / 2)));
+            ((Control) this.button2).Location = point2;
+        }
+
+        private void gbT_Resize(object sender, EventArgs e)
+        {
+            // This uses two layouts, with the value box moved 10 px lower when the control is
+            // taller than 190.
+            if (base.Height > 190)
+            {
+                ((Control) this.textBox1).Location = new Point(66, 0x9b);
+                ((Control) this.lblUnit).Location = new Point(0x66, 0x9d);
+            }
+            else
+            {
+                ((Control) this.textBox1).Location = new Point(66, 0x91);
+                ((Control) this.lblUnit).Location = new Point(0x66, 0x93);
+            }
+        }
+
+        public string controller_type
+        {
+            set
+            {
+                this.lccontroller_type = value;
+            }
+        }
+
+        public string cMeterId
+        {
+            get
+            {
+                return this.lcMeterId;
+            }
+            set
+            {
+                this.lcMeterId = value;
+                // Setting the id reloads names and limits straight away. cLanguage must be set
+                // afterwards to show the new labels.
+                this.setpb(value);
+            }
+        }
+
+        public string cMeterType
+        {
+            get
+            {
+                return this.lcMeterType;
+            }
+        }
+
+        /// <summary>
+        /// When ReadOnly, typing is blocked but the drag handles still change the value.
+        /// </summary>
+        public bool Edit
+        {
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                ((Control) this.numericUpDown1).Enabled = value;
+                this.numericUpDown1.ReadOnly = !value;
+                ((Control) this.numericUpDown2).Enabled = value;
+                this.numericUpDown2.ReadOnly = !value;
+            }
+        }
+
+        public bool Highlight
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return this.oMeter1.Highlight;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                this.oMeter1.Highlight = value;
+                // The text box colours are also overwritten by readdata on each valid reading.
+                if (value)
+                {
+                    ((TextBoxBase) this.textBox1).BackColor = Color.Blue;
+                    ((TextBoxBase) this.textBox1).ForeColor = Color.White;
+                    ((UpDownBase) this.numericUpDown1).BackColor = Color.White;
+                    ((UpDownBase) this.numericUpDown2).BackColor = Color.White;
+                    ((UpDownBase) this.numericUpDown1).ForeColor = Color.Magenta;
+                    ((UpDownBase) this.numericUpDown2).ForeColor = Color.FromArgb(0xc0, 0xc0, 0);
+                }
+                else
+                {
+                    ((TextBoxBase) this.textBox1).BackColor = Color.Black;
+                    ((TextBoxBase) this.textBox1).ForeColor = Color.White;
+                    ((UpDownBase) this.numericUpDown1).BackColor = Color.Black;
+                    ((UpDownBase) this.numericUpDown2).BackColor = Color.Black;
+                    ((UpDownBase) this.numericUpDown1).ForeColor = Color.White;
+                    ((UpDownBase) this.numericUpDown2).ForeColor = Color.White;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Polls the shared dtAdr table by (controller type, address) for the reading and both
+        /// setpoints. A missing row or a DBNull value leaves the earlier display untouched. This
+        /// should run after cMeterId so that the address keys are set.
+        /// </summary>
+        public void readdata()
+        {
+            object[] keyValues = null;
+            string lcVal = null;
+            bool lbRefresh = false;
+            DataRow row = null;
+            DataRow row2 = null;
+            DataRow row3 = null;
+            keyValues = new object[2];
+            keyValues[0] = this.lccontroller_type;
+            keyValues[1] = this.lcValue;
+            row = this.dsSys1.dtAdr.Rows.Find(keyValues);
+            if ((row != null) && (row["dValue"] != DBNull.Value))
+            {
+                decimal d = Convert.ToDecimal(row["dValue"]);
+                lcVal = d.ToString();
+                ((TextBoxBase) this.textBox1).BackColor = Color.Blue;
+                ((TextBoxBase) this.textBox1).ForeColor = Color.White;
+                // A reading outside ldMin..ldMax shows "---" on grey. The invalid-sensor match is
+                // checked after the range check, so a reading that is both out of range and equal
+                // to ldInval shows "OPEN" on the grey background.
+                if ((d < this.ldMin) || (d > this.ldMax))
+                {
+                    lcVal = "---";
+                    ((TextBoxBase) this.textBox1).BackColor = Color.Gray;
+                }
+                if (d == this.ldInval)
+                {
+                    lcVal = "OPEN";
+                }
+                this.textBox1.Text = lcVal;
+                // The meter is refreshed only when its shown text actually changes, and lbRefresh
+                // gathers all the changes into one repaint at the end.
+                if (!this.oMeter1.Value.Equals(lcVal))
+                {
+                    this.oMeter1.Value = lcVal;
+                    lbRefresh = true;
+                }
+            }
+            keyValues[1] = this.lcAlarm1;
+            row2 = this.dsSys1.dtAdr.Rows.Find(keyValues);
+            if ((row2 != null) && (row2["dValue"] != DBNull.Value))
+            {
+                decimal num2 = Convert.ToDecimal(row2["dValue"]);
+                // A table value outside the spinner limits is clamped, because NumericUpDown.Value
+                // throws when given a value out of range. The grey background marks that the shown
+                // value is not the real one.
+                if (num2 < this.numericUpDown1.Minimum)
+                {
+                    this.numericUpDown1.Value = this.numericUpDown1.Minimum;
+                    ((UpDownBase) this.numericUpDown1).BackColor = Color.Gray;
+                }
+                else if (num2 > this.numericUpDown1.Maximum)
+                {
+                    this.numericUpDown1.Value = this.numericUpDown1.Maximum;
+                    ((UpDownBase) this.numericUpDown1).BackColor = Color.Gray;
+                }
+                else
+                {
+                    this.numericUpDown1.Value = num2;
+                    ((UpDownBase) this.numericUpDown1).BackColor = Color.White;
+                }
+                // This mirrors the setpoint into the meter only on change, so that steady polling
+                // does not repaint.
+                if (this.oMeter1.AlarmMax != this.numericUpDown1.Value)
+                {
+                    this.oMeter1.AlarmMax = this.numericUpDown1.Value;
+                    lbRefresh = true;
+                }
+            }
+            keyValues[1] = this.lcAlarm2;
+            row3 = this.dsSys1.dtAdr.Rows.Find(keyValues);
+            if ((row3 != null) && (row3["dValue"] != DBNull.Value))
+            {
+                decimal num3 = Convert.ToDecimal(row3["dValue"]);
+                if (num3 < this.numericUpDown2.Minimum)
+                {
+                    this.numericUpDown2.Value = this.numericUpDown2.Minimum;
+                    ((UpDownBase) this.numericUpDown2).BackColor = Color.Gray;
+                }
+                else if (num3 > this.numericUpDown2.Maximum)
+                {
+                    this.numericUpDown2.Value = this.numericUpDown2.Maximum;
+                    ((UpDownBase) this.numericUpDown2).BackColor = Color.Gray;
+                }
+                else
+                {
+                    this.numericUpDown2.Value = num3;
+                    ((UpDownBase) this.numericUpDown2).BackColor = Color.White;
+                }
+                if (this.oMeter1.pAlarmMax != this.numericUpDown2.Value)
+                {
+                    this.oMeter1.pAlarmMax = this.numericUpDown2.Value;
+                    lbRefresh = true;
+                }
+            }
+            if (lbRefresh)
+            {
+                this.oMeter1.Refresh();
+            }
+        }
+
+        /// <summary>
+        /// Loads the meter's names and address codes from dtMeter, then pulls the limits and labels
+        /// for each address. A row that is not found leaves every earlier field as it was.
+        /// lccontroller_type has to be set before cMeterId, or the key lookup misses.
+        /// </summary>
+        private void setpb(string cmeterid)
+        {
+            DataRow row;
+            object[] keyValues = null;
+            row = null;
+            keyValues = new object[2];
+            keyValues[0] = this.lccontroller_type;
+            keyValues[1] = cmeterid;
+            row = this.dsSys1.dtMeter.Rows.Find(keyValues);
+            if (row != null)
+            {
+                // A DataRow returns DBNull rather than null, so these else branches never run. A
+                // DBNull value becomes "" through Convert.ToString.
+                if (row["cNameCn"] != null)
+                {
+                    this.lcTextCn = Convert.ToString(row["cNameCn"]);
+                }
+                else
+                {
+                    this.lcTextCn = "";
+                }
+                if (row["cNameEn"] != null)
+                {
+                    this.lcTextEn = Convert.ToString(row["cNameEn"]);
+                }
+                else
+                {
+                    this.lcTextEn = "";
+                }
+                if (row["cNameBig"] != null)
+                {
+                    this.lcTextBig = Convert.ToString(row["cNameBig"]);
+                }
+                else
+                {
+                    this.lcTextBig = "";
+                }
+                if (row["cMeterType"] != null)
+                {
+                    this.lcMeterType = Convert.ToString(row["cMeterType"]);
+                }
+                else
+                {
+                    this.lcMeterType = "";
+                }
+                // The lookup keys are kept here for readdata. If a column is absent, the key from
+                // a previous meter stays in place.
+                if (row["cValue"] != null)
+                {
+                    this.lcValue = Convert.ToString(row["cValue"]);
+                    this.setmeter(this.lcValue, 0);
+                }
+                if (row["cAlarm1"] != null)
+                {
+                    this.lcAlarm1 = Convert.ToString(row["cAlarm1"]);
+                    this.setmeter(this.lcAlarm1, 1);
+                }
+                // This is cleared before the check so that a previous meter id cannot block the
+                // cAlarm4 fallback.
+                this.lcAlarm2 = "";
+                if (row["cAlarm2"] != null)
+                {
+                    this.lcAlarm2 = Convert.ToString(row["cAlarm2"]);
+                    this.setmeter(this.lcAlarm2, 2);
+                }
+                // cAlarm4 fills in for the second setpoint only when cAlarm2 produced blank text.
+                // lcAlarm2 is reset to an empty string first so that this trim check never sees a
+                // value left over from a previous meter.
+                if ((row["cAlarm4"] != null) && (this.lcAlarm2.Trim().Length == 0))
+                {
+                    this.lcAlarm2 = Convert.ToString(row["cAlarm4"]);
+                    this.setmeter(this.lcAlarm2, 2);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills the settings for one address: n=0 is the reading (unit, range, invalid code,
+        /// precision), while 1 and 2 are the two setpoint spinners.
+        /// </summary>
+        private void setmeter(string lcCode, int n)
+        {
+            DataRow row;
+            object[] keyValues = null;
+            row = null;
+            keyValues = new object[2];
+            keyValues[0] = this.lccontroller_type;
+            keyValues[1] = lcCode;
+            row = this.dsSys1.dtAdr.Rows.Find(keyValues);
+            if (row != null)
+            {
+                switch (n)
+                {
+                    case 0:
+                        if (row["cUnit"] != null)
+                        {
+                            string text2 = Convert.ToString(row["cUnit"]);
+                            this.oMeter1.Unit = text2;
+                            this.lblUnit.Text = text2;
+                        }
+                        // A dMax of 0 is treated as unset and keeps the previous ldMax. A null
+                        // dMax means no upper limit in practice, 99999.
+                        if (row["dMax"] != DBNull.Value)
+                        {
+                            decimal num2 = Convert.ToDecimal(row["dMax"]);
+                            if (num2 != 0M)
+                            {
+                                this.ldMax = Convert.ToDecimal(row["dMax"]);
+                            }
+                        }
+                        else
+                        {
+                            this.ldMax = 99999M;
+                        }
+                        if (row["dMin"] != DBNull.Value)
+                        {
+                            this.ldMin = Convert.ToDecimal(row["dMin"]);
+                        }
+                        else
+                        {
+                            this.ldMin = 0M;
+                        }
+                        // A dInvalidation of 0 is ignored in the same way as dMax. The default of
+                        // 99999 rarely matches a real reading.
+                        if (row["dInvalidation"] != DBNull.Value)
+                        {
+                            decimal num3 = Convert.ToDecimal(row["dInvalidation"]);
+                            if (num3 != 0M)
+                            {
+                                this.ldInval = Convert.ToDecimal(row["dInvalidation"]);
+                            }
+                        }
+                        else
+                        {
+                            this.ldInval = 99999M;
+                        }
+                        if (row["iPoint"] != DBNull.Value)
+                        {
+                            this.liDecimalPlaces = Convert.ToInt32(row["iPoint"]);
+                        }
+                        break;
+
+                    case 1:
+                        if (row["cNameCn"] != null)
+                        {
+                            this.lcGbLabel1 = Convert.ToString(row["cNameCn"]);
+                        }
+                        else
+                        {
+                            this.lcGbLabel1 = "";
+                        }
+                        if (row["cNameBig"] != null)
+                        {
+                            this.lcBigLabel1 = Convert.ToString(row["cNameBig"]);
+                        }
+                        else
+                        {
+                            this.lcBigLabel1 = "";
+                        }
+                        if (row["cNameEn"] != null)
+                        {
+                            this.lcEnLabel1 = Convert.ToString(row["cNameEn"]);
+                        }
+                        else
+                        {
+                            this.lcEnLabel1 = "";
+                        }
+                        if (row["dMax"] != DBNull.Value)
+                        {
+                            decimal num4 = Convert.ToDecimal(row["dMax"]);
+                            if (num4 != 0M)
+                            {
+                                // A dMax of 0 keeps the designer's maximum. Setting Maximum below
+                                // Minimum also lowers Minimum.
+                                this.numericUpDown1.Maximum = Convert.ToDecimal(row["dMax"]);
+                            }
+                        }
+                        if (row["dMin"] != DBNull.Value)
+                        {
+                            // Changing Minimum while Value is below it moves Value up to the new
+                            // Minimum.
+                            this.numericUpDown1.Minimum = Convert.ToDecimal(row["dMin"]);
+                        }
+                        if (row["iPoint"] != DBNull.Value)
+                        {
+                            int decimalPlaces = Convert.ToInt32(row["iPoint"]);
+                            this.numericUpDown1.DecimalPlaces = decimalPlaces;
+                            // Increment is one unit in the last shown decimal place, for example
+                            // iPoint 2 gives 0.01. Going through double can add rounding noise to
+                            // the decimal.
+                            this.numericUpDown1.Increment = new decimal(1.0 / Math.Pow(10.0, (double) decimalPlaces));
+                        }
+                        break;
+
+                    case 2:
+                        if (row["cNameCn"] != null)
+                        {
+                            this.lcGbLabel2 = Convert.ToString(row["cNameCn"]);
+                        }
+                        else
+                        {
+                            this.lcGbLabel2 = "";
+                        }
+                        if (row["cNameBig"] != null)
+                        {
+                            this.lcBigLabel2 = Convert.ToString(row["cNameBig"]);
+                        }
+                        else
+                        {
+                            this.lcBigLabel2 = "";
+                        }
+                        if (row["cNameEn"] != null)
+                        {
+                            this.lcEnLabel2 = Convert.ToString(row["cNameEn"]);
+                        }
+                        else
+                        {
+                            this.lcEnLabel2 = "";
+                        }
+                        if (row["dMax"] != DBNull.Value)
+                        {
+                            decimal num5 = Convert.ToDecimal(row["dMax"]);
+                            if (num5 != 0M)
+                            {
+                                this.numericUpDown2.Maximum = Convert.ToDecimal(row["dMax"]);
+                            }
+                        }
+                        if (row["dMin"] != DBNull.Value)
+                        {
+                            this.numericUpDown2.Minimum = Convert.ToDecimal(row["dMin"]);
+                        }
+                        if (row["iPoint"] != DBNull.Value)
+                        {
+                            int num6 = Convert.ToInt32(row["iPoint"]);
+                            this.numericUpDown2.DecimalPlaces = num6;
+                            this.numericUpDown2.Increment = new decimal(1.0 / Math.Pow(10.0, (double) num6));
+                        }
+                        break;
+                }
+            }
+        }
+
+        private void button1_MouseMove(object sender, MouseEventArgs e)
+        {
+            if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
+            {
+                decimal d;
+                int num;
+                // Dragging only counts while the pointer, in the parent's coordinates, stays
+                // between 10 and 145 px below this control's top. Outside that band the move is
+                // ignored and the value stays put.
+                if (this.button1.Location.Y + e.Y < (base.Location.Y + 10))
+                {
+                    num = 0;
+                }
+                else
+                {
+                    num = 1;
+                }
+                if (this.button1.Location.Y + e.Y <= (base.Location.Y + 145))
+                {
+                    num &= 1;
+                }
+                else
+                {
+                    num = 0;
+                }
+                if (num != 0)
+                {
+                    num = this.button1.Location.Y + e.Y;
+                    d = new decimal((double) Convert.ToInt64((int) (num - base.Location.Y)));
+                    // 0x91 (145) is the same bound as the drag limit above, so a pointer 10 px
+                    // below the control's top gives 135 and one at 145 px gives 0. The setter
+                    // throws ArgumentOutOfRangeException when the result falls outside
+                    // numericUpDown1's Minimum..Maximum.
+                    d = new decimal((double) Convert.ToInt64((int) (0x91 - Convert.ToInt32(d))));
+                    this.numericUpDown1.Value = d;
+                    this.Refresh();
+                }
+            }
+        }
+
+        private void button2_MouseMove(object sender, MouseEventArgs e)
+        {
+            if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
+            {
+                decimal d;
+                int num;
+                // This repeats the 10..145 px band check used for button1.
+                if (this.button2.Location.Y + e.Y < (base.Location.Y + 10))
+                {
+                    num = 0;
+                }
+                else
+                {
+                    num = 1;
+                }
+                if (this.button2.Location.Y + e.Y <= (base.Location.Y + 145))
+                {
+                    num &= 1;
+                }
+                else
+                {
+                    num = 0;
+                }
+                if (num != 0)
+                {
+                    num = this.button2.Location.Y + e.Y;
+                    d = new decimal((double) Convert.ToInt64((int) (num - base.Location.Y)));
+                    // 145 minus the pointer offset becomes the setpoint, for example an offset of
+                    // 45 gives 100. An out-of-range result makes the NumericUpDown setter throw.
+                    d = new decimal((double) Convert.ToInt64((int) (0x91 - Convert.ToInt32(d))));
+                    this.numericUpDown2.Value = d;
+                    this.Refresh();
+                }
+            }
+        }
+
+        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        {
+            this.oMeter1.Refresh();
+        }
+
+        private void textBox1_TextChanged(object sender, EventArgs e)
+        {
+            this.oMeter1.Refresh();
+        }
+
+        /// <summary>
+        /// Any value other than "English" or "Big5" falls back to the Cn labels. The labels are
+        /// copied only at the moment this is set, so a later meter change needs cLanguage set
+        /// again.
+        /// </summary>
+        public string cLanguage
+        {
+            set
+            {
+                this.lcLanguage = value;
+                if (value.Equals("English"))
+                {
+                    this.label1.Text = this.lcEnLabel1;
+                    this.label2.Text = this.lcEnLabel2;
+                    this.groupBox1.Text = this.lcTextEn;
+                }
+                else if (value.Equals("Big5"))
+                {
+                    this.label1.Text = this.lcBigLabel1;
+                    this.label2.Text = this.lcBigLabel2;
+                    this.groupBox1.Text = this.lcTextBig;
+                }
+                else
+                {
+                    this.label1.Text = this.lcGbLabel1;
+                    this.label2.Text = this.lcGbLabel2;
+                    this.groupBox1.Text = this.lcTextCn;
+                }
+            }
+        }
+    }
+}

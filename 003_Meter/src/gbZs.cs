@@ -1,0 +1,895 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Data;
+
+
+namespace Meter
+{
+	/// <summary>
+    /// Summary description for gbZs.
+	/// </summary>
+	public partial class gbZs : System.Windows.Forms.UserControl
+	{
+        private System.ComponentModel.Container components;
+        public dsSys dsSys1;
+        public System.Windows.Forms.GroupBox groupBox1;
+
+        public System.Windows.Forms.NumericUpDown numericUpDown4;
+        public System.Windows.Forms.NumericUpDown numericUpDown3;
+        public System.Windows.Forms.Label label4;
+        public System.Windows.Forms.Label label3;
+        public System.Windows.Forms.Label lblUnit;
+        public System.Windows.Forms.TextBox textBox1;
+        public System.Windows.Forms.NumericUpDown numericUpDown2;
+        public System.Windows.Forms.NumericUpDown numericUpDown1;
+        public System.Windows.Forms.Label label2;
+        public System.Windows.Forms.Label label1;
+        public zsMeter oMeter1;
+
+        private string lcGbLabel1; 
+        private string lcBigLabel1; 
+        private string lcEnLabel1; 
+        private string lcGbLabel2; 
+        private string lcBigLabel2; 
+        private string lcEnLabel2; 
+        private string lcGbLabel3; 
+        private string lcBigLabel3;
+        private string lcEnLabel3;
+        private string lcGbLabel4;
+        private string lcBigLabel4;
+        private string lcEnLabel4;
+        private string lcTextCn; 
+        private string lcTextEn; 
+        private string lcTextBig; 
+        private decimal ldMax;
+        private decimal ldMin;
+        private decimal ldInval;
+        private string lccontroller_type;
+        private string lcLanguage;
+        private string lcMeterId;
+        private string lcMeterType;
+        private string lcValue;
+        private string lcAlarm1;
+        private string lcAlarm2;
+        private string lcAlarm3;
+        private string lcAlarm4;
+        private System.Int32 liDecimalPlaces;
+        private string cCompany;
+
+        public gbZs(): base() 
+		{
+            cCompany = "Torledor";
+			
+			//
+			// Required for Windows Form Designer support
+			//
+
+			InitializeComponent();
+		}
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+        public string controller_type
+        {
+            set
+            {
+                lccontroller_type = value;
+            }
+        }
+
+        /// <summary>
+        /// Setting the id immediately runs the table lookups, so dsSys1 must already be filled and
+        /// controller_type set.
+        /// </summary>
+        public string cMeterId 
+        {
+            get
+            {
+                string lreturn= lcMeterId;
+                return lreturn;
+            }
+            set
+            {
+                lcMeterId = value;
+                setpb(value);
+            }
+        }
+        /// <summary>
+        /// Only "English" and "Big5" are matched exactly (case sensitive); any other value,
+        /// including a misspelling, selects the Simplified Chinese texts. Labels use whatever texts
+        /// were loaded at that moment.
+        /// </summary>
+        public string cLanguage
+        {
+            set
+            {
+                this.lcLanguage = value;
+                // A null value throws here.
+                if (value.Equals("English"))
+                {
+                    this.label1.Text = this.lcEnLabel1;
+                    this.label2.Text = this.lcEnLabel2;
+                    this.label3.Text = this.lcEnLabel3;
+                    this.label4.Text = this.lcEnLabel4;
+                    this.groupBox1.Text = this.lcTextEn;
+                }
+                else if (value.Equals("Big5"))
+                {
+                    this.label1.Text = this.lcBigLabel1;
+                    this.label2.Text = this.lcBigLabel2;
+                    this.label3.Text = this.lcBigLabel3;
+                    this.label4.Text = this.lcBigLabel4;
+                    this.groupBox1.Text = this.lcTextBig;
+                }
+                else
+                {
+                    this.label1.Text = this.lcGbLabel1;
+                    this.label2.Text = this.lcGbLabel2;
+                    this.label3.Text = this.lcGbLabel3;
+                    this.label4.Text = this.lcGbLabel4;
+                    this.groupBox1.Text = this.lcTextCn;
+
+                }
+            }
+        }
+        /// <summary>
+        /// The same colour scheme is also applied by setcolor; the two must be kept in step.
+        /// </summary>
+        public bool Highlight
+        {
+            set
+            {
+                this.oMeter1.Highlight  = value;
+
+                // Highlight paints the limit boxes white, which also clears the gray out-of-range
+                // marks set by readdata.
+                if (value == true)
+                {
+                     
+                    this.textBox1.BackColor = Color.Blue;
+                    this.textBox1.ForeColor = Color.White;
+
+                    this.numericUpDown1.BackColor = Color.White;
+                    this.numericUpDown2.BackColor = Color.White;
+                    this.numericUpDown3.BackColor = Color.White;
+                    this.numericUpDown4.BackColor = Color.White;
+                    this.numericUpDown1.ForeColor = Color.Magenta;
+                    this.numericUpDown2.ForeColor = Color.FromArgb(192, 192, 0); 
+                    this.numericUpDown3.ForeColor = Color.FromArgb(192, 192, 0); ;
+                    this.numericUpDown4.ForeColor = Color.Magenta; 
+                }
+                else
+                {
+                    this.textBox1.BackColor = Color.Black;
+                    this.textBox1.ForeColor = Color.White;
+
+                    this.numericUpDown1.BackColor = Color.Black;
+                    this.numericUpDown2.BackColor = Color.Black;
+                    this.numericUpDown3.BackColor = Color.Black;
+                    this.numericUpDown4.BackColor = Color.Black;
+                    this.numericUpDown1.ForeColor = Color.White;
+                    this.numericUpDown2.ForeColor = Color.White;
+                    this.numericUpDown3.ForeColor = Color.White;
+                    this.numericUpDown4.ForeColor = Color.White;
+
+                }
+
+            }
+            get
+            {
+                bool lreturn = this.oMeter1.Highlight;
+                return lreturn;
+
+            }
+        }
+        public string cMeterType
+        {
+            get {
+                string lreturn= this.lcMeterType;
+                return lreturn;
+            }
+            
+        }
+
+        /// <summary>
+        /// Enabled and ReadOnly are set together so a disabled box can neither be typed in nor
+        /// stepped.
+        /// </summary>
+        public bool  Edit
+        {
+            set
+            {
+                this.numericUpDown1.Enabled = value;
+                this.numericUpDown1.ReadOnly = !value;
+                this.numericUpDown2.Enabled = value;
+                this.numericUpDown2.ReadOnly = !value;
+                this.numericUpDown3.Enabled = value;
+                this.numericUpDown3.ReadOnly = !value;
+                this.numericUpDown4.Enabled = value;
+                this.numericUpDown4.ReadOnly = !value;
+                
+            }
+        }
+        /// <summary>
+        /// The name is also stored for gbZs_Load, which passes it to the meter again.
+        /// </summary>
+        public string Company
+        {
+            get
+            {
+                string lreturn = this.cCompany;
+                return lreturn;
+            }
+            set
+            {
+                this.cCompany = value;
+                this.oMeter1.Company = value;
+            }
+        }
+
+
+		/// <summary>
+		/// Pushes the designer default limits into the gauge on load, before any data is read;
+		/// readdata later replaces those it finds.
+		/// </summary>
+		private void gbZs_Load(object sender, System.EventArgs e)
+		{
+
+            Decimal s1 = this.numericUpDown1.Value;
+            this.oMeter1.AlarmMax = s1;
+            Decimal s2 = this.numericUpDown2.Value;
+            this.oMeter1.pAlarmMax = s2;
+            Decimal s3 = this.numericUpDown3.Value;
+            this.oMeter1.pAlarmMin = s3;
+            Decimal s4 = this.numericUpDown4.Value;
+            this.oMeter1.AlarmMin = s4;
+
+            this.oMeter1.Company = this.cCompany;
+             
+
+		}
+        /// <summary>
+        /// Only redraws the gauge; the new limit is not copied to oMeter1 here.
+        /// </summary>
+        private void numericUpDown1_ValueChanged(object sender, System.EventArgs e)
+        {
+            this.oMeter1.Refresh();
+        }
+
+        private void textBox1_TextChanged(object sender, System.EventArgs e)
+        {
+            this.oMeter1.Refresh();
+        }
+        /// <summary>
+        /// Loads the meter's names, type and gauge range from dtMeter, then calls setmeter for the
+        /// value and each alarm code. Labels only change on screen when cLanguage is set
+        /// afterwards.
+        /// </summary>
+        private void setpb(String cmeterid)
+        {
+            object[] l = null ;
+            DataRow daRow = null ;
+            daRow = null;
+            l = new object [2] ;
+            l[0] = lccontroller_type;
+            l[1] = cmeterid ;
+            // Rows.Find needs dtMeter to have a two-column primary key in this order;
+            // controller_type must be set before cMeterId or the key holds null.
+            daRow = this.dsSys1.dtMeter.Rows.Find(l);
+            if (daRow != null)
+            {
+                if (daRow["cNameCn"] != null)
+                {
+                    lcTextCn = Convert.ToString(daRow["cNameCn"]);
+                }
+                else
+                {
+                    lcTextCn = "";
+                }
+                if (daRow["cNameEn"] != null)
+                {
+                    lcTextEn = Convert.ToString(daRow["cNameEn"]);
+                }
+                else
+                {
+                    lcTextEn = "";
+                }
+                if (daRow["cNameBig"] != null)
+                {
+                    lcTextBig = Convert.ToString(daRow["cNameBig"]);
+                }
+                else
+                {
+                    lcTextBig = "";
+                }
+                if (daRow["cMeterType"] != null)
+                {
+                    lcMeterType = Convert.ToString(daRow["cMeterType"]);
+                }
+                else
+                {
+                    lcMeterType = "";
+                }
+                if (daRow["dMaxLc"] != System.DBNull.Value)
+                {
+                    Decimal dMaxLc = new Decimal(0); 
+                    // A zero gauge limit is treated as absent and leaves the meter's current
+                    // MaxLc; likewise for MinLc below.
+                    if ( Convert.ToDecimal(daRow["dMaxLc"]) != dMaxLc)
+                    {
+                           oMeter1.MaxLc = Convert.ToDecimal(daRow["dMaxLc"]);
+                    }
+                }
+
+                if (daRow["dMinLc"] != System.DBNull.Value)
+                {
+                    Decimal dMinLc = new Decimal(0);
+                    
+                    if (Convert.ToDecimal(daRow["dMinLc"]) != dMinLc)
+                        oMeter1.MinLc = Convert.ToDecimal(daRow["dMinLc"]); ;
+                }
+
+                // As above, this null test never fails for a present column, so setmeter always
+                // runs, even with an empty code.
+                if (daRow["cValue"] != null)
+                {
+                    lcValue = Convert.ToString(daRow["cValue"]);
+                    this.setmeter(lcValue, 0);
+                }
+                if (daRow["cAlarm1"] != null)
+                {
+                    lcAlarm1 = Convert.ToString(daRow["cAlarm1"]);
+                    this.setmeter(lcAlarm1, 1);
+                }
+                if (daRow["cAlarm2"] != null)
+                {
+                    lcAlarm2 = Convert.ToString(daRow["cAlarm2"]);
+                    this.setmeter(lcAlarm2, 2);
+                }
+                if (daRow["cAlarm3"] != null)
+                {
+                    lcAlarm3 = Convert.ToString(daRow["cAlarm3"]);
+                    this.setmeter(lcAlarm3, 3);
+                }
+                if (daRow["cAlarm4"] != null)
+                {
+                    lcAlarm4 = Convert.ToString(daRow["cAlarm4"]);
+                    this.setmeter(lcAlarm4, 4);
+                }
+
+            }
+
+        }
+        /// <summary>
+        /// Loads one address row from dtAdr for the given code. n selects the target: 0 is the
+        /// measured value (unit, range, invalidation code, decimal places), 1 to 4 are the four
+        /// alarm limit controls and their labels in three languages. If no row matches, nothing
+        /// changes.
+        /// </summary>
+        private void setmeter(string lcCode, System.Int32 n)
+        {
+            object[] l=null ;
+            DataRow daRow=null ;
+            System.Int32 ix = 0;
+            string lcUnit = null;
+            daRow = null;
+            l = new object[2];
+            l[0] = lccontroller_type;
+            l[1] = lcCode;
+            daRow = this.dsSys1.dtAdr.Rows.Find(l);
+            if (daRow != null)
+            {
+                switch (n)
+                {
+                    case 0:
+                        {
+                            // DataRow indexers return DBNull, not null, for empty cells, so this
+                            // test is always true; Convert.ToString turns DBNull into an empty
+                            // string.
+                            if (daRow["cUnit" ] != null)
+                            {
+                                lcUnit = Convert.ToString(daRow["cUnit"]);
+                                this.oMeter1.Unit = lcUnit;
+                                this.lblUnit.Text = lcUnit;
+                            }
+
+                            if (daRow["dMax" ] != System.DBNull.Value)
+                            {
+                                Decimal dMax = new Decimal(0);
+                                // Zero here also means "not set": ldMax keeps whatever it held
+                                // before, which on first use is 0, so every positive reading would
+                                // show "---". A null dMax instead gives 99999.
+                                if (Convert.ToDecimal(daRow["dMax"]) != dMax)
+                                {
+                                    this.ldMax = Convert.ToDecimal(daRow["dMax"]);
+                                }
+                            }
+                            else
+                            {
+                                ldMax = new Decimal(99999);
+                            }
+                            if (daRow["dMin" ] != System.DBNull.Value)
+                            {
+                                this.ldMin = Convert.ToDecimal(daRow["dMin"]);
+                            }
+                            else
+                            {
+                                ldMin = new Decimal(0);
+                            }
+
+                            if (daRow["dInvalidation" ] != System.DBNull.Value)
+                            {
+                                Decimal dInvalidation = new Decimal(0);
+                                // As with dMax, a zero invalidation code is ignored and the
+                                // previous ldInval is kept; only a null falls back to 99999.
+                                if (Convert.ToDecimal(daRow["dInvalidation"]) != dInvalidation)
+                                {
+                                    this.ldInval = Convert.ToDecimal(daRow["dInvalidation"]);
+                                }
+                            }
+                            else
+                            {
+                                this.ldInval = new Decimal(99999);
+                            }
+
+                            // When iPoint is null liDecimalPlaces keeps its earlier value.
+                            if (daRow["iPoint" ] != System.DBNull.Value)
+                            {
+                                this.liDecimalPlaces = Convert.ToInt32(daRow["iPoint" ]);
+                            }
+                            break;
+                        }
+                        
+                    case 1:
+                        {
+                            if (daRow["cNameCn" ] != null)
+                            {
+                                lcGbLabel1 = Convert.ToString(daRow["cNameCn"]);
+                            }
+                            else
+                            {
+                                lcGbLabel1 = "";
+                            }
+                            if (daRow["cNameBig" ] != null)
+                            {
+                                lcBigLabel1 = Convert.ToString(daRow["cNameBig"]);
+                            }
+                            else
+                            {
+                                lcBigLabel1 = "";
+                            }
+                            if (daRow["cNameEn" ] != null)
+                            {
+                                lcEnLabel1 = Convert.ToString(daRow["cNameEn"]);
+                            }
+                            else
+                            {
+                                lcEnLabel1 = "";
+                            }
+                            if (daRow["dMax" ] != System.DBNull.Value)
+                            {
+                                Decimal dMax = new Decimal(0); 
+                                if (Convert.ToDecimal(daRow["dMax"]) != dMax)
+                                {
+                                    // A stored zero is treated as "not set" and leaves the
+                                    // designer Maximum in place, so a real upper limit of 0 cannot
+                                    // be configured. Minimum has no such check, and a dMin above
+                                    // the current Maximum makes the assignment throw.
+                                    this.numericUpDown1.Maximum = Convert.ToDecimal(daRow["dMax"]);
+                                }
+                            }
+
+                            if (daRow["dMin" ] != System.DBNull.Value)
+                            {
+                                this.numericUpDown1.Minimum = Convert.ToDecimal(daRow["dMin"]);
+                            }
+
+                            if (daRow["iPoint" ] != System.DBNull.Value)
+                            {
+                                ix = Convert.ToInt32(daRow["iPoint" ]);
+                                this.numericUpDown1.DecimalPlaces = ix;
+                                // Increment is one step of the last shown digit, e.g. iPoint 2
+                                // gives 1/10^2 = 0.01. It goes through double, so a large iPoint
+                                // yields a value like 1E-05 built from a binary fraction.
+                                this.numericUpDown1.Increment = new Decimal(1 / Math.Pow(10, ix));
+                            }
+                            break;
+                        }
+                        
+                    case 2:
+                        {
+                            if (daRow["cNameCn" ] != null)
+                            {
+                                lcGbLabel2 = Convert.ToString(daRow["cNameCn"]);
+                            }
+                            else
+                            {
+                                lcGbLabel2 = "";
+                            }
+                            if (daRow["cNameBig" ] != null)
+                            {
+                                lcBigLabel2 = Convert.ToString(daRow["cNameBig"]);
+                            }
+                            else
+                            {
+                                lcBigLabel2 = "";
+                            }
+                            if (daRow["cNameEn" ] != null)
+                            {
+                                lcEnLabel2 = Convert.ToString(daRow["cNameEn"]);
+                            }
+                            else
+                            {
+                                lcEnLabel2 = "";
+                            }
+                            if (daRow["dMax" ] != System.DBNull.Value)
+                            {
+                                Decimal dMax = new Decimal(0); 
+                                if (Convert.ToDecimal(daRow["dMax"]) != dMax)
+                                {
+                                    this.numericUpDown2.Maximum = Convert.ToDecimal(daRow["dMax"]);
+                                }
+                            }
+
+                            if (daRow["dMin" ] != System.DBNull.Value)
+                            {
+                                this.numericUpDown2.Minimum = Convert.ToDecimal(daRow["dMin"]);
+                            }
+
+                            if (daRow["iPoint" ] != System.DBNull.Value)
+                            {
+                                ix = Convert.ToInt32(daRow["iPoint" ]);
+                                this.numericUpDown2.DecimalPlaces = ix;
+                                this.numericUpDown2.Increment = new Decimal(1 / Math.Pow(10, ix));
+                            }
+                            break;
+                        }
+                        
+                    case 3:
+                        {
+                            if (daRow["cNameCn" ] != null)
+                            {
+                                lcGbLabel3 = Convert.ToString(daRow["cNameCn"]);
+                            }
+                            else
+                            {
+                                lcGbLabel3 = "";
+                            }
+                            if (daRow["cNameBig" ] != null)
+                            {
+                                lcBigLabel3 = Convert.ToString(daRow["cNameBig"]);
+                            }
+                            else
+                            {
+                                lcBigLabel3 = "";
+                            }
+                            if (daRow["cNameEn" ] != null)
+                            {
+                                lcEnLabel3 = Convert.ToString(daRow["cNameEn"]);
+                            }
+                            else
+                            {
+                                lcEnLabel3 = "";
+                            }
+                            if (daRow["dMax" ] != System.DBNull.Value)
+                            {
+                                Decimal dMax = new Decimal(0);
+                                
+                                if (Convert.ToDecimal(daRow["dMax"]) != dMax)
+                                {
+                                    this.numericUpDown3.Maximum = Convert.ToDecimal(daRow["dMax"]);
+                                }
+                            }
+
+                            if (daRow["dMin" ] != System.DBNull.Value)
+                            {
+                                this.numericUpDown3.Minimum = Convert.ToDecimal(daRow["dMin"]);
+                            }
+
+                            if (daRow["iPoint" ] != System.DBNull.Value)
+                            {
+                                ix = Convert.ToInt32(daRow["iPoint" ]);
+                                this.numericUpDown3.DecimalPlaces = ix;
+                                this.numericUpDown3.Increment = new Decimal(1 / Math.Pow(10, ix));
+                            }
+                            break;
+                        }
+                        
+                    case 4:
+                        {
+                            if (daRow["cNameCn" ] != null)
+                            {
+                                lcGbLabel4 = Convert.ToString(daRow["cNameCn"]);
+                            }
+                            else
+                            {
+                                lcGbLabel4 = "";
+                            }
+                            if (daRow["cNameBig" ] != null)
+                            {
+                                lcBigLabel4 = Convert.ToString(daRow["cNameBig"]);
+                            }
+                            else
+                            {
+                                lcBigLabel4 = "";
+                            }
+                            if (daRow["cNameEn" ] != null)
+                            {
+                                lcEnLabel4 = Convert.ToString(daRow["cNameEn"]);
+                            }
+                            else
+                            {
+                                lcEnLabel4 = "";
+                            }
+                            if (daRow["dMax" ] != System.DBNull.Value)
+                            {
+                                Decimal dMax = new Decimal(0);
+                                
+                                if (Convert.ToDecimal(daRow["dMax"]) != dMax)
+                                {
+                                    this.numericUpDown4.Maximum = Convert.ToDecimal(daRow["dMax"]);
+                                }
+                            }
+
+                            if (daRow["dMin" ] != System.DBNull.Value)
+                            {
+                                this.numericUpDown4.Minimum = Convert.ToDecimal(daRow["dMin"]);
+                            }
+
+                            if (daRow["iPoint" ] != System.DBNull.Value)
+                            {
+                                ix = Convert.ToInt32(daRow["iPoint" ]);
+                                this.numericUpDown4.DecimalPlaces = ix;
+                                this.numericUpDown4.Increment = new Decimal(1 / Math.Pow(10, ix));
+                            }
+                            break;
+                        }
+                }
+
+            }
+
+        }
+        /// <summary>
+        /// Refreshes the reading and the four alarm limits from dtAdr. cMeterId must already be
+        /// set, because the lookup keys (lcValue, lcAlarm1..4) and the range (ldMin, ldMax,
+        /// ldInval) are filled by setpb/setmeter. A limit whose row or dValue is missing keeps its
+        /// previous value.
+        /// </summary>
+        public void readdata()
+        {
+            object[] l=null;
+            String lcBuffer;
+            DataRow daRow1;
+            DataRow dataRows;
+            DataRow daRow3;
+            DataRow daRows;
+            DataRow dr = null;
+            lcBuffer = null;
+            daRows = null;
+            daRow3 = null;
+            daRow1 = null;
+            dataRows = null;
+            // The key is (controller type, address code). The same array is reused for each lookup
+            // with only the code changed.
+            l = new object [2]  ;
+            l[0] = lccontroller_type;
+            l[1] = lcValue;
+            dr = this.dsSys1.dtAdr.Rows.Find(l);
+            if (dr != null && dr["dValue" ] != System.DBNull.Value)
+            {
+                // Order matters: the range test runs first and may set "---", then the OPEN test
+                // overrides it, so a reading equal to ldInval shows OPEN even when ldInval lies
+                // outside ldMin..ldMax (the default 99999 is above the default ldMax fallback only
+                // when dMax is null).
+                decimal ldValue = Convert.ToDecimal(dr["dValue" ]);
+                lcBuffer = ldValue.ToString();
+                // The colours are reset on every call so a reading that was out of range last time
+                // does not keep its gray background.
+                textBox1.BackColor = Color.Blue; 
+                textBox1.ForeColor = Color.White; 
+                    // A non-short-circuit OR is used; both comparisons are plain decimal tests so
+                    // the result matches ||. Values outside ldMin..ldMax show "---" on a gray box
+                    // instead of the number.
+                    if (ldValue < this.ldMin | ldValue > this.ldMax)
+                    {
+                        lcBuffer = "---";
+                        this.textBox1.BackColor = Color.Gray;
+                    }
+                    // A reading exactly equal to the invalidation code means an open sensor. This
+                    // replaces both the number and the "---" text, but leaves the gray background
+                    // set by the range test.
+                    if (ldValue == this.ldInval)
+                    {
+                        lcBuffer = "OPEN";
+                    }
+
+                    this.oMeter1.Value = lcBuffer;
+                    this.textBox1.Text = lcBuffer;
+            }
+            l[1] = lcAlarm1;
+            daRow1 = this.dsSys1.dtAdr.Rows.Find(l);
+            if (daRow1 != null)
+            {
+                if (daRow1["dValue" ] != System.DBNull.Value)
+                {
+                    Decimal lv1 = Convert.ToDecimal(daRow1["dValue"]);
+                    // NumericUpDown throws if Value is set outside Minimum..Maximum, so an
+                    // out-of-range limit is clamped to the nearest bound and marked gray. The
+                    // meter then gets the clamped value, not the raw one.
+                    if (lv1 < this.numericUpDown1.Minimum)
+                    {
+                        this.numericUpDown1.Value = this.numericUpDown1.Minimum;
+                        this.numericUpDown1.BackColor = Color.Gray;
+                    }
+                    else if (lv1 > this.numericUpDown1.Maximum)
+                    {
+                        this.numericUpDown1.Value = this.numericUpDown1.Maximum;
+                        this.numericUpDown1.BackColor = Color.Gray;
+                    }
+                    else
+                    {
+                        this.numericUpDown1.Value = lv1;
+                        this.numericUpDown1.BackColor = Color.White;
+                    }
+
+                    // The gauge is fed from the control, not from lv1, so it always shows the same
+                    // clamped limit the user sees.
+                    this.oMeter1.AlarmMax = this.numericUpDown1.Value;
+
+ 
+                }
+            }
+            l[1] = lcAlarm2;
+            dataRows = this.dsSys1.dtAdr.Rows.Find(l);
+            if (dataRows != null)
+            {
+                if (dataRows["dValue" ] != System.DBNull.Value)
+                {
+                    Decimal lv2 = Convert.ToDecimal(dataRows["dValue" ]);
+                     if (lv2 < this.numericUpDown2.Minimum)
+                     {
+                         this.numericUpDown2.Value  = this.numericUpDown2.Minimum ;
+                         this.numericUpDown2.BackColor = Color.Gray;
+                     }
+                    else if (lv2 > this.numericUpDown2.Maximum)
+                     {
+                         this.numericUpDown2.Value  = this.numericUpDown2.Maximum;
+                         this.numericUpDown2.BackColor = Color.Gray;
+                     }
+                    else
+                     {
+                         this.numericUpDown2.Value  =  lv2;
+                         this.numericUpDown2.BackColor = Color.White;
+                     }
+
+                    this.oMeter1.pAlarmMax = this.numericUpDown2.Value ;
+
+                }
+            }
+            l[1] = lcAlarm3;
+            daRow3 = this.dsSys1.dtAdr.Rows.Find(l);
+            if (daRow3 != null)
+            {
+                if (daRow3["dValue" ] != System.DBNull.Value)
+                {
+                    Decimal lv3 = Convert.ToDecimal(daRow3["dValue" ]);
+                    if (lv3 < this.numericUpDown3.Minimum)
+                    {
+                        this.numericUpDown3.Value = this.numericUpDown3.Minimum;
+                        this.numericUpDown3.BackColor = Color.Gray;
+                    }
+                    else if (lv3 > this.numericUpDown3.Maximum)
+                    {
+                        this.numericUpDown3.Value = this.numericUpDown3.Maximum;
+                        this.numericUpDown3.BackColor = Color.Gray;
+                    }
+                    else
+                    {
+                        this.numericUpDown3.Value = lv3;
+                        this.numericUpDown3.BackColor = Color.White;
+                    }
+
+                    this.oMeter1.pAlarmMin = this.numericUpDown3.Value;
+
+                }
+            }
+            l[1] = lcAlarm4;
+            daRows = this.dsSys1.dtAdr.Rows.Find(l);
+            if (daRows != null)
+            {
+                if (daRows["dValue" ] != System.DBNull.Value)
+                {
+                    Decimal lv4 = Convert.ToDecimal(daRows["dValue" ]);
+                    if (lv4 < this.numericUpDown4.Minimum)
+                    {
+                        this.numericUpDown4.Value = this.numericUpDown4.Minimum;
+                        this.numericUpDown4.BackColor = Color.Gray;
+                    }
+                    else  if (lv4 > this.numericUpDown4.Maximum)
+                    {
+                        this.numericUpDown4.Value = this.numericUpDown4.Maximum;
+                        this.numericUpDown4.BackColor = Color.Gray;
+                    }
+                    else
+                    { 
+                        this.numericUpDown4.Value = lv4;
+                        this.numericUpDown4.BackColor = Color.White;
+                    }
+
+                    this.oMeter1.AlarmMin = this.numericUpDown4.Value;
+
+                }
+            }
+
+        }
+
+        private void setcolor()
+        {
+            if (this.oMeter1.Highlight == true)
+            {
+                this.textBox1.BackColor = Color.Blue;
+                this.textBox1.ForeColor = Color.White;
+
+                this.numericUpDown1.BackColor = Color.White;
+                this.numericUpDown2.BackColor = Color.White;
+                this.numericUpDown3.BackColor = Color.White;
+                this.numericUpDown4.BackColor = Color.White;
+                this.numericUpDown1.ForeColor = Color.Magenta;
+                this.numericUpDown2.ForeColor = Color.FromArgb(192, 192, 0);
+                this.numericUpDown3.ForeColor = Color.FromArgb(192, 192, 0); ;
+                this.numericUpDown4.ForeColor = Color.Magenta;
+            }
+            else
+            {
+                this.textBox1.BackColor = Color.Black;
+                this.textBox1.ForeColor = Color.White;
+
+                this.numericUpDown1.BackColor = Color.Black;
+                this.numericUpDown2.BackColor = Color.Black;
+                this.numericUpDown3.BackColor = Color.Black;
+                this.numericUpDown4.BackColor = Color.Black;
+                this.numericUpDown1.ForeColor = Color.White;
+                this.numericUpDown2.ForeColor = Color.White;
+                this.numericUpDown3.ForeColor = Color.White;
+                this.numericUpDown4.ForeColor = Color.White;
+            }
+
+        }
+
+        /// <summary>
+        /// Moves the reading and unit down 10 pixels when the control is taller than 190 pixels;
+        /// the other controls are not moved.
+        /// </summary>
+        private void gbZs_Resize(object sender, System.EventArgs e)
+        {
+
+            if (this.Height > 190)
+            {
+                this.textBox1.Location = new Point(18, 156);
+                this.lblUnit.Location = new Point(72, 159);
+            }
+            else
+            {
+                this.textBox1.Location = new Point(18, 146);
+                this.lblUnit.Location = new Point(72, 149);
+
+            }
+        }
+
+    }
+}

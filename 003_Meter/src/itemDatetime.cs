@@ -1,0 +1,592 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Meter
+{
+	public partial class itemDatetime : System.Windows.Forms.UserControl
+	{
+		public System.Windows.Forms.NumericUpDown nudDate6;
+		private System.Windows.Forms.Label label492;
+		public System.Windows.Forms.NumericUpDown nudDate5;
+		private System.Windows.Forms.Label label540;
+		public System.Windows.Forms.NumericUpDown nudDate4;
+		private System.Windows.Forms.Label label367;
+		public System.Windows.Forms.NumericUpDown nudDate3;
+		private System.Windows.Forms.Label label516;
+		public System.Windows.Forms.NumericUpDown nudDate2;
+		private System.Windows.Forms.Label label522;
+		public System.Windows.Forms.NumericUpDown nudDate1;
+		private System.Windows.Forms.Label lblYear;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label8;
+        public System.Windows.Forms.Button button1;
+
+		/// <summary> 
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+        private String ctc2;
+        private String cte2;
+        private String ctb2;
+
+        private bool ben;//中英文按钮的字符选择
+        private String lcLanguage;
+
+        private bool bset;
+        private int iaddress;
+        private String lcCode;//别名
+        private String lcLen;//字节长度
+        private String lcJk;//继电器数据
+        private String lcType1;//数据类型 DATETIME-BCD,DATETIME-HEX,DATETIME-DEC
+        private String lccontroller_type;//仪表类型 True,False
+
+        private int ivalue;
+        private decimal dvalue;
+        private decimal ddisprate;
+
+		public itemDatetime()
+		{
+			// This call is required by the Windows.Forms Designer.
+			InitializeComponent();
+		}
+
+		/// <summary> 
+        /// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+		///////////////自定義函数///////////////////////////////
+        /// <summary>
+        /// 控制器類型：True，一代；False，二代
+        /// </summary>
+        public String controller_type
+        {
+            get
+            {
+                return lccontroller_type;
+            }
+            set
+            {
+                lccontroller_type = value;
+            }
+        }
+        /// <summary>
+        /// 名字宽
+        /// </summary>
+        public int W1
+        {
+            get
+            {
+                return label1.Width;
+            }
+            set
+            {
+                label1.Width = value;
+            }
+        }
+        /// <summary>
+        /// 英文宽
+        /// </summary>
+        public int W2
+        {
+            get
+            {
+                return label2.Width;
+            }
+            set
+            {
+                label2.Width = value;
+            }
+        }
+        /// <summary>
+        /// 中文宽
+        /// </summary>
+        public int W8
+        {
+            get
+            {
+                return label8.Width;
+            }
+            set
+            {
+                label8.Width = value;
+            }
+        }
+        /// <summary>
+        /// 数字宽
+        /// </summary>
+        public int W9
+        {
+            get
+            {
+                return panel1.Width;
+            }
+            set
+            {
+                panel1.Width = value;
+            }
+        }
+        /// <summary>
+        /// 名字
+        /// </summary>
+        public String Text1
+        {
+            get
+            {
+                return label1.Text;
+            }
+            set
+            {
+                label1.Text = value;
+            }
+        }
+        /// <summary>
+        /// 英文
+        /// </summary>
+        public String Text2
+        {
+            get
+            {
+                return label2.Text;
+            }
+            set
+            {
+                label2.Text = value;
+            }
+        }
+        public String TC2
+        {
+            get
+            {
+                return ctc2;
+            }
+            set
+            {
+                ctc2 = value;
+            }
+        }
+        public String TE2
+        {
+            get
+            {
+                return cte2;
+            }
+            set
+            {
+                cte2 = value;
+            }
+        }
+        public String TB2
+        {
+            get
+            {
+                return ctb2;
+            }
+            set
+            {
+                ctb2 = value;
+            }
+        }
+        public bool bEN
+        {
+            get
+            {
+                return this.ben;
+            }
+            // true shows ctc2 and false shows cte2. This is the reverse of cLanguage, where
+            // "English" selects cte2.
+            set
+            {
+                ben = value;
+                if (value)
+                {
+                    label2.Text = ctc2;
+                }
+                else
+                {
+                    label2.Text = cte2;
+                }
+            }
+        }
+        public String cLanguage
+        {
+            // Any value other than "English" or "Big5" falls back to the ctc2 caption. A null
+            // value throws on Equals.
+            set
+            {
+                lcLanguage = value;
+                if (value.Equals("English"))
+                {
+                    label2.Text = cte2;
+                }
+                else if (value.Equals("Big5"))
+                {
+                    label2.Text = ctb2;
+                }
+                else
+                {
+                    label2.Text = ctc2;
+                }
+            }
+        }
+        //*****************************************************************
+        // Function Name   :  bSET
+        // Description     :  設定儀表參數是否可以被修改
+        public bool bSET
+        {
+            get
+            {
+                return button1.Enabled;
+            }
+            // Each box is both disabled and made read-only, so it cannot be edited by typing or by
+            // the spin arrows. The button follows the same flag.
+            set
+            {
+                button1.Enabled = value;
+
+                nudDate1.Enabled = value;
+                nudDate2.Enabled = value;
+                nudDate3.Enabled = value;
+                nudDate4.Enabled = value;
+                nudDate5.Enabled = value;
+                nudDate6.Enabled = value;
+                nudDate1.ReadOnly = !value;
+                nudDate2.ReadOnly = !value;
+                nudDate3.ReadOnly = !value;
+                nudDate4.ReadOnly = !value;
+                nudDate5.ReadOnly = !value;
+                nudDate6.ReadOnly = !value;
+            }
+        }
+        /// <summary>
+        /// 輸出內存地址
+        /// </summary>
+        public int iAddress { get { return iaddress; } set { iaddress = value; } }
+        /// <summary>
+        /// 輸出寫儀表資料格式字串
+        /// </summary>
+        public String cValue
+        {
+            get
+            {
+                string sValue;//控件上输出字符串
+                sValue = "";
+                string sL1;
+                string sL2;
+                string sL3;
+                string sL4;
+                string sL5;
+                string sL6;
+                sL1 = null;
+                sL2 = null;
+                sL3 = null;
+                sL4 = null;
+                sL5 = null;
+                sL6 = null;
+                int iLen1;
+                int iLen2;
+                int iLen3;
+
+                // lcType1 must be set before this getter runs, because a null type throws here.
+                if (this.lcType1.Equals("DATETIME-BCD"))
+                {
+                    sL1 = nudDate1.Value.ToString().PadLeft(2, '0');
+                    sL2 = nudDate2.Value.ToString().PadLeft(2, '0');
+                    // BCD packing: the two decimal fields are joined as text and read as hex, so
+                    // 24 and 5 become "2405", which gives 0x2405 = 9221. This only works while
+                    // each box holds 0..99.
+                    iLen1 = Convert.ToInt32((sL1 + sL2), 16);
+                    sL3 = nudDate3.Value.ToString().PadLeft(2, '0');
+                    sL4 = nudDate4.Value.ToString().PadLeft(2, '0');
+                    iLen2 = Convert.ToInt32((sL3 + sL4), 16);
+                    sL5 = nudDate5.Value.ToString().PadLeft(2, '0');
+                    sL6 = nudDate6.Value.ToString().PadLeft(2, '0');
+                    iLen3 = Convert.ToInt32((sL5 + sL6), 16);
+                }
+                else if (this.lcType1.Equals("DATETIME-HEX"))
+                {
+                    // Binary packing: the first box is the high byte and the second the low byte,
+                    // so 24 and 5 give 24*256+5 = 6149. Values above 255 in the first box spill
+                    // past 16 bits.
+                    iLen1 = Convert.ToInt32(nudDate1.Value) * 256 + Convert.ToInt32(nudDate2.Value);
+                    iLen2 = Convert.ToInt32(nudDate3.Value) * 256 + Convert.ToInt32(nudDate4.Value);
+                    iLen3 = Convert.ToInt32(nudDate5.Value) * 256 + Convert.ToInt32(nudDate6.Value);
+                }
+                else
+                {
+                    // Any type other than DATETIME-HEX is packed as BCD, the same as DATETIME-BCD.
+                    sL1 = nudDate1.Value.ToString().PadLeft(2, '0');
+                    sL2 = nudDate2.Value.ToString().PadLeft(2, '0');
+                    iLen1 = Convert.ToInt32((sL1 + sL2), 16);
+                    sL3 = nudDate3.Value.ToString().PadLeft(2, '0');
+                    sL4 = nudDate4.Value.ToString().PadLeft(2, '0');
+                    iLen2 = Convert.ToInt32((sL3 + sL4), 16);
+                    sL5 = nudDate5.Value.ToString().PadLeft(2, '0');
+                    sL6 = nudDate6.Value.ToString().PadLeft(2, '0');
+                    iLen3 = Convert.ToInt32((sL5 + sL6), 16);
+                }
+                // The output is three register words in box order (1-2, 3-4, 5-6), as decimal text
+                // joined by commas, for example "9221,4865,12544".
+                sValue = iLen1.ToString() + "," + iLen2.ToString() + "," + iLen3.ToString();
+                return sValue;
+            }
+        }
+        /// <summary>
+        /// 儀表資料
+        /// </summary>
+        public int iValue1
+        {
+            // iValue1, iValue2 and iValue3 each fill one pair of boxes from one 16-bit word and
+            // mirror the packing used by cValue. Setting them before cType1 throws.
+            set
+            {
+                decimal dValue;
+                dValue = 0;
+                decimal dPosition;
+                dPosition = 0;
+                int itemp1;
+                int itemp2;
+            //方案 DATETIME-BCD 二進制 BCD 碼時間 
+                itemp1 = (int)Math.Floor((double)(value / 256));
+                // A negative word gives negative bytes here, which fail the range check below.
+                itemp2 = value % 256;
+                if (lcType1.Equals("DATETIME-BCD"))
+                {
+                    //16->10
+                    dValue = (decimal)(Math.Floor((double)(itemp1 / 16)) * 10 + itemp1 % 16);
+                    dPosition = (decimal)(Math.Floor((double)(itemp2 / 16)) * 10 + itemp2 % 16);
+                }
+                else if (lcType1.Equals("DATETIME-HEX"))
+                {
+                    //16->10
+                    dValue = itemp1;
+                    dPosition = itemp2;
+                }
+                else
+                {
+                    //16->10
+                    dValue = (decimal)(Math.Floor((double)(itemp1 / 16)) * 10 + itemp1 % 16);
+                    dPosition = (decimal)(Math.Floor((double)(itemp2 / 16)) * 10 + itemp2 % 16);
+                }
+                // A decoded value outside the box range is not shown. The box falls back to its
+                // Minimum and turns gray, so a bad register is visible instead of throwing on
+                // Value.
+                if ((dValue >= nudDate1.Minimum) && (dValue <= nudDate1.Maximum))
+                {
+                    nudDate1.Value = dValue;
+                    // White marks a field that was decoded in range. Each setter resets the color,
+                    // so a later good value clears the gray.
+                    nudDate1.BackColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    nudDate1.Value = nudDate1.Minimum;
+                    nudDate1.BackColor = System.Drawing.Color.Gray;
+                }
+                if ((dPosition >= nudDate2.Minimum) && (dPosition <= nudDate2.Maximum))
+                {
+                    nudDate2.Value = dPosition;
+                    nudDate2.BackColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    nudDate2.Value = nudDate2.Minimum;
+                    nudDate2.BackColor = System.Drawing.Color.Gray;
+                }
+            }
+        }
+        /// <summary>
+        /// 儀表資料
+        /// </summary>
+        public int iValue2
+        {
+            set
+            {
+                decimal dValue;
+                dValue = 0;
+                decimal dPosition;
+                dPosition = 0;
+                int itemp1;
+                int itemp2;
+                itemp1 = (int)Math.Floor((double)(value / 256));
+                // This is the same split as iValue1, applied to the second word, which goes to
+                // boxes 3 and 4.
+                itemp2 = value % 256;
+                if (lcType1.Equals("DATETIME-BCD"))
+                {
+                    //16->10
+                    dValue = (decimal)(Math.Floor((double)(itemp1 / 16)) * 10 + itemp1 % 16);
+                    dPosition = (decimal)(Math.Floor((double)(itemp2 / 16)) * 10 + itemp2 % 16);
+                }
+                else if (lcType1.Equals("DATETIME-HEX"))
+                {
+                    //16->10
+                    dValue = itemp1;
+                    dPosition = itemp2;
+                }
+                else
+                {
+                    //double=decimal -> decimal
+                    dValue = (decimal)(Math.Floor((double)(itemp1 / 16)) * 10 + itemp1 % 16);
+                    dPosition = (decimal)(Math.Floor((double)(itemp2 / 16)) * 10 + itemp2 % 16);
+                }
+                if ((dValue >= nudDate3.Minimum) && (dValue <= nudDate3.Maximum))
+                {
+                    nudDate3.Value = dValue;
+                    nudDate3.BackColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    nudDate3.Value = nudDate3.Minimum;
+                    nudDate3.BackColor = System.Drawing.Color.Gray;
+                }
+                if ((dPosition >= nudDate4.Minimum) && (dPosition <= nudDate4.Maximum))
+                {
+                    nudDate4.Value = dPosition;
+                    nudDate4.BackColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    nudDate4.Value = nudDate4.Minimum;
+                    nudDate4.BackColor = System.Drawing.Color.Gray;
+                }
+            }
+        }
+        /// <summary>
+        /// 儀表資料
+        /// </summary>
+        public int iValue3
+        {
+            set
+            {
+                decimal dValue;
+                dValue = 0;
+                decimal dPosition;
+                dPosition = 0;
+                int itemp1;
+                int itemp2;
+                itemp1 = (int)Math.Floor((double)(value / 256));
+                // This is the same split as iValue1, applied to the third word, which goes to
+                // boxes 5 and 6.
+                itemp2 = value % 256;
+                if (lcType1.Equals("DATETIME-BCD"))
+                {
+                    //16->10
+                    dValue = (decimal)(Math.Floor((double)(itemp1 / 16)) * 10 + itemp1 % 16);
+                    dPosition = (decimal)(Math.Floor((double)(itemp2 / 16)) * 10 + itemp2 % 16);
+                }
+                else if (lcType1.Equals("DATETIME-HEX"))
+                {
+                    //16->10
+                    dValue = itemp1;
+                    dPosition = itemp2;
+                }
+                else
+                {
+                    //double=decimal -> decimal
+                    dValue = (decimal)(Math.Floor((double)(itemp1 / 16)) * 10 + itemp1 % 16);
+                    dPosition = (decimal)(Math.Floor((double)(itemp2 / 16)) * 10 + itemp2 % 16);
+                }
+                if ((dValue >= nudDate5.Minimum) && (dValue <= nudDate5.Maximum))
+                {
+                    nudDate5.Value = dValue;
+                    nudDate5.BackColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    nudDate5.Value = nudDate5.Minimum;
+                    nudDate5.BackColor = System.Drawing.Color.Gray;
+                }
+                if ((dPosition >= nudDate6.Minimum) && (dPosition <= nudDate6.Maximum))
+                {
+                    nudDate6.Value = dPosition;
+                    nudDate6.BackColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    nudDate6.Value = nudDate6.Minimum;
+                    nudDate6.BackColor = System.Drawing.Color.Gray;
+                }
+            }
+        }
+        /// <summary>
+        /// 別名
+        /// </summary>
+        public String cCode
+        {
+            get
+            {
+                return lcCode;
+            }
+            set
+            {
+                lcCode = value;
+            }
+        }
+        /// <summary>
+        /// 2010-12-09 添加数据项，继电器的数据项
+        /// </summary>
+        public String cJk
+        {
+            get
+            {
+                return lcJk;
+            }
+            set
+            {
+                lcJk = value;
+            }
+        }
+        public String cType1
+        {
+            get
+            {
+                return lcType1;
+            }
+            set
+            {
+                lcType1 = value;
+            }
+        }
+        public String cLen
+        {
+            get
+            {
+                return lcLen;
+            }
+            set
+            {
+                // Values are padded on the left to two characters, so "4" is stored as "04". A
+                // null value throws here.
+                lcLen = value.PadLeft(2, '0');
+            }
+        }
+		///////////////End 自定义函数///////////////////////////
+		#region Component Designer generated code
+
+        private void btn113_Click(object sender, System.EventArgs e)
+        {
+
+        }
+
+        private void itemDatetime_Load(object sender, System.EventArgs e)
+        {
+
+        }
+
+        #endregion
+	}
+}

@@ -1,0 +1,716 @@
+using System;
+using System.Drawing;
+using System.Collections;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Data;
+
+namespace Meter
+{
+	/// <summary>
+	/// itemTabControl 的摘要说明。
+	/// </summary>
+	public class itemTabControl : System.Windows.Forms.UserControl
+	{
+		public System.Windows.Forms.TabControl tabControl1;
+		public dsSys dsSys1;
+		public frmData frmdata;
+		/// <summary> 
+		/// 必需的设计器变量。
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+
+        private bool gbEn;    // use addres,value enabled;
+        private bool gbDispAddress;  // display lblAddress,lblAddress2
+        private bool gbDispMemo;  // display lblAddress2
+		private bool gbSet; // text writeable;
+		private bool gbSetSetup;
+		private bool gbSetCalib;
+		private bool gbEditAddress;
+
+        private string lccontroller_type;
+		private string lcLanguage;
+
+		private DataView dr9;
+		#region 页名称
+		Hashtable httabPage_Text_Gb=null;
+		Hashtable httabPage_Text_Big5=null;
+		Hashtable httabPage_Text_En=null;
+
+		#endregion
+		public itemTabControl()
+		{
+			// 该调用是 Windows.Forms 窗体设计器所必需的。
+			InitializeComponent();
+		}
+		public delegate void __Delegate_LineButtonClicked(parameter parameter2);
+		public delegate void __Delegate_LineButtonClicked1(itemSetPsw parameter2);
+		public delegate void __Delegate_LineButtonClicked2(itemDatetime parameter2);
+		public delegate void __Delegate_LineButtonClicked3(itemButton parameter2);
+		public delegate void __Delegate_LineButtonClicked5(itemGroup parameter2);
+
+		/// <summary> 
+		/// 清理所有正在使用的资源。
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			// Only managed components are released when disposing; the base class then disposes
+			// the child controls.
+			if( disposing )
+			{
+				if(components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+		#region 组件设计器生成的代码
+		private void InitializeComponent()
+		{
+			this.tabControl1 = new System.Windows.Forms.TabControl();
+			this.SuspendLayout();
+			// 
+			// tabControl1
+			// 
+			this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tabControl1.Location = new System.Drawing.Point(0, 0);
+			this.tabControl1.Name = "tabControl1";
+			this.tabControl1.SelectedIndex = 0;
+			this.tabControl1.Size = new System.Drawing.Size(528, 400);
+			this.tabControl1.TabIndex = 0;
+			this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+			// 
+			// itemTabControl
+			// 
+			this.Controls.Add(this.tabControl1);
+			this.Name = "itemTabControl";
+			this.Size = new System.Drawing.Size(528, 400);
+			this.Load += new System.EventHandler(this.itemTabControl_Load);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
+		public string controller_type
+		{
+			get
+			{
+				return lccontroller_type;
+			}
+			set
+			{
+                lccontroller_type = value;
+			}
+		}
+
+
+		public bool bEN
+		{
+			get
+			{
+				return gbEn;
+			}
+			set
+			{
+				gbEn=value;
+			}
+		} 
+
+        public string cLanguage
+        {            
+            set
+            {
+                lcLanguage = value;
+            }
+        }
+
+        
+
+		public bool bDispAddress
+		{
+			get
+			{
+				return gbDispAddress;
+			}
+			set
+			{
+				gbDispAddress=value;
+			}
+		}
+
+		
+		public bool bEditAddress
+		{
+			get
+			{
+				return gbEditAddress;
+			}
+			set
+			{
+				gbEditAddress=value;
+			}
+		}
+		public bool bDispMemo
+		{
+			get
+			{
+				return gbDispMemo;
+			}
+			set
+			{
+				gbDispMemo=value;
+			}
+		}
+
+        public bool bSet
+        {
+            get
+            {
+                return gbSet;
+            }
+            set
+            {
+                gbSet = value;
+                // Pages and items are recognised by substrings of their Name, so any control whose
+                // name contains "parameter", "password", "datetime" or "itembutton" is cast to
+                // that type and a mismatched name throws InvalidCastException.
+                foreach (Control tabPage2 in this.tabControl1.Controls)
+                {
+                    if (tabPage2.Name.IndexOf("tabPage") >= 0)
+                    {
+                        TabPage tabPage1;
+                        tabPage1 = (TabPage)tabPage2;
+                        foreach (Control control1 in tabPage1.Controls)
+                        {
+                            if (control1.Name.IndexOf("parameter") >= 0)
+                            {
+                                parameter parameter1;
+                                parameter1 = (parameter)control1;
+                                parameter1.bSET = gbSet;
+                            }
+                            if (control1.Name.IndexOf("password") >= 0)
+                            {
+                                itemSetPsw itemSetPsw1;
+                                itemSetPsw1 = (itemSetPsw)control1;
+                                itemSetPsw1.bSET = gbSet;
+                            }
+                            if (control1.Name.IndexOf("datetime") >= 0)
+                            {
+                                itemDatetime itemDatetime1;
+                                itemDatetime1 = (itemDatetime)control1;
+                                itemDatetime1.bSET = gbSet;
+                            }
+							if (control1.Name.IndexOf("itembutton") >= 0)
+							{
+								itemButton itemButton1;
+								itemButton1 = (itemButton)control1;
+								itemButton1.bSET = gbSet;
+							}
+                        }
+                    }
+                }
+
+            }
+        }
+
+		public bool bSetSetup
+		{
+			set
+			{
+				gbSetSetup=value;
+				foreach (Control tabPage2 in this.tabControl1.Controls)
+				{
+					if(tabPage2.Name.IndexOf("tabPage")>=0)
+					{
+                        // The page key is the text after "tabPage" in the control name, trimmed;
+                        // for a page named "tabPage 3" the lookup key is (controller type, "3").
+                        // Pages with no dtType row are skipped.
+                        object[] p = new object[2] { lccontroller_type, tabPage2.Name.Substring(tabPage2.Name.IndexOf("tabPage") + 7).Trim() };
+                        DataRow dr = dsSys1.dtType.Rows.Find(p);
+                        if (dr != null)
+                        {
+                            // Only pages whose dtType row has cPageType "SETUP" are changed; the
+                            // global gbSet is left as it is.
+                            if (dr["cPageType"].Equals("SETUP"))
+                            {
+                                TabPage tabPage1 = (TabPage)tabPage2;
+                                foreach (Control control1 in tabPage1.Controls)
+                                {
+                                    if (control1.Name.IndexOf("parameter") >= 0)
+                                    {
+                                        parameter parameter1 = (parameter)control1;
+                                        parameter1.bSET = value;
+                                    }
+                                    if (control1.Name.IndexOf("password") >= 0)
+                                    {
+                                        itemSetPsw itemSetPsw1 = (itemSetPsw)control1;
+                                        itemSetPsw1.bSET = value;
+                                    }
+                                    if (control1.Name.IndexOf("datetime") >= 0)
+                                    {
+                                        itemDatetime itemDatetime1;
+                                        itemDatetime1 = (itemDatetime)control1;
+                                        itemDatetime1.bSET = value;
+                                    }
+									if (control1.Name.IndexOf("itembutton") >= 0)
+									{
+										itemButton itemButton1;
+										itemButton1 = (itemButton)control1;
+										itemButton1.bSET = value;
+									}
+                                }
+                            }
+                        }
+					}
+				}
+			}
+		}
+		public bool bSetCalib
+		{
+			set
+			{
+				// This setter stores into gbSetSetup, not gbSetCalib, so the two page kinds share
+				// one backing field.
+				gbSetSetup=value;
+				foreach (Control tabPage2 in this.tabControl1.Controls)
+				{
+					if(tabPage2.Name.IndexOf("tabPage")>=0)
+					{
+                        object[] p = new object[2] { lccontroller_type, tabPage2.Name.Substring(tabPage2.Name.IndexOf("tabPage") + 7).Trim() };
+                        DataRow dr = dsSys1.dtType.Rows.Find(p);
+                        if (dr != null)
+                        {
+                            // Only pages whose dtType row has cPageType "CALIBRATION" are changed;
+                            // all other pages keep their current edit state.
+                            if (dr["cPageType"].Equals("CALIBRATION"))
+                            {
+                                TabPage tabPage1 = (TabPage)tabPage2;
+                                foreach (Control control1 in tabPage1.Controls)
+                                {
+                                    if (control1.Name.IndexOf("parameter") >= 0)
+                                    {
+                                        parameter parameter1 = (parameter)control1;
+                                        parameter1.bSET = value;
+                                    }
+                                    if (control1.Name.IndexOf("password") >= 0)
+                                    {
+                                        itemSetPsw itemSetPsw1 = (itemSetPsw)control1;
+                                        itemSetPsw1.bSET = value;
+                                    }
+                                    if (control1.Name.IndexOf("datetime") >= 0)
+                                    {
+                                        itemDatetime itemDatetime1;
+                                        itemDatetime1 = (itemDatetime)control1;
+                                        itemDatetime1.bSET = value;
+                                    }
+									if (control1.Name.IndexOf("itembutton") >= 0)
+									{
+										itemButton itemButton1;
+										itemButton1 = (itemButton)control1;
+										itemButton1.bSET = value;
+									}
+                                }
+                            }
+                        }
+					}
+				}
+			}
+		}
+
+		public event __Delegate_LineButtonClicked LineButtonClicked;
+		public event __Delegate_LineButtonClicked1 LineButtonClicked1;
+		public event __Delegate_LineButtonClicked2 LineButtonClicked2;
+		public event __Delegate_LineButtonClicked3 LineButtonClicked3;
+		public event __Delegate_LineButtonClicked5 LineButtonClicked5;
+
+		protected void raise_LineButtonClicked(parameter parameter2)
+		{
+			if (LineButtonClicked != null)
+			{
+				LineButtonClicked(parameter2);
+			}
+		}
+		protected void raise_LineButtonClicked1(itemSetPsw parameter2)
+		{
+			if (LineButtonClicked1 != null)
+			{
+				LineButtonClicked1(parameter2);
+			}
+		}
+		protected void raise_LineButtonClicked2(itemDatetime parameter2)
+		{
+			if (LineButtonClicked2 != null)
+			{
+				LineButtonClicked2(parameter2);
+			}
+		}
+		protected void raise_LineButtonClicked3(itemButton parameter2)
+		{
+			if (LineButtonClicked3 != null)
+			{
+				LineButtonClicked3(parameter2);
+			}
+		}
+		protected void raise_LineButtonClicked5(itemGroup parameter2)
+		{
+			if (LineButtonClicked5 != null)
+			{
+				LineButtonClicked5(parameter2);
+			}
+		}
+
+		protected virtual void OnButtonClicked(EventArgs e)
+		{
+		
+		}
+		private void itemTabControl_Load(object sender, System.EventArgs e)
+		{
+			// Defaults on load: addresses and memos shown, items enabled and writeable.
+			this.gbEn = true;
+			this.gbDispAddress = true;
+			this.gbDispMemo =true;
+			this.gbSet=true;
+		}
+
+		private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+		}
+
+		public void button1_Click(object sender, System.EventArgs e)
+		{
+			Control control1=null;
+            parameter parameter1 = null;
+            Button btn1 = (Button)sender;
+            control1 = btn1.Parent;
+            // The button sits in an inner container of the parameter, so the item is two parents
+            // up; if it is not a parameter, null is raised to listeners.
+            parameter1 = control1.Parent as parameter;
+			raise_LineButtonClicked(parameter1);
+		}
+
+
+        public void button1_Click_1(object sender, System.EventArgs e)
+		{
+			Control control1=null;
+            itemSetPsw parameter1 = null;
+
+
+            Button btn1 = (Button)sender;
+            control1 = btn1.Parent;
+            parameter1 = control1.Parent as itemSetPsw;
+
+
+
+
+			raise_LineButtonClicked1(parameter1);
+		}
+
+        public void button1_Click_2(object sender, System.EventArgs e)
+        {
+            Control control1 = null;
+            itemDatetime parameter1 = null;
+            Button btn1 = (Button)sender;
+            control1 = btn1.Parent;
+            parameter1 = control1.Parent as itemDatetime;
+            raise_LineButtonClicked2(parameter1);
+        }
+
+		public void button1_Click_3(object sender, System.EventArgs e)
+		{
+            Button btn1 = (Button)sender;
+            // Unlike the other items, an item button is the button's direct parent.
+            itemButton itemButton1 = btn1.Parent as itemButton;
+			raise_LineButtonClicked3(itemButton1);
+		}
+		public void button1_Click_5(object sender, System.EventArgs e)
+		{
+            Button btn1 = (Button)sender;
+
+            // ImageIndex 0 means the group is shown collapsed, so its sub-items are hidden; any
+            // other index shows them. This handler reads the index but does not flip it.
+            int i1 = btn1.ImageIndex;
+            bool lbChecked;
+            if (i1 == 0)
+            {
+                lbChecked = false;
+            }
+            else
+            {
+                lbChecked = true;
+            }
+            Control control1 = btn1.Parent;
+            itemGroup groupItem1 = control1.Parent as itemGroup;
+            TabPage tabPage1 = groupItem1.Parent as TabPage;
+            foreach (Control t1 in tabPage1.Controls)
+            {
+                if (t1.Name.IndexOf("parameter") >= 0)
+                {
+                    parameter p1 = (parameter)t1;
+                    // Only parameters of this group whose cSubItem is the literal string "true"
+                    // are toggled; the group's own header lines stay visible.
+                    if (p1.cGroup.Equals(groupItem1.cCode))
+                    {
+                        if (p1.cSubItem.Equals("true"))
+                        {
+                            t1.Visible = lbChecked;
+                        }
+                    }
+                }
+            }
+            tabPage1.Refresh();
+			raise_LineButtonClicked5(groupItem1);
+
+		}
+        public void button1_Click_6(object sender, System.EventArgs e)
+        {
+            Button b1 = null;
+            b1 = (Button)sender;
+            // Toggles between image 1 (expanded) and 0 (collapsed) and copies the new index onto
+            // every group, item name and item button on the page so their icons agree.
+            int i1 = b1.ImageIndex;
+            bool lbChecked;
+            if (i1 == 1)
+            {
+                b1.ImageIndex = 0; lbChecked = false;
+            }
+            else
+            {
+                b1.ImageIndex = 1; lbChecked = true;
+            }
+            Control control1 = null;
+            control1 = b1.Parent;
+            TabPage tabPage1 = control1.Parent as TabPage;
+            foreach (Control t1 in tabPage1.Controls)
+            {
+                if (t1.Name.IndexOf("parameter") >= 0)
+                {
+                    parameter p1 = (parameter)t1;
+                    // Parameters whose cCode equals Text1 stay visible either way; all others
+                    // follow the new expanded state.
+                    if (!p1.cCode.Equals(p1.Text1))
+                    {
+                        t1.Visible = lbChecked;
+                    }
+                }
+                if(t1.Name.IndexOf("group")>=0)
+                {
+                    ((itemGroup)t1).button1.ImageIndex=((Button)b1).ImageIndex;
+                }
+                if(t1.Name.IndexOf("itemname")>=0)
+                {
+                    ((itemname)t1).button1.ImageIndex=((Button)b1).ImageIndex;
+                }
+				if(t1.Name.IndexOf("itembutton")>=0)
+				{
+                    ((itemButton)t1).button2.ImageIndex = ((Button)b1).ImageIndex;
+				}
+            }
+            tabPage1.Refresh();
+        }
+
+        public void setdefault()
+		{
+
+			foreach (Control tabPage2 in this.tabControl1.Controls)
+			{
+				if(tabPage2.Name.IndexOf("tabPage")>=0)
+				{
+					TabPage tabPage1=(TabPage)tabPage2;
+					foreach (Control control1 in tabPage1.Controls)
+					{
+						if(control1.Name.IndexOf("parameter")>=0)
+						{
+							parameter parameter1=(parameter)control1;
+							parameter1.setdefault();
+						}
+					}
+					
+				}
+			}
+		}
+
+		public void readdata()
+		{
+			foreach (Control tabPage2 in this.tabControl1.Controls)
+			{
+				if(tabPage2.Name.IndexOf("tabPage")>=0)
+				{
+					TabPage tabPage1=(TabPage)tabPage2;
+					foreach (Control control1 in tabPage1.Controls)
+					{
+						if(control1.Name.IndexOf("parameter")>=0)
+						{
+							parameter parameter1=(parameter)control1;
+							object[] aobj = { frmdata.controller_type , parameter1.cCode  };
+							DataRow dr1 = frmdata.dssys.dtAdr.Rows.Find(aobj);
+							if (dr1 != null)
+							{
+								// Values are copied only when iValue is not DBNull; a null dValue
+								// in the same row would make Convert.ToDecimal return 0.
+								if (dr1["iValue"] != System.DBNull.Value)
+								{
+									parameter1.dValue = Convert.ToDecimal(dr1["dValue"]);
+									parameter1.iValueOld = Convert.ToInt32(dr1["iValue"]);
+								}
+							}
+						}          
+						else if(control1.Name.IndexOf("datetime")>=0)
+						{
+							itemDatetime itemd1=(itemDatetime)control1;
+							// A date-time item spans three consecutive addresses starting at
+							// iAddress, one value read from each.
+							itemd1.iValue1 =(int)frmdata.readforaddress(itemd1.iAddress,1);
+							itemd1.iValue2 =(int)frmdata.readforaddress(itemd1.iAddress+1,1);
+							itemd1.iValue3 =(int)frmdata.readforaddress(itemd1.iAddress+2,1);
+						}
+					}
+					
+				}
+			}
+		}
+
+		private void parameter_MouseEnter(object sender, System.EventArgs e)
+		{
+            Control control1 = null;
+            Control control2 = null;
+            System.Windows.Forms.TabPage tabPage1 = null;
+            control2 = (Control)sender;
+            // The sender is the parameter's inner label; three parents up is the tab page, which
+            // must be a TabPage or the cast throws.
+            control1 = control2.Parent;
+            control2 = control1.Parent;
+            tabPage1 = (TabPage)control2.Parent;
+            hidecombobox(tabPage1);
+		}
+
+		private void hidecombobox(TabPage tabPage1)
+		{
+			foreach (Control control1 in tabPage1.Controls)
+			{
+				if(control1.Name.IndexOf("parameter")>=0)
+				{
+					parameter parameter1=(parameter)control1;
+					// Only drop-down parameters (ValueMode 1) own a combo box that is hidden here.
+					if(parameter1.ValueMode==1)
+					{
+						parameter1.comboBox1.Visible=false;
+					}
+				}
+			}
+
+		}
+
+		private void label6_MouseEnter(object sender, System.EventArgs e)
+		{
+            Control control1 = null;
+            Control control2 = null;
+            TabPage tabPage1 ;
+            control2 = (Control)sender;
+            control1 = control2.Parent;
+            control2 = control1.Parent;
+            tabPage1 = (TabPage)control2.Parent;
+            // Every combo on the page is hidden first so that at most one drop-down is visible,
+            // the one under the pointer.
+            hidecombobox(tabPage1);
+            parameter parameter1 = (parameter)control2;
+            if (parameter1.ValueMode == 1)
+            {
+                parameter1.comboBox1.Visible = true;
+                // A start far past the text end places the caret at the end of the combo text.
+                parameter1.comboBox1.SelectionStart = 100;
+            }
+		}
+		public void setlanguage(string lclang)
+		{
+			Control control1=null;
+			TabPage tabPage1=null;
+			
+			
+			lcLanguage=lclang;
+
+			object[] aobj={frmdata.controller_type};
+     
+			foreach (Control tabPage2 in this.tabControl1.Controls)
+			{
+				if(tabPage2.Name.IndexOf("tabPage")>=0)
+				{
+					tabPage1=(TabPage)tabPage2;
+					// Any language other than "English" or "Big5" falls back to the simplified
+					// Chinese table; a missing page key gives an empty title.
+					if(lcLanguage.Equals("English"))
+					{
+						tabPage1.Text=Convert.ToString(httabPage_Text_En[tabPage1.Name]);
+					}
+					else
+					{
+						if(lcLanguage.Equals("Big5"))
+						{
+							tabPage1.Text=Convert.ToString(httabPage_Text_Big5[tabPage1.Name]);
+						}
+						else
+						{
+							tabPage1.Text=Convert.ToString(httabPage_Text_Gb[tabPage1.Name]);
+						}
+					}
+					foreach (Control control1_2 in tabPage1.Controls)
+					{
+						control1 = control1_2;
+						if(control1.Name.IndexOf("parameter")>=0)
+						{
+							parameter parameter1=(parameter)control1;
+							parameter1.cLanguage=lcLanguage;
+						}
+						else
+						{
+							if(control1.Name.IndexOf("group")>=0)
+							{
+								itemGroup groupItem1=(itemGroup)control1;
+								groupItem1.cLanguage=lcLanguage;
+							}
+							else
+							{
+								if(control1.Name.IndexOf("itemname")>=0)
+								{
+									itemname itemname1=(itemname)control1;
+									itemname1.cLanguage=lcLanguage;
+								}
+								else
+								{
+									if(control1.Name.IndexOf("itembutton")>=0)
+									{
+										itemButton itemButton1=(itemButton)control1;
+										// Button captions embed the page title set just above, so
+										// the title must be localised before items are visited.
+										itemButton1.cTextCn="写"+tabPage1.Text+"参数";
+										itemButton1.cTextBn="寫"+tabPage1.Text+"參數";
+										itemButton1.cTextEn="Write "+tabPage1.Text+" Data";									
+										itemButton1.cLanguage=lcLanguage;
+									}
+									else
+									{
+										if(control1.Name.IndexOf("datetime")>=0)
+										{
+											itemDatetime itemDatetime1=(itemDatetime)control1;
+											itemDatetime1.cLanguage=lcLanguage;
+										}
+										else
+										{
+											if(control1.Name.IndexOf("password")>=0)
+											{
+												itemSetPsw itemSetPsw1=(itemSetPsw)control1;
+												itemSetPsw1.cLanguage=lcLanguage;
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+
+		
+	}
+}

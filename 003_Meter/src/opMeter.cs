@@ -1,0 +1,225 @@
+namespace Meter
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Resources;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+
+    public partial class opMeter : PictureBox
+    {
+        private IContainer components;
+        private string cValue;
+        private decimal dMinLC;
+        private decimal dMaxLC;
+        private string cUnit;
+        private decimal dAlarmMin;
+        private decimal dpAlarmMin;
+        private bool bHighlight;
+        private int xwidth;
+        private int yheight;
+        private Graphics g;
+        private string cCompany;
+
+        /// <summary>
+        /// Constructor: sets default field values before InitializeComponent applies the embedded
+        /// image and the 110x110 size, then turns on user painting with double buffering so the
+        /// dial redraws without flicker.
+        /// </summary>
+        public opMeter()
+        {
+            this.initdata();
+            InitializeComponent();
+            base.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer, true);
+            base.UpdateStyles();
+        }
+
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            ResourceManager resources = null;
+            resources = new ResourceManager(typeof(opMeter));
+            base.Image = (Image)resources.GetObject("$this.Image");
+            Size size;
+            size = new Size(110, 110);
+            base.Size = size;
+            base.SizeMode = PictureBoxSizeMode.StretchImage;
+        }
+
+        private void initdata()
+        {
+            this.cValue = "0.00";
+            decimal minLc;
+            decimal maxLc;
+            decimal pAlarm;
+            decimal alarm;
+            // Default low alarm thresholds are 180 and 210, on a 0 to 1000 kPa scale.
+            alarm = new decimal(180);
+            this.dAlarmMin = alarm;
+            pAlarm = new decimal(210);
+            this.dpAlarmMin = pAlarm;
+            this.bHighlight = true;
+            this.cUnit = "kPa";
+            maxLc = new decimal(1000);
+            this.dMaxLC = maxLc;
+            minLc = new decimal(0);
+            this.dMinLC = minLc;
+            this.cCompany = "Torledor";
+        }
+
+        public decimal MaxLc
+        {
+            get
+            {
+                decimal dMaxLC = this.dMaxLC;
+                return dMaxLC;
+            }
+            set
+            {
+                this.dMaxLC = value;
+            }
+        }
+
+        public decimal MinLc
+        {
+            get
+            {
+                decimal dMinLC = this.dMinLC;
+                return dMinLC;
+            }
+            set
+            {
+                this.dMinLC = value;
+            }
+        }
+
+        public string Unit
+        {
+            get
+            {
+                string cUnit = this.cUnit;
+                return cUnit;
+            }
+            set
+            {
+                this.cUnit = value;
+            }
+        }
+
+        public string Value
+        {
+            get
+            {
+                string cValue = this.cValue;
+                return cValue;
+            }
+            set
+            {
+                this.cValue = value;
+                // An empty reading, "OPEN" or "---" is stored as "0". A null value throws here
+                // because Length is read first.
+                if (this.cValue.Length == 0 || this.cValue.Equals("OPEN") || this.cValue.Equals("---"))
+                {
+                    this.cValue = "0";
+                }
+            }
+        }
+
+        public decimal AlarmMin
+        {
+            get
+            {
+                decimal dAlarmMin = this.dAlarmMin;
+                return dAlarmMin;
+            }
+            set
+            {
+                this.dAlarmMin = value;
+            }
+        }
+
+        public decimal pAlarmMin
+        {
+            get
+            {
+                decimal dpAlarmMin = this.dpAlarmMin;
+                return dpAlarmMin;
+            }
+            set
+            {
+                this.dpAlarmMin = value;
+            }
+        }
+
+        public bool Highlight
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                bool bHighlight = this.bHighlight;
+                return bHighlight;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                this.bHighlight = value;
+            }
+        }
+
+        public string Company
+        {
+            get
+            {
+                string cCompany = this.cCompany;
+                return cCompany;
+            }
+            set
+            {
+                this.cCompany = value;
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            // The Graphics object is kept only for this paint pass, and kdpaint draws through it.
+            this.g = e.Graphics;
+            // Drawing is skipped for a zero-sized control.
+            if (base.Width > 0 && base.Height > 0)
+            {
+                this.oppaint();
+            }
+        }
+
+        /// <summary>
+        /// Draws one tick mark along a ray from the centre, at kdangle degrees measured clockwise
+        /// from the positive x axis, because the screen y axis points down.
+        /// </summary>
+        private void kdpaint(Pen kdpen, double kdangle, int bl1, int bl2)
+        {
+            double radians = 3.1415926535897931 * kdangle / 180.0;
+            int centerX = this.xwidth / 2;
+            int centerY = this.yheight / 2;
+            // The radius comes from the height only, and it goes negative on a control shorter
+            // than 40 pixels.
+            int radius = this.yheight / 2 - 20;
+            int outerX = (int)(centerX + radius * Math.Cos(radians));
+            int outerY = (int)(centerY + radius * Math.Sin(radians));
+            // bl1/bl2 sets the inner end as a fraction of the radius. For example, bl1 = 9 and bl2
+            // = 10 on a 110-pixel-high control give a radius of 35, so the tick runs from 35 to 31
+            // pixels out (integer division, since bl1 and bl2 are ints).
+            int innerX = (int)(centerX + radius * Math.Cos(radians) * bl1 / bl2);
+            int innerY = (int)(centerY + radius * Math.Sin(radians) * bl1 / bl2);
+            this.g.DrawLine(kdpen, outerX, outerY, innerX, innerY);
+        }
+    }
+}
