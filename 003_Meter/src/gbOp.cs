@@ -9,7 +9,7 @@ namespace Meter
 	public partial class gbOp : System.Windows.Forms.UserControl
 	{
 		public System.Windows.Forms.GroupBox groupBox1;
-		public Meter.dsSys dsSys1;
+		public dsSys dsSys1;
 		public opMeter oMeter1;
 		public System.Windows.Forms.TextBox textBox1;
 		public System.Windows.Forms.NumericUpDown numericUpDown4;

@@ -76,7 +76,7 @@ namespace Meter
 			this.textBox3 = new System.Windows.Forms.TextBox();
 			this.textBox2 = new System.Windows.Forms.TextBox();
 			this.lblM = new System.Windows.Forms.Label();
-			this.oMeter1 = new Meter.eWave();
+			this.oMeter1 = new eWave();
 			this.panel1.SuspendLayout();
 			this.panel2.SuspendLayout();
 			this.SuspendLayout();
