@@ -98,6 +98,8 @@ namespace ComIO
         private void  initPort()
         {
             Opened = false;
+            // -1 (INVALID_HANDLE_VALUE) means no port is open, as Close, Quit and GetComs test it.
+            unsafe { hComm = (void*)-1; }
             PortNum = 1;
             BaudRate = 9600;
             ByteSize = 8;
