@@ -5,7 +5,7 @@ using Xunit;
 
 public class DsSysTests
 {
-	static dsSys LoadShipped()
+	internal static dsSys LoadShipped()
 	{
 		var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
 		while (!Directory.Exists(Path.Combine(dir.FullName, "002_elvalia")))
@@ -35,20 +35,11 @@ public class DsSysTests
 	[Fact]
 	public void ChangedValueSavedReadsBack()
 	{
-		var ds = LoadShipped();
-		ds.dtAdr.Rows.Find(new object[] { "1", "12" })["dValue"] = 2.5m;
-		ds.AcceptChanges();
-		string file = Path.GetTempFileName();
-		try
-		{
-			ds.WriteXml(file);
-			var back = new dsSys();
-			back.ReadXml(file);
-			Assert.Equal(2.5m, back.dtAdr.Rows.Find(new object[] { "1", "12" })["dValue"]);
-		}
-		finally
-		{
-			File.Delete(file);
-		}
+		var frmdata = FrmDataTests.Joined();
+		frmdata.dssys.dtAdr.Rows.Find(new object[] { "1", "12" })["dValue"] = 2.5m;
+		frmdata.savedata();
+		var back = new dsSys();
+		back.ReadXml(Path.Combine(frmdata.gcurrentpath, "setupdata.xml"));
+		Assert.Equal(2.5m, back.dtAdr.Rows.Find(new object[] { "1", "12" })["dValue"]);
 	}
 }

@@ -1281,9 +1281,10 @@ namespace Meter
                 offsetx = hp_s2 + cwords * s.Length;
                 s = " (V):";
                 ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                // This second " (V):" is placed from ly_s5 using the length of the previous suffix
-                // string, not of a label. The label in this slot is never drawn; the slot is only
-                // consumed when the next iyc++ skips past it.
+                iyc++;
+                s = strSets[iyc];
+                offsetx = ly_s5;
+                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
                 offsetx = ly_s5 + cwords * s.Length;
                 s = " (V):";
                 ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
@@ -2037,6 +2038,32 @@ namespace Meter
                 iyc++;
                 s = strIndex[iyc];
                 ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 80f, new StringFormat());
+                iyc++;
+                this.drawqx(ev, pointw1, hp_s, inter, ifordw, 2, strIndex[iyc]);
+                iyc++;
+                this.drawqx(ev, pointw2, hp_s, inter, ifordw, 2, strIndex[iyc]);
+                iyc++;
+                this.drawqx(ev, pointw3, hp_s, inter, ifordw, 2, strIndex[iyc]);
+                hp_ss = (hp_s + 20f) + pointh;
+                ev.Graphics.DrawLine(pen2, qxyx2, hp_ss, qxyx1, hp_ss);
+                hp_s = hp_ss + 10f;
+                offsetx = pointw1 - 40f;
+                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s - 3f, new StringFormat());
+                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 42f, new StringFormat());
+                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 88f, new StringFormat());
+                iyc++;
+                s = strIndex[iyc];
+                offsetx = pointw1 - 95f;
+                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 8f, new StringFormat());
+                iyc++;
+                s = strIndex[iyc];
+                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 32f, new StringFormat());
+                iyc++;
+                s = strIndex[iyc];
+                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 56f, new StringFormat());
+                iyc++;
+                s = strIndex[iyc];
+                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 80f, new StringFormat());
                 decimal d3 = 100M * deyv;
                 decimal d4 = d3;
                 inter = Convert.ToInt16(d4);
@@ -2109,10 +2136,10 @@ namespace Meter
             {
                 this.currentPage += 2;
             }
-            // Any value of 2 or more ends the job. The counter goes back to 0 so the next Print or
-            // preview run starts with the readings page again. The preview dialog's own print
-            // button runs the document a second time, so this reset is what lets that second run
-            // match the first.
+            // Any value of 2 or more ends the job. The counter goes back to the job's start page so
+            // the next Print or preview run starts where this one did. The preview dialog's own
+            // print button runs the document a second time, so this reset is what lets that second
+            // run match the first.
             if (this.currentPage < 2)
             {
                 // Another page is coming, and it can only be the portrait curve page, so portrait
@@ -2127,7 +2154,7 @@ namespace Meter
                 // one page.
                 ev.HasMorePages = false;
                 ev.PageSettings.Landscape = true;
-                this.currentPage = 0;
+                this.currentPage = this.frmdata.bPrintFormPage ? 0 : 1;
             }
         }
 
