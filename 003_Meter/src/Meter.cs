@@ -295,6 +295,58 @@ namespace Meter {
 				g.DrawArc(mPenN,(xwidth-iDlen)/2-ixl,(yheight-iDlen)/2+2-iyl,(iDlen+ixl)*2,(iDlen+iyl)*2,sweepmax,sweep4);
 				
 		}
+		private void paintbackground()
+		{
+			decimal dxHsz;
+			decimal xs1;
+			int centerx;
+			int centery;
+			int iDlen;
+			double dratio;
+			Pen mPen=null;
+			SolidBrush mBrush=null;
+			Font mFont=new Font("Arial",8);
+
+			dxHsz=dmaxlc/90;
+			xs1=0;
+			if(this.bPf){
+				xs1=-1;
+				dxHsz=(decimal)0.0222;
+			}
+			xwidth=this.Width;
+			yheight=this.Height;
+			if (xwidth>yheight)
+			{
+				iDlen=yheight*4/5;
+			}
+			else
+			{
+				iDlen=xwidth*4/5;
+			}
+			centerx=(xwidth+iDlen)/2;
+			centery=(yheight+iDlen+4)/2;
+			if(this.bHighlight==true)
+			{
+				mPen=new Pen(Color.Black,1);
+				mBrush=new SolidBrush(Color.Black);
+			}
+			else{
+				mPen=new Pen(Color.Gray,1);
+				mBrush=new SolidBrush(Color.Gray);
+			}
+			// The quarter scale from 180 to 270 degrees, with a tick and a figure at each quarter.
+			g.DrawArc(mPen,centerx-iDlen,centery-iDlen,iDlen*2,iDlen*2,180,90);
+			for(int i=0;i<=4;i++)
+			{
+				dratio=3.1415926535897931*(180+i*22.5)/180;
+				g.DrawLine(mPen,(int)(centerx+iDlen*Math.Cos(dratio)),(int)(centery+iDlen*Math.Sin(dratio)),(int)(centerx+(iDlen-6)*Math.Cos(dratio)),(int)(centery+(iDlen-6)*Math.Sin(dratio)));
+				g.DrawString((xs1+(dmaxlc-xs1)*i/4).ToString("0.##"),mFont,mBrush,(float)(centerx+(iDlen-24)*Math.Cos(dratio)-8),(float)(centery+(iDlen-16)*Math.Sin(dratio)-6));
+			}
+			dlalarmpaint(cBt1,iDlen,dxHsz,4,4,4);
+			g.DrawString(cBt1,mFont,mBrush,2,2);
+			g.DrawString(cBt2,mFont,mBrush,2,14);
+			g.DrawString(cUnit,mFont,mBrush,centerx-iDlen/2,centery-16);
+		}
 		private void paintvalue()
 		{
 			decimal dxHsz;

@@ -153,6 +153,48 @@ namespace Meter
 				this.batvpaint();
 			}
 		}
+		//画出刻度、上下限、指针和单位
+		private void batvpaint()
+		{
+			Pen pen;
+			Pen alarmpen;
+			Pen needlepen;
+			SolidBrush brush;
+			Font font=new Font("Arial",7);
+			StringFormat sf=new StringFormat();
+			int bl3;
+			this.xwidth=this.Width;
+			this.yheight=this.Height;
+			// kdpaint1's radius is yheight-bl3; this keeps the half circle inside the width too.
+			bl3=this.yheight-Math.Min(this.xwidth/2-4,this.yheight-22);
+			if (this.bHighlight)
+			{
+				pen=new Pen(Color.Black,1);
+				alarmpen=new Pen(Color.Magenta,3);
+				needlepen=new Pen(Color.Red,2);
+				brush=new SolidBrush(Color.Black);
+			}
+			else
+			{
+				pen=new Pen(Color.Gray,1);
+				alarmpen=new Pen(Color.Gray,3);
+				needlepen=new Pen(Color.Black,2);
+				brush=new SolidBrush(Color.Gray);
+			}
+			// The half circle runs from 180 degrees (left) at 0 to 360 (right) at MaxLc.
+			for (int i=0;i<=20;i++)
+			{
+				this.kdpaint1(pen,180+i*9,i%5==0?8:9,10,bl3);
+			}
+			this.kdpaint1(alarmpen,180+(double)(this.dVl*180/this.dmaxlc),7,10,bl3);
+			this.kdpaint1(alarmpen,180+(double)(this.dVh*180/this.dmaxlc),7,10,bl3);
+			this.kdpaint1(needlepen,180+(double)(Convert.ToDecimal(this.cValue)*180/this.dmaxlc),0,10,bl3);
+			g.FillEllipse(brush,this.xwidth/2-4,this.yheight-22,8,8);
+			sf.Alignment=StringAlignment.Center;
+			g.DrawString("0",font,brush,this.xwidth/2-(this.yheight-bl3),this.yheight-16,sf);
+			g.DrawString(this.dmaxlc.ToString(),font,brush,this.xwidth/2+(this.yheight-bl3),this.yheight-16,sf);
+			g.DrawString(this.cUnit,font,brush,this.xwidth/2,this.yheight-18-(this.yheight-bl3)/2,sf);
+		}
 		///角度
 		private void kdpaint1(Pen kdpen,double kdangle,int bl1,int bl2,int bl3)
 		{

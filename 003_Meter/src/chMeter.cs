@@ -121,6 +121,47 @@ namespace Meter
 				this.chpaint();
 			}
 		}
+		//画出刻度、上下限、指针
+		private void chpaint()
+		{
+			Pen pen;
+			Pen alarmpen;
+			Pen needlepen;
+			SolidBrush brush;
+			Font font=new Font("Arial",7);
+			StringFormat sf=new StringFormat();
+			int bl3;
+			this.xwidth=this.Width;
+			this.yheight=this.Height;
+			// kdpaint1's radius is yheight-bl3; this keeps the half circle inside the width too.
+			bl3=this.yheight-Math.Min(this.xwidth/2-4,this.yheight-22);
+			if (this.bHighlight)
+			{
+				pen=new Pen(Color.Black,1);
+				alarmpen=new Pen(Color.Magenta,3);
+				needlepen=new Pen(Color.Red,2);
+				brush=new SolidBrush(Color.Black);
+			}
+			else
+			{
+				pen=new Pen(Color.Gray,1);
+				alarmpen=new Pen(Color.Gray,3);
+				needlepen=new Pen(Color.Black,2);
+				brush=new SolidBrush(Color.Gray);
+			}
+			// The half circle runs from 180 degrees (left) at 0 to 360 (right) at 100.
+			for (int i=0;i<=20;i++)
+			{
+				this.kdpaint1(pen,180+i*9,i%5==0?8:9,10,bl3);
+			}
+			this.kdpaint1(alarmpen,180+(double)(this.dVl*180/100),7,10,bl3);
+			this.kdpaint1(alarmpen,180+(double)(this.dVh*180/100),7,10,bl3);
+			this.kdpaint1(needlepen,180+(double)(Convert.ToDecimal(this.cValue)*180/100),0,10,bl3);
+			g.FillEllipse(brush,this.xwidth/2-4,this.yheight-22,8,8);
+			sf.Alignment=StringAlignment.Center;
+			g.DrawString("0",font,brush,this.xwidth/2-(this.yheight-bl3),this.yheight-16,sf);
+			g.DrawString("100",font,brush,this.xwidth/2+(this.yheight-bl3),this.yheight-16,sf);
+		}
 		private void kdpaint1(Pen kdpen,double kdangle,int bl1,int bl2,int bl3)
 		{
 			// The angle is in degrees. Ticks lie on a ray from (xwidth/2, yheight-18). The inner

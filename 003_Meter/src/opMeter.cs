@@ -201,6 +201,55 @@ namespace Meter
         }
 
         /// <summary>
+        /// Draws the scale, the low alarm marks, the needle and the texts over the dial image. The
+        /// scale runs clockwise through 270 degrees, from 135 (lower left) at MinLc to 405 (lower
+        /// right) at MaxLc.
+        /// </summary>
+        private void oppaint()
+        {
+            Pen pen;
+            Pen alarmPen;
+            Pen pAlarmPen;
+            Pen needlePen;
+            SolidBrush brush;
+            Font font = new Font("Arial", 7f);
+            StringFormat format = new StringFormat();
+            this.xwidth = base.Width;
+            this.yheight = base.Height;
+            int radius = this.yheight / 2 - 20;
+            decimal perDegree = (this.dMaxLC - this.dMinLC) / 270;
+            if (this.bHighlight)
+            {
+                pen = new Pen(Color.Black, 1f);
+                alarmPen = new Pen(Color.Magenta, 3f);
+                pAlarmPen = new Pen(Color.FromArgb(192, 192, 0), 3f);
+                needlePen = new Pen(Color.Red, 2f);
+                brush = new SolidBrush(Color.Black);
+            }
+            else
+            {
+                pen = new Pen(Color.Gray, 1f);
+                alarmPen = new Pen(Color.Gray, 3f);
+                pAlarmPen = new Pen(Color.Silver, 3f);
+                needlePen = new Pen(Color.Black, 2f);
+                brush = new SolidBrush(Color.Gray);
+            }
+            for (int i = 0; i <= 50; i++)
+            {
+                this.kdpaint(pen, 135 + i * 5.4, i % 5 == 0 ? 8 : 9, 10);
+            }
+            this.kdpaint(pAlarmPen, 135 + (double)((this.dpAlarmMin - this.dMinLC) / perDegree), 7, 10);
+            this.kdpaint(alarmPen, 135 + (double)((this.dAlarmMin - this.dMinLC) / perDegree), 7, 10);
+            this.kdpaint(needlePen, 135 + (double)((Convert.ToDecimal(this.cValue) - this.dMinLC) / perDegree), 0, 10);
+            this.g.FillEllipse(brush, this.xwidth / 2 - 4, this.yheight / 2 - 4, 8, 8);
+            format.Alignment = StringAlignment.Center;
+            this.g.DrawString(this.dMinLC.ToString(), font, brush, this.xwidth / 2 - radius * 7 / 10, this.yheight / 2 + radius * 7 / 10, format);
+            this.g.DrawString(this.dMaxLC.ToString(), font, brush, this.xwidth / 2 + radius * 7 / 10, this.yheight / 2 + radius * 7 / 10, format);
+            this.g.DrawString(this.cUnit, font, brush, this.xwidth / 2, this.yheight / 2 + radius / 3, format);
+            this.g.DrawString(this.cCompany, font, brush, this.xwidth / 2, this.yheight / 2 - radius / 2 - 6, format);
+        }
+
+        /// <summary>
         /// Draws one tick mark along a ray from the centre, at kdangle degrees measured clockwise
         /// from the positive x axis, because the screen y axis points down.
         /// </summary>

@@ -241,6 +241,60 @@ namespace Meter
 
 		}
 
+		/// <summary>
+		/// Draws the scale, the alarm marks, the needle and the texts over the dial image. The scale
+		/// runs clockwise through 270 degrees, from 135 (lower left) at MinLc to 405 (lower right)
+		/// at MaxLc.
+		/// </summary>
+		private void paintbackground()
+		{
+			System.Drawing.Pen pen;
+			System.Drawing.Pen alarmpen;
+			System.Drawing.Pen palarmpen;
+			System.Drawing.Pen needlepen;
+			SolidBrush brush;
+			Font font = new Font("Arial", 7);
+			StringFormat sf = new StringFormat();
+			decimal dperdeg;
+			int r;
+
+			xwidth = this.Width;
+			yheight = this.Height;
+			r = yheight / 2 - 20;
+			dperdeg = (dMaxLC - dMinLC) / 270;
+			if (bHighlight)
+			{
+				pen = new Pen(Color.Black, 1);
+				alarmpen = new Pen(Color.Magenta, 3);
+				palarmpen = new Pen(Color.FromArgb(192, 192, 0), 3);
+				needlepen = new Pen(Color.Red, 2);
+				brush = new SolidBrush(Color.Black);
+			}
+			else
+			{
+				pen = new Pen(Color.Gray, 1);
+				alarmpen = new Pen(Color.Gray, 3);
+				palarmpen = new Pen(Color.Silver, 3);
+				needlepen = new Pen(Color.Black, 2);
+				brush = new SolidBrush(Color.Gray);
+			}
+			for (int i = 0; i <= 50; i++)
+			{
+				kdpaint(pen, 135 + i * 5.4, i % 5 == 0 ? 8 : 9, 10);
+			}
+			kdpaint(alarmpen, 135 + (double)((dAlarmMax - dMinLC) / dperdeg), 7, 10);
+			kdpaint(palarmpen, 135 + (double)((dpAlarmMax - dMinLC) / dperdeg), 7, 10);
+			kdpaint(palarmpen, 135 + (double)((dpAlarmMin - dMinLC) / dperdeg), 7, 10);
+			kdpaint(alarmpen, 135 + (double)((dAlarmMin - dMinLC) / dperdeg), 7, 10);
+			kdpaint(needlepen, 135 + (double)((Convert.ToDecimal(cValue) - dMinLC) / dperdeg), 0, 10);
+			g.FillEllipse(brush, xwidth / 2 - 4, yheight / 2 - 4, 8, 8);
+			sf.Alignment = StringAlignment.Center;
+			g.DrawString(dMinLC.ToString(), font, brush, xwidth / 2 - r * 7 / 10, yheight / 2 + r * 7 / 10, sf);
+			g.DrawString(dMaxLC.ToString(), font, brush, xwidth / 2 + r * 7 / 10, yheight / 2 + r * 7 / 10, sf);
+			g.DrawString(cUnit, font, brush, xwidth / 2, yheight / 2 + r / 3, sf);
+			g.DrawString(cCompany, font, brush, xwidth / 2, yheight / 2 - r / 2 - 6, sf);
+		}
+
 		private void kdpaint(System.Drawing.Pen kdpen,double kdangle,int bl1,int bl2)
 		{
 			double w = kdangle * Math.PI / (double)180;
