@@ -11,7 +11,7 @@ namespace Meter
     /// Panel showing a pre-alarm code (slot 1) and an alarm code (slot 2) with their descriptions
     /// from dsSys1; slot 1 drives txtPcode/txtPcode1 and slot 2 drives txtCode/txtCode1.
     /// </summary>
-    public class gbAlarmCode : UserControl
+    public class gbAlarmCode : UserControl, gbBase
     {
         public TextBox txtCode;
         public TextBox txtCode1;
@@ -42,6 +42,8 @@ namespace Meter
         public gbAlarmCode()
         {
             this.InitializeComponent();
+            // The defaults go in before Form1 sets cMeterId and cLanguage, not at Load after them.
+            this.gbAlarmCode_Load(this, EventArgs.Empty);
         }
 
         protected override void Dispose(bool disposing)
@@ -272,7 +274,6 @@ namespace Meter
             base.Name = "gbAlarmCode";
             base.Size = new Size(0x80, 0xa6);
             base.Resize += new EventHandler(this.gbAlarmCode_Resize);
-            base.Load += new EventHandler(this.gbAlarmCode_Load);
             this.groupBox1.ResumeLayout(false);
             base.ResumeLayout(false);
         }
@@ -403,6 +404,7 @@ namespace Meter
                 {
                     this.lcTxtBig = "";
                 }
+                this.lcMeterType = Convert.ToString(row["cMeterType"]);
                 // num runs 1 and 2 only, matching the two slots; it builds the column names
                 // cAlarm1 and cAlarm2.
                 for (num = 1; num < 3; num++)
@@ -478,7 +480,7 @@ namespace Meter
         }
 
         /// <summary>
-        /// Has no setter here, so it returns null unless assigned elsewhere in the class.
+        /// Set by setpb from the meter row.
         /// </summary>
         public string cMeterType
         {
@@ -489,10 +491,15 @@ namespace Meter
         }
 
         /// <summary>
-        /// Only stores the flag; nothing in the control reads it.
+        /// Only stores the flag; the display does not use it.
         /// </summary>
         public bool Highlight
         {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                return this.bHighlight;
+            }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {

@@ -6,7 +6,7 @@ using System.Data;
 
 namespace Meter
 {
-	public partial class gbOp : System.Windows.Forms.UserControl
+	public partial class gbOp : System.Windows.Forms.UserControl, gbBase
 	{
 		public System.Windows.Forms.GroupBox groupBox1;
 		public dsSys dsSys1;
@@ -80,6 +80,56 @@ namespace Meter
 				}
 			}
 			base.Dispose( disposing );
+		}
+
+		private void InitializeComponent()
+		{
+			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			this.oMeter1 = new opMeter();
+			this.textBox1 = new System.Windows.Forms.TextBox();
+			this.lblUnit = new System.Windows.Forms.Label();
+			this.label3 = new System.Windows.Forms.Label();
+			this.numericUpDown3 = new System.Windows.Forms.NumericUpDown();
+			this.label4 = new System.Windows.Forms.Label();
+			this.numericUpDown4 = new System.Windows.Forms.NumericUpDown();
+			this.groupBox1.Controls.Add(this.oMeter1);
+			this.groupBox1.Controls.Add(this.textBox1);
+			this.groupBox1.Controls.Add(this.lblUnit);
+			this.groupBox1.Controls.Add(this.label3);
+			this.groupBox1.Controls.Add(this.numericUpDown3);
+			this.groupBox1.Controls.Add(this.label4);
+			this.groupBox1.Controls.Add(this.numericUpDown4);
+			this.groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.groupBox1.Name = "groupBox1";
+			this.oMeter1.Location = new System.Drawing.Point(8, 20);
+			this.oMeter1.Name = "oMeter1";
+			this.textBox1.Location = new System.Drawing.Point(24, 143);
+			this.textBox1.Name = "textBox1";
+			this.textBox1.ReadOnly = true;
+			this.textBox1.Size = new System.Drawing.Size(54, 20);
+			this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+			this.lblUnit.Location = new System.Drawing.Point(80, 145);
+			this.lblUnit.Name = "lblUnit";
+			this.lblUnit.Size = new System.Drawing.Size(40, 16);
+			this.label3.Location = new System.Drawing.Point(124, 20);
+			this.label3.Name = "label3";
+			this.label3.Size = new System.Drawing.Size(70, 16);
+			this.numericUpDown3.Location = new System.Drawing.Point(124, 38);
+			this.numericUpDown3.Name = "numericUpDown3";
+			this.numericUpDown3.Size = new System.Drawing.Size(70, 20);
+			this.numericUpDown3.ValueChanged += new System.EventHandler(this.numericUpDown3_ValueChanged);
+			this.label4.Location = new System.Drawing.Point(124, 70);
+			this.label4.Name = "label4";
+			this.label4.Size = new System.Drawing.Size(70, 16);
+			this.numericUpDown4.Location = new System.Drawing.Point(124, 88);
+			this.numericUpDown4.Name = "numericUpDown4";
+			this.numericUpDown4.Size = new System.Drawing.Size(70, 20);
+			this.numericUpDown4.ValueChanged += new System.EventHandler(this.numericUpDown4_ValueChanged);
+			this.Controls.Add(this.groupBox1);
+			this.Name = "gbOp";
+			this.Size = new System.Drawing.Size(200, 170);
+			this.Load += new System.EventHandler(this.gbOp_Load);
+			this.Resize += new System.EventHandler(this.gbOp_Resize);
 		}
 
 		public string Company
@@ -793,6 +843,40 @@ namespace Meter
 			{
 				wtpaint();
 			}
+		}
+
+		/// <summary>
+		/// Draws the column and the two setpoint marks on the scale of gbT_Paint: a value v sits
+		/// at y = 130 - v, one pixel a degree.
+		/// </summary>
+		private void wtpaint()
+		{
+			Brush brush;
+			Pen alarmpen;
+			Pen palarmpen;
+			int y;
+			xwidth = this.Width;
+			yheight = this.Height;
+			if(bHighlight)
+			{
+				brush = new SolidBrush(Color.Red);
+				alarmpen = new Pen(Color.Magenta,2);
+				palarmpen = new Pen(Color.FromArgb(192,192,0),2);
+			}
+			else
+			{
+				brush = new SolidBrush(Color.Gray);
+				alarmpen = new Pen(Color.Gray,2);
+				palarmpen = new Pen(Color.Silver,2);
+			}
+			y = 130 - Convert.ToInt32(Convert.ToDecimal(cValue));
+			g.FillRectangle(brush,xwidth / 2 - 3,y,6,130 - y);
+			g.FillEllipse(brush,xwidth / 2 - 7,126,14,14);
+			y = 130 - Convert.ToInt32(dAlarmMax);
+			g.DrawLine(alarmpen,0,y,xwidth,y);
+			y = 130 - Convert.ToInt32(dpAlarmMax);
+			g.DrawLine(palarmpen,0,y,xwidth,y);
+			g.DrawString(cUnit,new Font("Arial",7),brush,0,0);
 		}
 	}
 }

@@ -7,7 +7,7 @@ namespace Meter
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
-    public partial class gbT : UserControl
+    public partial class gbT : UserControl, gbBase
     {
         private string lcGbLabel1;
         private string lcBigLabel1;
@@ -65,6 +65,73 @@ namespace Meter
                 this.components.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.groupBox1 = new GroupBox();
+            this.oMeter1 = new tMeter();
+            this.button1 = new Button();
+            this.button2 = new Button();
+            this.textBox1 = new TextBox();
+            this.lblUnit = new Label();
+            this.label1 = new Label();
+            this.numericUpDown1 = new NumericUpDown();
+            this.label2 = new Label();
+            this.numericUpDown2 = new NumericUpDown();
+            this.groupBox1.Controls.Add(this.oMeter1);
+            this.groupBox1.Controls.Add(this.button1);
+            this.groupBox1.Controls.Add(this.button2);
+            this.groupBox1.Controls.Add(this.textBox1);
+            this.groupBox1.Controls.Add(this.lblUnit);
+            this.groupBox1.Controls.Add(this.label1);
+            this.groupBox1.Controls.Add(this.numericUpDown1);
+            this.groupBox1.Controls.Add(this.label2);
+            this.groupBox1.Controls.Add(this.numericUpDown2);
+            this.groupBox1.Dock = DockStyle.Fill;
+            this.groupBox1.Name = "groupBox1";
+            // The drag handles share groupBox1 with the meter, whose Y of 15 puts a value v at
+            // y = 145 - v, as gbT_Paint and the MouseMove handlers assume.
+            this.oMeter1.Location = new Point(20, 15);
+            this.oMeter1.Name = "oMeter1";
+            this.oMeter1.Size = new Size(30, 145);
+            this.button1.Location = new Point(4, 0);
+            this.button1.Name = "button1";
+            this.button1.Size = new Size(14, 10);
+            this.button1.MouseMove += new MouseEventHandler(this.button1_MouseMove);
+            this.button2.Location = new Point(52, 0);
+            this.button2.Name = "button2";
+            this.button2.Size = new Size(14, 10);
+            this.button2.MouseMove += new MouseEventHandler(this.button2_MouseMove);
+            this.textBox1.Location = new Point(66, 145);
+            this.textBox1.Name = "textBox1";
+            this.textBox1.ReadOnly = true;
+            this.textBox1.Size = new Size(34, 20);
+            this.textBox1.TextChanged += new EventHandler(this.textBox1_TextChanged);
+            this.lblUnit.Location = new Point(102, 147);
+            this.lblUnit.Name = "lblUnit";
+            this.lblUnit.Size = new Size(24, 16);
+            this.label1.Location = new Point(66, 15);
+            this.label1.Name = "label1";
+            this.label1.Size = new Size(58, 16);
+            this.numericUpDown1.Location = new Point(66, 33);
+            this.numericUpDown1.Name = "numericUpDown1";
+            this.numericUpDown1.Size = new Size(58, 20);
+            this.numericUpDown1.ValueChanged += new EventHandler(this.numericUpDown1_ValueChanged);
+            this.label2.Location = new Point(66, 60);
+            this.label2.Name = "label2";
+            this.label2.Size = new Size(58, 16);
+            this.numericUpDown2.Location = new Point(66, 78);
+            this.numericUpDown2.Name = "numericUpDown2";
+            this.numericUpDown2.Size = new Size(58, 20);
+            base.Controls.Add(this.groupBox1);
+            // The strip left uncovered lets gbT_Paint run when the panel is shown.
+            base.DockPadding.Top = 1;
+            base.Name = "gbT";
+            base.Size = new Size(128, 170);
+            base.Load += new EventHandler(this.gbT_Load);
+            base.Paint += new PaintEventHandler(this.gbT_Paint);
+            base.Resize += new EventHandler(this.gbT_Resize);
         }
 
         private void gbT_Load(object sender, EventArgs e)

@@ -2,7 +2,7 @@ using System;
 
 namespace Meter
 {
-	public partial class gbV : System.Windows.Forms.UserControl
+	public partial class gbV : System.Windows.Forms.UserControl, gbBase
 	{
 		public dsSys dsSys1;
 		public System.Windows.Forms.GroupBox groupBox1;
@@ -74,6 +74,53 @@ namespace Meter
 				}
 			}
 			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			this.oMeter1 = new batvMeter();
+			this.textBox1 = new System.Windows.Forms.TextBox();
+			this.lblUnit = new System.Windows.Forms.Label();
+			this.numericUpDown4 = new System.Windows.Forms.NumericUpDown();
+			this.label1 = new System.Windows.Forms.Label();
+			this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
+			this.groupBox1.Controls.Add(this.oMeter1);
+			this.groupBox1.Controls.Add(this.textBox1);
+			this.groupBox1.Controls.Add(this.lblUnit);
+			this.groupBox1.Controls.Add(this.numericUpDown4);
+			this.groupBox1.Controls.Add(this.label1);
+			this.groupBox1.Controls.Add(this.numericUpDown1);
+			this.groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.groupBox1.Name = "groupBox1";
+			this.oMeter1.Location = new System.Drawing.Point(5, 15);
+			this.oMeter1.Name = "oMeter1";
+			this.oMeter1.Size = new System.Drawing.Size(118, 90);
+			this.textBox1.Location = new System.Drawing.Point(32, 108);
+			this.textBox1.Name = "textBox1";
+			this.textBox1.ReadOnly = true;
+			this.textBox1.Size = new System.Drawing.Size(56, 20);
+			this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+			this.lblUnit.Location = new System.Drawing.Point(90, 112);
+			this.lblUnit.Name = "lblUnit";
+			this.lblUnit.Size = new System.Drawing.Size(32, 16);
+			this.numericUpDown4.Location = new System.Drawing.Point(5, 144);
+			this.numericUpDown4.Name = "numericUpDown4";
+			this.numericUpDown4.Size = new System.Drawing.Size(52, 20);
+			this.numericUpDown4.ValueChanged += new System.EventHandler(this.numericUpDown4_ValueChanged);
+			this.label1.Location = new System.Drawing.Point(57, 148);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(8, 16);
+			this.label1.Text = "~";
+			this.numericUpDown1.Location = new System.Drawing.Point(65, 144);
+			this.numericUpDown1.Name = "numericUpDown1";
+			this.numericUpDown1.Size = new System.Drawing.Size(52, 20);
+			this.numericUpDown1.ValueChanged += new System.EventHandler(this.numericUpDown4_ValueChanged);
+			this.Controls.Add(this.groupBox1);
+			this.Name = "gbV";
+			this.Size = new System.Drawing.Size(128, 170);
+			this.Load += new System.EventHandler(this.gbV_Load);
+			this.Resize += new System.EventHandler(this.gbV_Resize);
 		}
 
 		#region   area for property

@@ -552,7 +552,8 @@ namespace Meter
 							dvalue = ldMax;
 					}
 
-					if (dvalue == ldInval)
+					// The reading, not the value clamped above, is tested against ldInval.
+					if (Convert.ToDecimal(dr["dValue"]) == ldInval)
 					{
 						lcValue = "OPEN";
 						dvalue = 0;

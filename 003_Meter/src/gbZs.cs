@@ -10,7 +10,7 @@ namespace Meter
 	/// <summary>
     /// Summary description for gbZs.
 	/// </summary>
-	public partial class gbZs : System.Windows.Forms.UserControl
+	public partial class gbZs : System.Windows.Forms.UserControl, gbBase
 	{
         private System.ComponentModel.Container components;
         public dsSys dsSys1;
@@ -83,6 +83,75 @@ namespace Meter
                 }
             }
             base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.oMeter1 = new zsMeter();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.lblUnit = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
+            this.label2 = new System.Windows.Forms.Label();
+            this.numericUpDown2 = new System.Windows.Forms.NumericUpDown();
+            this.label3 = new System.Windows.Forms.Label();
+            this.numericUpDown3 = new System.Windows.Forms.NumericUpDown();
+            this.label4 = new System.Windows.Forms.Label();
+            this.numericUpDown4 = new System.Windows.Forms.NumericUpDown();
+            this.groupBox1.Controls.Add(this.oMeter1);
+            this.groupBox1.Controls.Add(this.textBox1);
+            this.groupBox1.Controls.Add(this.lblUnit);
+            this.groupBox1.Controls.Add(this.label1);
+            this.groupBox1.Controls.Add(this.numericUpDown1);
+            this.groupBox1.Controls.Add(this.label2);
+            this.groupBox1.Controls.Add(this.numericUpDown2);
+            this.groupBox1.Controls.Add(this.label3);
+            this.groupBox1.Controls.Add(this.numericUpDown3);
+            this.groupBox1.Controls.Add(this.label4);
+            this.groupBox1.Controls.Add(this.numericUpDown4);
+            this.groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupBox1.Name = "groupBox1";
+            this.oMeter1.Location = new System.Drawing.Point(8, 20);
+            this.oMeter1.Name = "oMeter1";
+            this.textBox1.Location = new System.Drawing.Point(18, 146);
+            this.textBox1.Name = "textBox1";
+            this.textBox1.ReadOnly = true;
+            this.textBox1.Size = new System.Drawing.Size(52, 20);
+            this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.lblUnit.Location = new System.Drawing.Point(72, 149);
+            this.lblUnit.Name = "lblUnit";
+            this.lblUnit.Size = new System.Drawing.Size(40, 16);
+            this.label1.Location = new System.Drawing.Point(124, 14);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(70, 16);
+            this.numericUpDown1.Location = new System.Drawing.Point(124, 30);
+            this.numericUpDown1.Name = "numericUpDown1";
+            this.numericUpDown1.Size = new System.Drawing.Size(70, 20);
+            this.numericUpDown1.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.label2.Location = new System.Drawing.Point(124, 52);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(70, 16);
+            this.numericUpDown2.Location = new System.Drawing.Point(124, 68);
+            this.numericUpDown2.Name = "numericUpDown2";
+            this.numericUpDown2.Size = new System.Drawing.Size(70, 20);
+            this.label3.Location = new System.Drawing.Point(124, 90);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(70, 16);
+            this.numericUpDown3.Location = new System.Drawing.Point(124, 106);
+            this.numericUpDown3.Name = "numericUpDown3";
+            this.numericUpDown3.Size = new System.Drawing.Size(70, 20);
+            this.label4.Location = new System.Drawing.Point(124, 128);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(70, 16);
+            this.numericUpDown4.Location = new System.Drawing.Point(124, 144);
+            this.numericUpDown4.Name = "numericUpDown4";
+            this.numericUpDown4.Size = new System.Drawing.Size(70, 20);
+            this.Controls.Add(this.groupBox1);
+            this.Name = "gbZs";
+            this.Size = new System.Drawing.Size(200, 170);
+            this.Load += new System.EventHandler(this.gbZs_Load);
+            this.Resize += new System.EventHandler(this.gbZs_Resize);
         }
         public string controller_type
         {
