@@ -107,8 +107,9 @@ namespace Meter
             {
                 ben = value;
                 // The caption is copied from the stored text when this is set. Set cTextEn and
-                // cTextCn first, because changing them later does not update button1.
-                if (value)
+                // cTextCn first, because changing them later does not update button1. As in
+                // parameter.bEN, true is Chinese and false English.
+                if (!value)
                 {
                     button1.Text = texten;
                 }

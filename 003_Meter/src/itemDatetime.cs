@@ -577,6 +577,110 @@ namespace Meter
 		///////////////End 自定义函数///////////////////////////
 		#region Component Designer generated code
 
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.label8 = new System.Windows.Forms.Label();
+            this.button1 = new System.Windows.Forms.Button();
+            this.lblYear = new System.Windows.Forms.Label();
+            this.nudDate1 = new System.Windows.Forms.NumericUpDown();
+            this.label492 = new System.Windows.Forms.Label();
+            this.nudDate2 = new System.Windows.Forms.NumericUpDown();
+            this.label540 = new System.Windows.Forms.Label();
+            this.nudDate3 = new System.Windows.Forms.NumericUpDown();
+            this.label367 = new System.Windows.Forms.Label();
+            this.nudDate4 = new System.Windows.Forms.NumericUpDown();
+            this.label516 = new System.Windows.Forms.Label();
+            this.nudDate5 = new System.Windows.Forms.NumericUpDown();
+            this.label522 = new System.Windows.Forms.Label();
+            this.nudDate6 = new System.Windows.Forms.NumericUpDown();
+            this.panel1.Controls.Add(this.lblYear);
+            this.panel1.Controls.Add(this.nudDate1);
+            this.panel1.Controls.Add(this.label492);
+            this.panel1.Controls.Add(this.nudDate2);
+            this.panel1.Controls.Add(this.label540);
+            this.panel1.Controls.Add(this.nudDate3);
+            this.panel1.Controls.Add(this.label367);
+            this.panel1.Controls.Add(this.nudDate4);
+            this.panel1.Controls.Add(this.label516);
+            this.panel1.Controls.Add(this.nudDate5);
+            this.panel1.Controls.Add(this.label522);
+            this.panel1.Controls.Add(this.nudDate6);
+            this.panel1.Controls.Add(this.button1);
+            this.label1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(56, 26);
+            this.label2.Dock = System.Windows.Forms.DockStyle.Left;
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(158, 26);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(320, 26);
+            this.label8.Dock = System.Windows.Forms.DockStyle.Left;
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(70, 26);
+            this.lblYear.Location = new System.Drawing.Point(0, 4);
+            this.lblYear.Name = "lblYear";
+            this.lblYear.Size = new System.Drawing.Size(16, 16);
+            this.lblYear.Text = "20";
+            this.nudDate1.Location = new System.Drawing.Point(16, 2);
+            this.nudDate1.Maximum = new decimal(99);
+            this.nudDate1.Name = "nudDate1";
+            this.nudDate1.Size = new System.Drawing.Size(36, 20);
+            this.label492.Location = new System.Drawing.Point(52, 4);
+            this.label492.Name = "label492";
+            this.label492.Size = new System.Drawing.Size(8, 16);
+            this.label492.Text = "-";
+            this.nudDate2.Location = new System.Drawing.Point(60, 2);
+            this.nudDate2.Maximum = new decimal(99);
+            this.nudDate2.Name = "nudDate2";
+            this.nudDate2.Size = new System.Drawing.Size(36, 20);
+            this.label540.Location = new System.Drawing.Point(96, 4);
+            this.label540.Name = "label540";
+            this.label540.Size = new System.Drawing.Size(8, 16);
+            this.label540.Text = "-";
+            this.nudDate3.Location = new System.Drawing.Point(104, 2);
+            this.nudDate3.Maximum = new decimal(99);
+            this.nudDate3.Name = "nudDate3";
+            this.nudDate3.Size = new System.Drawing.Size(36, 20);
+            this.label367.Location = new System.Drawing.Point(140, 4);
+            this.label367.Name = "label367";
+            this.label367.Size = new System.Drawing.Size(8, 16);
+            this.nudDate4.Location = new System.Drawing.Point(148, 2);
+            this.nudDate4.Maximum = new decimal(99);
+            this.nudDate4.Name = "nudDate4";
+            this.nudDate4.Size = new System.Drawing.Size(36, 20);
+            this.label516.Location = new System.Drawing.Point(184, 4);
+            this.label516.Name = "label516";
+            this.label516.Size = new System.Drawing.Size(8, 16);
+            this.label516.Text = ":";
+            this.nudDate5.Location = new System.Drawing.Point(192, 2);
+            this.nudDate5.Maximum = new decimal(99);
+            this.nudDate5.Name = "nudDate5";
+            this.nudDate5.Size = new System.Drawing.Size(36, 20);
+            this.label522.Location = new System.Drawing.Point(228, 4);
+            this.label522.Name = "label522";
+            this.label522.Size = new System.Drawing.Size(8, 16);
+            this.label522.Text = ":";
+            this.nudDate6.Location = new System.Drawing.Point(236, 2);
+            this.nudDate6.Maximum = new decimal(99);
+            this.nudDate6.Name = "nudDate6";
+            this.nudDate6.Size = new System.Drawing.Size(36, 20);
+            this.button1.Location = new System.Drawing.Point(276, 0);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(34, 24);
+            this.button1.Click += new System.EventHandler(this.btn113_Click);
+            this.Controls.Add(this.label8);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label1);
+            this.Name = "itemDatetime";
+            this.Size = new System.Drawing.Size(700, 26);
+            this.Load += new System.EventHandler(this.itemDatetime_Load);
+        }
+
         private void btn113_Click(object sender, System.EventArgs e)
         {
 

@@ -40,6 +40,22 @@ namespace Meter
 			base.Dispose( disposing );
 		}
 
+		private void InitializeComponent()
+		{
+			this.panel1 = new System.Windows.Forms.Panel();
+			this.dataGrid1 = new System.Windows.Forms.DataGrid();
+			this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+			this.panel1.Name = "panel1";
+			this.panel1.Size = new System.Drawing.Size(600, 30);
+			this.dataGrid1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.dataGrid1.Name = "dataGrid1";
+			this.Controls.Add(this.dataGrid1);
+			this.Controls.Add(this.panel1);
+			this.Name = "itemTabPage";
+			this.Size = new System.Drawing.Size(600, 400);
+			this.Load += new System.EventHandler(this.itemTabPage_Load);
+		}
+
 		private void itemTabPage_Load(object sender, System.EventArgs e)
 		{
 			

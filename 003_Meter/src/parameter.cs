@@ -39,6 +39,98 @@ namespace Meter
 		public Hashtable htSelectedValue,htdValue;
 		public ArrayList combolists;
 		
+		public parameter()
+		{
+			InitializeComponent();
+		}
+
+		private void InitializeComponent()
+		{
+			this.label1 = new System.Windows.Forms.Label();
+			this.label2 = new System.Windows.Forms.Label();
+			this.panel1 = new System.Windows.Forms.Panel();
+			this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
+			this.comboBox1 = new System.Windows.Forms.ComboBox();
+			this.button1 = new System.Windows.Forms.Button();
+			this.label3 = new System.Windows.Forms.Label();
+			this.label4 = new System.Windows.Forms.Label();
+			this.label5 = new System.Windows.Forms.Label();
+			this.panel2 = new System.Windows.Forms.Panel();
+			this.numericUpDown2 = new System.Windows.Forms.NumericUpDown();
+			this.panel3 = new System.Windows.Forms.Panel();
+			this.label6 = new System.Windows.Forms.Label();
+			this.label1.Dock = System.Windows.Forms.DockStyle.Left;
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(56, 26);
+			this.label2.Dock = System.Windows.Forms.DockStyle.Left;
+			this.label2.Name = "label2";
+			this.label2.Size = new System.Drawing.Size(158, 26);
+			this.panel1.Controls.Add(this.comboBox1);
+			this.panel1.Controls.Add(this.numericUpDown1);
+			this.panel1.Controls.Add(this.button1);
+			this.panel1.Dock = System.Windows.Forms.DockStyle.Left;
+			this.panel1.Name = "panel1";
+			this.panel1.Size = new System.Drawing.Size(108, 26);
+			this.panel1.Paint += new System.Windows.Forms.PaintEventHandler(this.panel1_Paint);
+			this.numericUpDown1.Location = new System.Drawing.Point(0, 2);
+			this.numericUpDown1.Name = "numericUpDown1";
+			this.numericUpDown1.Size = new System.Drawing.Size(70, 20);
+			this.numericUpDown1.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+			this.numericUpDown1.Leave += new System.EventHandler(this.nud_Leave);
+			this.comboBox1.Location = new System.Drawing.Point(0, 2);
+			this.comboBox1.Name = "comboBox1";
+			this.comboBox1.Size = new System.Drawing.Size(70, 20);
+			this.comboBox1.Visible = false;
+			this.comboBox1.SelectedValueChanged += new System.EventHandler(this.comboBox1_SelectedValueChanged);
+			this.comboBox1.Leave += new System.EventHandler(this.comboBox1_Leave);
+			this.comboBox1.MouseLeave += new System.EventHandler(this.comboBox1_MouseLeave);
+			this.button1.Location = new System.Drawing.Point(72, 0);
+			this.button1.Name = "button1";
+			this.button1.Size = new System.Drawing.Size(34, 24);
+			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.label3.Dock = System.Windows.Forms.DockStyle.Left;
+			this.label3.Name = "label3";
+			this.label3.Size = new System.Drawing.Size(123, 26);
+			this.label4.Dock = System.Windows.Forms.DockStyle.Left;
+			this.label4.Name = "label4";
+			this.label4.Size = new System.Drawing.Size(70, 26);
+			this.label5.Dock = System.Windows.Forms.DockStyle.Left;
+			this.label5.Name = "label5";
+			this.label5.Size = new System.Drawing.Size(80, 26);
+			this.panel2.Controls.Add(this.numericUpDown2);
+			this.panel2.Dock = System.Windows.Forms.DockStyle.Left;
+			this.panel2.Name = "panel2";
+			this.panel2.Size = new System.Drawing.Size(80, 26);
+			this.panel2.Paint += new System.Windows.Forms.PaintEventHandler(this.panel2_Paint);
+			this.numericUpDown2.Location = new System.Drawing.Point(0, 2);
+			this.numericUpDown2.Maximum = new decimal(65535);
+			this.numericUpDown2.Name = "numericUpDown2";
+			this.numericUpDown2.Size = new System.Drawing.Size(76, 20);
+			this.numericUpDown2.Leave += new System.EventHandler(this.nud_Leave);
+			this.panel3.Controls.Add(this.label6);
+			this.panel3.Dock = System.Windows.Forms.DockStyle.Left;
+			this.panel3.Name = "panel3";
+			this.panel3.Size = new System.Drawing.Size(70, 26);
+			this.panel3.MouseLeave += new System.EventHandler(this.panel3_MouseLeave);
+			this.label6.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.label6.Name = "label6";
+			this.Controls.Add(this.panel3);
+			this.Controls.Add(this.panel2);
+			this.Controls.Add(this.label5);
+			this.Controls.Add(this.label4);
+			this.Controls.Add(this.label3);
+			this.Controls.Add(this.panel1);
+			this.Controls.Add(this.label2);
+			this.Controls.Add(this.label1);
+			this.Name = "parameter";
+			this.Size = new System.Drawing.Size(800, 26);
+			this.Load += new System.EventHandler(this.parameter_Load);
+			this.MouseEnter += new System.EventHandler(this.parameter_MouseEnter);
+			this.MouseLeave += new System.EventHandler(this.parameter_MouseLeave);
+			this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.parameter_MouseMove);
+			this.Paint += new System.Windows.Forms.PaintEventHandler(this.parameter_Paint);
+		}
+
 		protected override void Dispose( bool disposing )
 		{
 			if(disposing && components != null)
