@@ -115,6 +115,52 @@ namespace Meter
             InitializeComponent();
         }
 
+        private void frmSetDynamic_Load(object sender, EventArgs e)
+        {
+            string lcfilter = "controller_type='" + controller_type + "'";
+            string lcname = bEN ? "cNameEn" : "cNameCn";
+            // btnnew's two-key Find needs the Sort on code then minimum value.
+            dr = new DataView(dsSys1.dtDynamic, lcfilter, "cCodeS,dValueMin", DataViewRowState.CurrentRows);
+            dataGrid1.DataSource = dr;
+            myBindingBase = BindingContext[dr];
+            textBox7.DataBindings.Add(new Binding("Text", dr, "controller_type"));
+            textBox1.DataBindings.Add(new Binding("Text", dr, "cUnit"));
+            // Cells a new or shipped rule may leave empty are bound on Text, or shown unchecked.
+            numericUpDown1.DataBindings.Add(new Binding("Text", dr, "dMax"));
+            numericUpDown2.DataBindings.Add(new Binding("Value", dr, "iPoint"));
+            numericUpDown3.DataBindings.Add(new Binding("Value", dr, "dDispRate"));
+            numericUpDown4.DataBindings.Add(new Binding("Text", dr, "dMaxLc"));
+            numericUpDown5.DataBindings.Add(new Binding("Text", dr, "dMinLc"));
+            numericUpDown6.DataBindings.Add(new Binding("Value", dr, "dValueMin"));
+            numericUpDown7.DataBindings.Add(new Binding("Value", dr, "dValueMax"));
+            numericUpDown8.DataBindings.Add(new Binding("Text", dr, "dMin"));
+            numericUpDown9.DataBindings.Add(new Binding("Text", dr, "dInvalidation"));
+            checkBox1.DataBindings.Add(new Binding("Checked", dr, "bSetUnit"));
+            checkBox2.DataBindings.Add(new Binding("Checked", dr, "bSetDispRate"));
+            checkBox3.DataBindings.Add(new Binding("Checked", dr, "bSetMeterType"));
+            checkBox4.DataBindings.Add(new Binding("Checked", dr, "bSetDisplay"));
+            checkBox5.DataBindings.Add(new Binding("Checked", dr, "bDisplay", true, DataSourceUpdateMode.OnValidation, false));
+            checkBox6.DataBindings.Add(new Binding("Checked", dr, "bControlValue", true, DataSourceUpdateMode.OnValidation, false));
+            checkBox7.DataBindings.Add(new Binding("Checked", dr, "bSetLc"));
+            checkBox8.DataBindings.Add(new Binding("Checked", dr, "bControlUnit", true, DataSourceUpdateMode.OnValidation, false));
+            checkBox9.DataBindings.Add(new Binding("Checked", dr, "bControlLc", true, DataSourceUpdateMode.OnValidation, false));
+            comboBox7.DataBindings.Add(new Binding("Text", dr, "cMeterType"));
+            ComboBox[] acb = { comboBox1, comboBox2, comboBox3, comboBox4 };
+            string[] acolumn = { "cCodeS", "cLcControl", "cDynamicUnit", "cDynamicValue" };
+            for (int i = 0; i < acb.Length; i++)
+            {
+                // Each list holds the controller's items by name and is bound on the item code.
+                acb[i].DataSource = new DataView(dsSys1.dtAdr, lcfilter, "cCode", DataViewRowState.CurrentRows);
+                acb[i].DisplayMember = lcname;
+                acb[i].ValueMember = "cCode";
+                acb[i].DataBindings.Add(new Binding("SelectedValue", dr, acolumn[i]));
+            }
+            if (myBindingBase.Position < 0)
+                btnnew();
+            makeedit(true);
+            myBindingBase.CurrentChanged += new EventHandler(Current_Changed);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -255,7 +301,9 @@ namespace Meter
             checkBox3.Enabled = !boolread;
             checkBox4.Enabled = !boolread;
             checkBox5.Enabled = !boolread;
+            checkBox6.Enabled = !boolread;
             checkBox7.Enabled = !boolread;
+            checkBox8.Enabled = !boolread;
             checkBox9.Enabled = !boolread;
             // textBox7 follows the lock state only when this file exists. Otherwise its read-only
             // state is left as it was.

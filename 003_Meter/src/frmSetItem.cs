@@ -214,6 +214,80 @@ namespace Meter
         DataView dr3 = null;
         DataView dr9 = null;
         bool bedit = false;
+
+        private void frmSetItem_Load(object sender, System.EventArgs e)
+        {
+            string lcname = bEN ? "cNameEn" : "cNameCn";
+            cFilter = "controller_type='" + controller_type + "'";
+            // btnnew's Find needs the Sort on cCode; dr3 lists the groups for comboBox11 and dr9 the
+            // combo groups for comboBox9.
+            dr = new DataView(dsSys1.dtAdr, cFilter, "cCode", DataViewRowState.CurrentRows);
+            dr3 = new DataView(dsSys1.dtAdr, cFilter + " AND cJkType='GROUP'", "cCode", DataViewRowState.CurrentRows);
+            dr9 = new DataView(dsSys1.dtComboData, "", "iComboDataId", DataViewRowState.CurrentRows);
+            dataGrid1.DataSource = dr;
+            myBindingBase = this.BindingContext[dr];
+            // Empty cells are filled first, since a NumericUpDown bound on Value cannot show DBNull;
+            // iLenght and iMarkValue, which a new row leaves empty, are bound on Text.
+            checkAdrdata();
+            textBox7.DataBindings.Add(new Binding("Text", dr, "controller_type"));
+            textBox1.DataBindings.Add(new Binding("Text", dr, "cCode"));
+            textBox2.DataBindings.Add(new Binding("Text", dr, "cNameCn"));
+            textBox3.DataBindings.Add(new Binding("Text", dr, "cNameEn"));
+            textBox4.DataBindings.Add(new Binding("Text", dr, "cNameBig"));
+            textBox5.DataBindings.Add(new Binding("Text", dr, "cUnit"));
+            textBox6.DataBindings.Add(new Binding("Text", dr, "cRange"));
+            textBox8.DataBindings.Add(new Binding("Text", dr, "cNoteCn"));
+            textBox10.DataBindings.Add(new Binding("Text", dr, "cNoteEn"));
+            textBox11.DataBindings.Add(new Binding("Text", dr, "cNoteBig"));
+            numericUpDown1.DataBindings.Add(new Binding("Value", dr, "iAdress"));
+            numericUpDown2.DataBindings.Add(new Binding("Text", dr, "iLenght"));
+            numericUpDown3.DataBindings.Add(new Binding("Value", dr, "iPoint"));
+            numericUpDown4.DataBindings.Add(new Binding("Value", dr, "dDispRate"));
+            numericUpDown5.DataBindings.Add(new Binding("Value", dr, "iDispNumber"));
+            numericUpDown6.DataBindings.Add(new Binding("Value", dr, "dMax"));
+            numericUpDown7.DataBindings.Add(new Binding("Value", dr, "dMin"));
+            numericUpDown8.DataBindings.Add(new Binding("Value", dr, "dInvalidation"));
+            numericUpDown9.DataBindings.Add(new Binding("Value", dr, "dPreValue"));
+            numericUpDown10.DataBindings.Add(new Binding("Value", dr, "dValue"));
+            numericUpDown11.DataBindings.Add(new Binding("Value", dr, "iDispNumber1"));
+            numericUpDown12.DataBindings.Add(new Binding("Text", dr, "iMarkValue"));
+            checkBox1.DataBindings.Add(new Binding("Checked", dr, "bControlUnit"));
+            checkBox2.DataBindings.Add(new Binding("Checked", dr, "bControlValue"));
+            checkBox3.DataBindings.Add(new Binding("Checked", dr, "bMarkValue"));
+            comboBox1.DataBindings.Add(new Binding("Text", dr, "cJkType"));
+            comboBox5.DataBindings.Add(new Binding("Text", dr, "cType1"));
+            comboBox6.DataBindings.Add(new Binding("Text", dr, "cReadonly"));
+            comboBox7.DataBindings.Add(new Binding("Text", dr, "cBfb"));
+            comboBox10.DataBindings.Add(new Binding("Text", dr, "cSubItem"));
+            comboBox2.DataSource = new DataView(dsSys1.dtType, cFilter, "cType", DataViewRowState.CurrentRows);
+            comboBox2.DisplayMember = bEN ? "cTypenameEn" : "cTypeNameCn";
+            comboBox2.ValueMember = "cType";
+            comboBox2.DataBindings.Add(new Binding("SelectedValue", dr, "cType"));
+            setitemlist(comboBox3, lcname, "cDynamicUnit");
+            setitemlist(comboBox4, lcname, "cDynamicValue");
+            setitemlist(comboBox8, lcname, "cBfbBzItem");
+            comboBox9.DataSource = dr9;
+            comboBox9.DisplayMember = bEN ? "cTextEn" : "cText";
+            comboBox9.ValueMember = "iComboDataId";
+            comboBox9.DataBindings.Add(new Binding("SelectedValue", dr, "iComboDataId"));
+            comboBox11.DataSource = dr3;
+            comboBox11.DisplayMember = "cCode";
+            comboBox11.ValueMember = "cCode";
+            comboBox11.DataBindings.Add(new Binding("SelectedValue", dr, "cGroup"));
+            if (myBindingBase.Position < 0)
+                btnnew();
+            makeedit(true);
+            myBindingBase.CurrentChanged += new EventHandler(Current_Changed);
+        }
+
+        // A list of the controller's items, shown by name and bound on the item code.
+        private void setitemlist(ComboBox cb, string lcname, string column)
+        {
+            cb.DataSource = new DataView(dsSys1.dtAdr, cFilter, "cCode", DataViewRowState.CurrentRows);
+            cb.DisplayMember = lcname;
+            cb.ValueMember = "cCode";
+            cb.DataBindings.Add(new Binding("SelectedValue", dr, column));
+        }
         private void numericudChecktext()
         {
         }
@@ -412,9 +486,8 @@ namespace Meter
             DataRowView dr1 = dr.AddNew();
             int i = 1;
             // DataView.Find searches the view's sort key, so dr must have a Sort set or Find
-            // throws. The loop stops at the first number not found, and it searches with the
-            // unpadded text.
-            while(dr.Find(i.ToString() )>=0  )
+            // throws. The loop stops at the first number not found, padded as it is stored.
+            while(dr.Find(i.ToString().PadLeft(2,'0') )>=0  )
                 i=i+1;
             dr1["controller_type"] = controller_type;
             // PadLeft(2,'0') turns 3 into "03"; from 10 up the number is left as it is.

@@ -201,6 +201,54 @@ namespace Meter
 		
 		
 		
+		private void frmSetSensor_Load(object sender, EventArgs e)
+		{
+			string lcfilter="controller_type='"+controller_type+"'";
+			// btnnew's Find needs the Sort on cSensorId.
+			dr=new DataView(dsSys1.dtSensor,lcfilter,"cSensorId",DataViewRowState.CurrentRows);
+			dataGrid1.DataSource=dr;
+			myBindingBase=this.BindingContext[dr];
+			doerror();
+			textBox1.DataBindings.Add(new Binding("Text",dr,"controller_type"));
+			textBox2.DataBindings.Add(new Binding("Text",dr,"cSensorId"));
+			textBox3.DataBindings.Add(new Binding("Text",dr,"cNameCn"));
+			textBox4.DataBindings.Add(new Binding("Text",dr,"cNameEn"));
+			textBox5.DataBindings.Add(new Binding("Text",dr,"cNameBig"));
+			numericUpDown1.DataBindings.Add(new Binding("Value",dr,"iAdress"));
+			numericUpDown2.DataBindings.Add(new Binding("Value",dr,"iLenght"));
+			numericUpDown3.DataBindings.Add(new Binding("Value",dr,"iDispNumber"));
+			numericUpDown4.DataBindings.Add(new Binding("Value",dr,"dVMax"));
+			numericUpDown5.DataBindings.Add(new Binding("Value",dr,"iVPoint"));
+			numericUpDown6.DataBindings.Add(new Binding("Value",dr,"dVDispRate"));
+			numericUpDown7.DataBindings.Add(new Binding("Value",dr,"iRPoint"));
+			numericUpDown8.DataBindings.Add(new Binding("Value",dr,"dRDispRate"));
+			NumericUpDown[] anud={numericUpDown9,numericUpDown10,numericUpDown11,numericUpDown12,numericUpDown13,numericUpDown14,numericUpDown15,numericUpDown16,numericUpDown17,numericUpDown18,
+				numericUpDown19,numericUpDown20,numericUpDown21,numericUpDown22,numericUpDown23,numericUpDown24,numericUpDown25,numericUpDown26,numericUpDown27,numericUpDown28};
+			// The V/R pairs may be empty in a shipped row, so they are bound on Text.
+			for(int i=0;i<10;i++)
+			{
+				anud[i].DataBindings.Add(new Binding("Text",dr,"dV_V"+(i+1)));
+				anud[i+10].DataBindings.Add(new Binding("Text",dr,"dV_R"+(i+1)));
+			}
+			checkBox1.DataBindings.Add(new Binding("Checked",dr,"bControlVUnit"));
+			checkBox2.DataBindings.Add(new Binding("Checked",dr,"bControlRValue"));
+			checkBox3.DataBindings.Add(new Binding("Checked",dr,"bControlVValue"));
+			ComboBox[] acb={comboBox1,comboBox2,comboBox3};
+			string[] acolumn={"cDynamicVUnit","cDynamicRValue","cDynamicVValue"};
+			for(int i=0;i<acb.Length;i++)
+			{
+				// The controller's items, shown by name and bound on the item code.
+				acb[i].DataSource=new DataView(dsSys1.dtAdr,lcfilter,"cCode",DataViewRowState.CurrentRows);
+				acb[i].DisplayMember="English".Equals(cLanguage)?"cNameEn":"cNameCn";
+				acb[i].ValueMember="cCode";
+				acb[i].DataBindings.Add(new Binding("SelectedValue",dr,acolumn[i]));
+			}
+			if(myBindingBase.Position<0)
+				btnnew();
+			makeedit(true);
+			myBindingBase.CurrentChanged+=new EventHandler(Current_Changed);
+		}
+
 		#region Reset DataType Item
 		/// <summary>
 		/// Runs when the current record changes. A combo bound to a DBNull column would keep
@@ -410,10 +458,8 @@ namespace Meter
 			drowview=dr.AddNew();
 			int i=1;
 			
-			// Takes the lowest number whose plain text ("1", not "01") is not a key yet. The key
-			// stored below is padded, e.g. 3 becomes "03", so the probe and the stored key only
-			// match from 10 upward.
-			while(dr.Find(i.ToString())>=0)
+			// Takes the lowest number whose key, padded as it is stored below ("03"), is not used yet.
+			while(dr.Find(i.ToString().PadLeft(2,'0'))>=0)
 			{
 				i=i+1;
 			}
