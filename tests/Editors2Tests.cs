@@ -44,6 +44,30 @@ public class Editors2Tests
 		Application.DoEvents();
 	}
 
+	// Acts on the next modal box the program opens, as a user would.
+	static void Answer(Action<Form> act)
+	{
+		var timer = new Timer { Interval = 100 };
+		timer.Tick += (s, e) =>
+		{
+			var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+			if (box == null) return;
+			timer.Stop();
+			act(box);
+		};
+		timer.Start();
+	}
+
+	// Gives the file dialog a file name and presses Save or Open.
+	static void AnswerFile(string file)
+	{
+		Answer(box =>
+		{
+			box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+			box.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+		});
+	}
+
 	static dsSys Saved()
 	{
 		var ds = new dsSys();
@@ -76,6 +100,8 @@ public class Editors2Tests
 		var form = new frmSetDynamic { controller_type = "1", frmdata = frmdata, dsSys1 = frmdata.dssys, bEN = true };
 		form.Show();
 		Application.DoEvents();
+		Assert.False(Ctl<CheckBox>(form, "checkBox6").Enabled);
+		Assert.False(Ctl<CheckBox>(form, "checkBox8").Enabled);
 		Click(form, 5);
 		Edit(form, "checkBox1", c => ((CheckBox)c).Checked = true, "textBox7");
 		Edit(form, "textBox1", c => c.Text = "MPa", "textBox7");
@@ -104,5 +130,92 @@ public class Editors2Tests
 		var back = Saved();
 		Assert.Equal("Outlet", back.dtSensor.Rows.Find(new object[] { "1", "02" })["cNameEn"]);
 		Assert.NotNull(back.dtSensor.Rows.Find(new object[] { "1", "03" }));
+	}
+
+	[Fact]
+	public void SetupComOpensWithDefaultsThenReadsBackWhatOkWrote()
+	{
+		var frmdata = Joined();
+		var form = new frmSetupCom { frmdata = frmdata };
+		form.Show();
+		Application.DoEvents();
+		Assert.Equal("9600,n,8,1", form.cSetting);
+		Assert.Equal("Chinese", form.cLanguage);
+		Assert.True(Ctl<RadioButton>(form, "rbnBr9600").Checked);
+		Ctl<RadioButton>(form, "rbnBr19200").Checked = true;
+		Ctl<RadioButton>(form, "rbnPeven").Checked = true;
+		Ctl<RadioButton>(form, "rbnCpcom3").Checked = true;
+		Ctl<NumericUpDown>(form, "nudID").Value = 5;
+		Ctl<Button>(form, "bntOk").PerformClick();
+		// Closing with no setup.ini read must not fail on the unopened stream.
+		Exception closing = null;
+		System.Threading.ThreadExceptionEventHandler caught = (s, e) => closing = e.Exception;
+		Application.ThreadException += caught;
+		form.Close();
+		Application.ThreadException -= caught;
+		Assert.Null(closing);
+		var again = new frmSetupCom { frmdata = frmdata };
+		again.Show();
+		Application.DoEvents();
+		Assert.Equal("19200,e,8,1", again.cSetting);
+		Assert.Equal(3, again.intComPort);
+		Assert.Equal("5", again.cID);
+		Assert.True(Ctl<RadioButton>(again, "rbnPeven").Checked);
+		again.Close();
+	}
+
+	[Fact]
+	public void PasswordBoxAcceptsTheSetPasswordAndRefusesAWrongOne()
+	{
+		var frmdata = Joined();
+		Assert.True(frmdata.cPsw("pwdadjust", "1234"));
+		var form = new frmPwdAdjust { frmdata = frmdata };
+		form.Show();
+		Application.DoEvents();
+		Ctl<TextBox>(form, "txtPsw").Text = "4321";
+		Ctl<Button>(form, "button1").PerformClick();
+		Assert.False(Ctl<Button>(form, "btnOk").Enabled);
+		Assert.Equal(form.cError, Ctl<Label>(form, "lbl1").Text);
+		Ctl<TextBox>(form, "txtPsw").Text = "1234";
+		Ctl<Button>(form, "button1").PerformClick();
+		Assert.True(Ctl<Button>(form, "btnOk").Enabled);
+		form.Close();
+	}
+
+	[Fact]
+	public void DataExportThenImportRestoresChangedValues()
+	{
+		var frmdata = Joined();
+		var item = frmdata.dssys.dtAdr.Rows.Find(new object[] { "1", "12" });
+		var sensor = frmdata.dssys.dtSensor.Rows.Find(new object[] { "1", "01" });
+		object value = item["dValue"], r2 = sensor["dR2"];
+		var form = new frmDataIO { frmdata = frmdata };
+		form.Show();
+		Application.DoEvents();
+		AnswerFile(Path.GetFullPath("adr.hsn"));
+		Ctl<Button>(form, "btnExport").PerformClick();
+		Ctl<RadioButton>(form, "rbnSensor").Checked = true;
+		AnswerFile(Path.GetFullPath("sensor.hsn"));
+		Ctl<Button>(form, "btnExport").PerformClick();
+		item["dValue"] = 99m;
+		sensor["dR2"] = 77m;
+		AnswerFile(Path.GetFullPath("sensor.hsn"));
+		Ctl<Button>(form, "btnImport").PerformClick();
+		Ctl<RadioButton>(form, "rbnAdr").Checked = true;
+		AnswerFile(Path.GetFullPath("adr.hsn"));
+		Ctl<Button>(form, "btnImport").PerformClick();
+		form.Close();
+		var back = Saved();
+		Assert.Equal(value, back.dtAdr.Rows.Find(new object[] { "1", "12" })["dValue"]);
+		Assert.Equal(r2, back.dtSensor.Rows.Find(new object[] { "1", "01" })["dR2"]);
+	}
+
+	[Fact]
+	public void NoticeIsModalUntilOkCloses()
+	{
+		var box = new frmMessageBox();
+		box.label1.Text = "Time out";
+		Answer(b => b.Controls.OfType<Button>().First().PerformClick());
+		Assert.Equal(DialogResult.OK, box.ShowDialog());
 	}
 }

@@ -229,6 +229,18 @@ namespace Meter
         }
         #endregion
 
+        /// <summary>
+        /// Takes the language from frmdata and opens at the first size, with only the password row.
+        /// </summary>
+        private void pwd_Load(object sender, System.EventArgs e)
+        {
+            cLanguage = frmdata.cLanguage;
+            if (cLanguage.Equals("English")) cError = "Password error, enter it again please.";
+            else cError = "密码错误,请重输";
+            ckeyname = "txtOldPsw";
+            this.Size = new System.Drawing.Size(358, 128);
+        }
+
         private void btnCpws_Click(object sender, System.EventArgs e)
         {
             // 358x218 makes room for the two new-password rows; pswno and a successful change

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO ;
+using System.Collections;
 
 namespace Meter
 {
@@ -193,13 +194,155 @@ namespace Meter
 		}
 
 		/// <summary>
-		/// Both streams are closed unconditionally, so datatmpw and datatmpr must be assigned
-		/// before the form closes, or this throws a NullReferenceException.
+		/// Closes whichever of the two streams was opened.
 		/// </summary>
 		private void frmSetupCom_Closed(object sender, System.EventArgs e)
 		{
-			datatmpw.Close();
+			if (datatmpw!=null) datatmpw.Close();
+			if (datatmpr!=null) datatmpr.Close();
+		}
+
+		/// <summary>
+		/// Reads setup.ini, "[section]" and "key=value" lines; a key it lacks keeps its default.
+		/// </summary>
+		private void getsetting()
+		{
+			Hashtable ht=new Hashtable();
+			string cLine;
+			datatmpr=new StreamReader("setup.ini");
+			while ((cLine=datatmpr.ReadLine())!=null)
+			{
+				int i=cLine.IndexOf('=');
+				if (i>0 && !cLine.StartsWith("["))
+					ht[cLine.Substring(0,i).Trim()]=cLine.Substring(i+1).Trim();
+			}
 			datatmpr.Close();
+			setsetting(ht);
+		}
+
+		private void setdefault()
+		{
+			setsetting(new Hashtable());
+		}
+
+		// Fills the fields from the keys read, or the defaults, and shows them in the controls.
+		private void setsetting(Hashtable ht)
+		{
+			cComPort=inivalue(ht,"ComPort","COM1");
+			intComPort=Convert.ToInt32(cComPort.Substring(3));
+			cBaudRate=inivalue(ht,"BaudRate","9600");
+			cDataBits=inivalue(ht,"DataBits","8");
+			cParily=inivalue(ht,"Parity","n");
+			cStopBits=inivalue(ht,"StopBits","1");
+			cFlowControl=inivalue(ht,"FlowControl","none");
+			cSetting=inivalue(ht,"Setting","9600,n,8,1");
+			cType=inivalue(ht,"Type","1");
+			cID=inivalue(ht,"ID","1");
+			cModBusType=inivalue(ht,"ModBusType","RTU");
+			cResponseTime=inivalue(ht,"ResponseTime","300");
+			cProductName=inivalue(ht,"ProductName","");
+			cMonitorOn=inivalue(ht,"MonitorOn","True");
+			cMonitorTime=inivalue(ht,"MonitorTime","1");
+			dMonitorTime=Convert.ToDecimal(cMonitorTime);
+			cLineType=inivalue(ht,"LineType","COM");
+			cPhoneNumber=inivalue(ht,"PhoneNumber","");
+			cDescription=inivalue(ht,"Description","");
+			cPreDial=inivalue(ht,"PreDial","");
+			cSufDial=inivalue(ht,"SufDial","");
+			cPreHangup=inivalue(ht,"PreHangup","");
+			cSufHangup=inivalue(ht,"SufHangup","");
+			cOriginate=inivalue(ht,"Originate","");
+			cLanguage=inivalue(ht,"Language","Chinese");
+
+			setradio(gbxComPort,Convert.ToString(intComPort));
+			setradio(gbxBaudRate,cBaudRate);
+			setradio(gbxDataBits,cDataBits);
+			setradio(gbxParity,cParily);
+			setradio(gbxStopBit,cStopBits);
+			setradio(gbxFlowControl,cFlowControl);
+			setradio(gbxLineType,cLineType);
+			cmbcontroller.SelectedValue=cType;
+			nudID.Value=Convert.ToDecimal(cID);
+			nudRt.Value=Convert.ToDecimal(cResponseTime);
+			nudTimer.Value=dMonitorTime;
+			chkMonitor.Checked=cMonitorOn.Equals("True");
+			txtPhoneNumber.Text=cPhoneNumber;
+			txtDescription.Text=cDescription;
+		}
+
+		private string inivalue(Hashtable ht,string cKey,string cDefault)
+		{
+			return ht.ContainsKey(cKey)?(string)ht[cKey]:cDefault;
+		}
+
+		// The radio buttons carry their setting in Tag.
+		private void setradio(GroupBox gbx,string cValue)
+		{
+			foreach (RadioButton rbn in gbx.Controls)
+				rbn.Checked=cValue.Equals(rbn.Tag);
+		}
+
+		private string getradio(GroupBox gbx,string cValue)
+		{
+			foreach (RadioButton rbn in gbx.Controls)
+				if (rbn.Checked) return (string)rbn.Tag;
+			return cValue;
+		}
+
+		/// <summary>
+		/// Takes the choices into the fields and writes setup.ini back.
+		/// </summary>
+		private void bntOk_Click(object sender, System.EventArgs e)
+		{
+			intComPort=Convert.ToInt32(getradio(gbxComPort,Convert.ToString(intComPort)));
+			cComPort="COM"+intComPort;
+			cBaudRate=getradio(gbxBaudRate,cBaudRate);
+			cDataBits=getradio(gbxDataBits,cDataBits);
+			cParily=getradio(gbxParity,cParily);
+			cStopBits=getradio(gbxStopBit,cStopBits);
+			cFlowControl=getradio(gbxFlowControl,cFlowControl);
+			cSetting=cBaudRate+","+cParily+","+cDataBits+","+cStopBits;
+			cLineType=getradio(gbxLineType,cLineType);
+			cType=cmbcontroller.Text;
+			cID=Convert.ToString(nudID.Value);
+			cResponseTime=Convert.ToString(nudRt.Value);
+			dMonitorTime=nudTimer.Value;
+			cMonitorTime=Convert.ToString(dMonitorTime);
+			cMonitorOn=Convert.ToString(chkMonitor.Checked);
+			cPhoneNumber=txtPhoneNumber.Text;
+			cDescription=txtDescription.Text;
+
+			datatmpw=new StreamWriter("setup.ini");
+			datatmpw.WriteLine("[Com]");
+			datatmpw.WriteLine("ComPort="+cComPort);
+			datatmpw.WriteLine("BaudRate="+cBaudRate);
+			datatmpw.WriteLine("DataBits="+cDataBits);
+			datatmpw.WriteLine("Parity="+cParily);
+			datatmpw.WriteLine("StopBits="+cStopBits);
+			datatmpw.WriteLine("FlowControl="+cFlowControl);
+			datatmpw.WriteLine("Setting="+cSetting);
+			datatmpw.WriteLine("[Controller]");
+			datatmpw.WriteLine("Type="+cType);
+			datatmpw.WriteLine("ID="+cID);
+			datatmpw.WriteLine("ModBusType="+cModBusType);
+			datatmpw.WriteLine("ResponseTime="+cResponseTime);
+			datatmpw.WriteLine("ProductName="+cProductName);
+			datatmpw.WriteLine("[Monitor]");
+			datatmpw.WriteLine("MonitorOn="+cMonitorOn);
+			datatmpw.WriteLine("MonitorTime="+cMonitorTime);
+			datatmpw.WriteLine("[Line]");
+			datatmpw.WriteLine("LineType="+cLineType);
+			datatmpw.WriteLine("PhoneNumber="+cPhoneNumber);
+			datatmpw.WriteLine("Description="+cDescription);
+			datatmpw.WriteLine("PreDial="+cPreDial);
+			datatmpw.WriteLine("SufDial="+cSufDial);
+			datatmpw.WriteLine("PreHangup="+cPreHangup);
+			datatmpw.WriteLine("SufHangup="+cSufHangup);
+			datatmpw.WriteLine("Originate="+cOriginate);
+			datatmpw.WriteLine("[System]");
+			datatmpw.WriteLine("Language="+cLanguage);
+			datatmpw.Close();
+			this.DialogResult=DialogResult.OK;
 		}
 	}
 }
