@@ -209,6 +209,7 @@ namespace Meter
             this.panel7.Location = new System.Drawing.Point(640, 62);
             this.panel7.Name = "panel7";
             this.panel7.Size = new System.Drawing.Size(308, 26);
+            this.panel7.Visible = false;
             this.label7.Location = new System.Drawing.Point(2, 4);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(120, 18);
@@ -234,6 +235,7 @@ namespace Meter
             this.panel1.Location = new System.Drawing.Point(324, 90);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(308, 26);
+            this.panel1.Visible = false;
             this.label1.Location = new System.Drawing.Point(2, 4);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(120, 18);
@@ -249,6 +251,7 @@ namespace Meter
             this.panel2.Location = new System.Drawing.Point(640, 90);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(308, 26);
+            this.panel2.Visible = false;
             this.label2.Location = new System.Drawing.Point(2, 4);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(120, 18);
@@ -276,6 +279,7 @@ namespace Meter
             this.panel3.Location = new System.Drawing.Point(324, 118);
             this.panel3.Name = "panel3";
             this.panel3.Size = new System.Drawing.Size(308, 26);
+            this.panel3.Visible = false;
             this.label3.Location = new System.Drawing.Point(2, 4);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(120, 18);
@@ -289,6 +293,7 @@ namespace Meter
             this.panel20.Location = new System.Drawing.Point(640, 118);
             this.panel20.Name = "panel20";
             this.panel20.Size = new System.Drawing.Size(308, 26);
+            this.panel20.Visible = false;
             this.label18.Location = new System.Drawing.Point(2, 4);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(120, 18);
@@ -301,6 +306,7 @@ namespace Meter
             this.panel21.Location = new System.Drawing.Point(8, 146);
             this.panel21.Name = "panel21";
             this.panel21.Size = new System.Drawing.Size(308, 26);
+            this.panel21.Visible = false;
             this.label19.Location = new System.Drawing.Point(2, 4);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(120, 18);
@@ -313,6 +319,7 @@ namespace Meter
             this.panel23.Location = new System.Drawing.Point(324, 146);
             this.panel23.Name = "panel23";
             this.panel23.Size = new System.Drawing.Size(308, 26);
+            this.panel23.Visible = false;
             this.label21.Location = new System.Drawing.Point(2, 4);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(120, 18);
@@ -325,6 +332,7 @@ namespace Meter
             this.panel22.Location = new System.Drawing.Point(640, 146);
             this.panel22.Name = "panel22";
             this.panel22.Size = new System.Drawing.Size(308, 26);
+            this.panel22.Visible = false;
             this.label20.Location = new System.Drawing.Point(2, 4);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(120, 18);
@@ -337,6 +345,7 @@ namespace Meter
             this.panel4.Location = new System.Drawing.Point(8, 174);
             this.panel4.Name = "panel4";
             this.panel4.Size = new System.Drawing.Size(308, 26);
+            this.panel4.Visible = false;
             this.label4.Location = new System.Drawing.Point(2, 4);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(120, 18);
@@ -353,6 +362,7 @@ namespace Meter
             this.panel18.Location = new System.Drawing.Point(324, 174);
             this.panel18.Name = "panel18";
             this.panel18.Size = new System.Drawing.Size(308, 26);
+            this.panel18.Visible = false;
             this.label14.Location = new System.Drawing.Point(2, 4);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(120, 18);
@@ -369,6 +379,7 @@ namespace Meter
             this.panel25.Location = new System.Drawing.Point(640, 174);
             this.panel25.Name = "panel25";
             this.panel25.Size = new System.Drawing.Size(308, 26);
+            this.panel25.Visible = false;
             this.label22.Location = new System.Drawing.Point(2, 4);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(120, 18);
@@ -385,6 +396,7 @@ namespace Meter
             this.panel27.Location = new System.Drawing.Point(8, 202);
             this.panel27.Name = "panel27";
             this.panel27.Size = new System.Drawing.Size(308, 26);
+            this.panel27.Visible = false;
             this.label24.Location = new System.Drawing.Point(2, 4);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(120, 18);
@@ -397,6 +409,7 @@ namespace Meter
             this.panel26.Location = new System.Drawing.Point(324, 202);
             this.panel26.Name = "panel26";
             this.panel26.Size = new System.Drawing.Size(308, 26);
+            this.panel26.Visible = false;
             this.label23.Location = new System.Drawing.Point(2, 4);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(120, 18);
@@ -422,6 +435,7 @@ namespace Meter
             this.panel11.Location = new System.Drawing.Point(8, 230);
             this.panel11.Name = "panel11";
             this.panel11.Size = new System.Drawing.Size(308, 26);
+            this.panel11.Visible = false;
             this.label10.Location = new System.Drawing.Point(2, 4);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(120, 18);
@@ -447,6 +461,7 @@ namespace Meter
             this.panel15.Location = new System.Drawing.Point(640, 230);
             this.panel15.Name = "panel15";
             this.panel15.Size = new System.Drawing.Size(308, 26);
+            this.panel15.Visible = false;
             this.label13.Location = new System.Drawing.Point(2, 4);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(120, 18);
@@ -463,6 +478,7 @@ namespace Meter
             this.panel12.Location = new System.Drawing.Point(8, 258);
             this.panel12.Name = "panel12";
             this.panel12.Size = new System.Drawing.Size(308, 26);
+            this.panel12.Visible = false;
             this.label11.Location = new System.Drawing.Point(2, 4);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(120, 18);
