@@ -509,6 +509,177 @@ namespace Meter
             tabPage1.Refresh();
         }
 
+		/// <summary>
+		/// Builds the pages: one per dtType row of the controller in display order, each with a row
+		/// item per dtAdr row of the page and a page write button at the end.
+		/// </summary>
+		public void definetab()
+		{
+			this.tabControl1.Controls.Clear();
+			httabPage_Text_Gb=new Hashtable();
+			httabPage_Text_Big5=new Hashtable();
+			httabPage_Text_En=new Hashtable();
+			dr9=new DataView(dsSys1.dtType,"","iDispNumber",DataViewRowState.CurrentRows);
+			foreach (DataRowView drv in dr9)
+			{
+				if (!drv["controller_type"].Equals(lccontroller_type))
+				{
+					continue;
+				}
+				string lcType=Convert.ToString(drv["cType"]);
+				TabPage tabPage1=new TabPage();
+				tabPage1.Name="tabPage"+lcType;
+				tabPage1.AutoScroll=true;
+				httabPage_Text_Gb[tabPage1.Name]=drv["cTypeNameCn"];
+				httabPage_Text_Big5[tabPage1.Name]=drv["cTypeNameBig"];
+				httabPage_Text_En[tabPage1.Name]=drv["cTypenameEn"];
+				this.tabControl1.Controls.Add(tabPage1);
+				foreach (DataRow dr1 in dsSys1.dtAdr.Select("","iDispNumber"))
+				{
+					if (dr1["controller_type"].Equals(lccontroller_type)&&dr1["cType"].Equals(lcType))
+					{
+						additem(tabPage1,drv.Row,dr1);
+					}
+				}
+				itemButton itemButton1=new itemButton();
+				itemButton1.Name="itembutton"+lcType;
+				itemButton1.cCode=lcType;
+				itemButton1.bEN=gbEn;
+				itemButton1.button1.Click+=new System.EventHandler(this.button1_Click_3);
+				itemButton1.button2.Click+=new System.EventHandler(this.button1_Click_6);
+				addrow(tabPage1,itemButton1);
+			}
+			bSet=gbSet;
+			setlanguage(lcLanguage);
+		}
+
+		// The row kind: cJkType GROUP, NAME or PASSWORD, a DATETIME cType1, else a parameter.
+		private void additem(TabPage tabPage1,DataRow drt,DataRow dr1)
+		{
+			string lcCode=Convert.ToString(dr1["cCode"]);
+			string lcJk=Convert.ToString(dr1["cJkType"]);
+			if (lcJk.Equals("GROUP"))
+			{
+				itemGroup itemGroup1=new itemGroup();
+				itemGroup1.Name="group"+lcCode;
+				itemGroup1.cCode=lcCode;
+				itemGroup1.TC2=Convert.ToString(dr1["cNameCn"]);
+				itemGroup1.TE2=Convert.ToString(dr1["cNameEn"]);
+				itemGroup1.TB2=Convert.ToString(dr1["cNameBig"]);
+				itemGroup1.button1.Click+=new System.EventHandler(this.button1_Click_5);
+				addrow(tabPage1,itemGroup1);
+			}
+			else if (lcJk.Equals("NAME"))
+			{
+				itemname itemname1=new itemname();
+				itemname1.Name="itemname"+lcCode;
+				itemname1.TC2=Convert.ToString(dr1["cNameCn"]);
+				itemname1.TE2=Convert.ToString(dr1["cNameEn"]);
+				itemname1.TB2=Convert.ToString(dr1["cNameBig"]);
+				itemname1.button1.Click+=new System.EventHandler(this.button1_Click_6);
+				addrow(tabPage1,itemname1);
+			}
+			else if (lcJk.Equals("PASSWORD"))
+			{
+				itemSetPsw itemSetPsw1=new itemSetPsw();
+				itemSetPsw1.Name="password"+lcCode;
+				itemSetPsw1.cCode=lcCode;
+				itemSetPsw1.Text1=lcCode;
+				itemSetPsw1.iAddress=Convert.ToInt32(dr1["iAdress"]);
+				itemSetPsw1.cLen=Convert.ToString(dr1["iLenght"]);
+				itemSetPsw1.TC2=Convert.ToString(dr1["cNameCn"]);
+				itemSetPsw1.TE2=Convert.ToString(dr1["cNameEn"]);
+				itemSetPsw1.TB2=Convert.ToString(dr1["cNameBig"]);
+				itemSetPsw1.button1.Click+=new System.EventHandler(this.button1_Click_1);
+				addrow(tabPage1,itemSetPsw1);
+			}
+			else if (Convert.ToString(dr1["cType1"]).StartsWith("DATETIME"))
+			{
+				itemDatetime itemDatetime1=new itemDatetime();
+				itemDatetime1.Name="datetime"+lcCode;
+				itemDatetime1.controller_type=lccontroller_type;
+				itemDatetime1.cCode=lcCode;
+				itemDatetime1.Text1=lcCode;
+				itemDatetime1.cJk=lcJk;
+				itemDatetime1.cType1=Convert.ToString(dr1["cType1"]);
+				itemDatetime1.iAddress=Convert.ToInt32(dr1["iAdress"]);
+				itemDatetime1.cLen=Convert.ToString(dr1["iLenght"]);
+				itemDatetime1.TC2=Convert.ToString(dr1["cNameCn"]);
+				itemDatetime1.TE2=Convert.ToString(dr1["cNameEn"]);
+				itemDatetime1.TB2=Convert.ToString(dr1["cNameBig"]);
+				itemDatetime1.W1=Convert.ToInt32(drt["iSize1"]);
+				itemDatetime1.W2=Convert.ToInt32(drt["iSize2"]);
+				itemDatetime1.bEN=gbEn;
+				itemDatetime1.button1.Click+=new System.EventHandler(this.button1_Click_2);
+				addrow(tabPage1,itemDatetime1);
+			}
+			else
+			{
+				parameter parameter1=new parameter();
+				parameter1.Name="parameter"+lcCode;
+				parameter1.controller_type=lccontroller_type;
+				parameter1.cCode=lcCode;
+				parameter1.Text1=lcCode;
+				parameter1.cJk=lcJk;
+				parameter1.iAddress=Convert.ToInt32(dr1["iAdress"]);
+				parameter1.cLen=Convert.ToString(dr1["iLenght"]);
+				parameter1.iPoint=Convert.ToInt32(dr1["iPoint"]);
+				parameter1.dUndMax=Convert.ToDecimal(dr1["dMax"]);
+				parameter1.dUndMin=Convert.ToDecimal(dr1["dMin"]);
+				parameter1.dPreValue=Convert.ToDecimal(dr1["dPreValue"]);
+				parameter1.dDisprate=Convert.ToDecimal(dr1["dDispRate"]);
+				parameter1.obMarkValue=dr1["bMarkValue"];
+				parameter1.oiMarkValue=dr1["iMarkValue"];
+				parameter1.oReadonly=dr1["cReadonly"];
+				parameter1.cGroup=Convert.ToString(dr1["cGroup"]);
+				parameter1.cSubItem=Convert.ToString(dr1["cSubItem"]);
+				parameter1.TC2=Convert.ToString(dr1["cNameCn"]);
+				parameter1.TE2=Convert.ToString(dr1["cNameEn"]);
+				parameter1.TB2=Convert.ToString(dr1["cNameBig"]);
+				parameter1.TC6=Convert.ToString(dr1["cNoteCn"]);
+				parameter1.TE6=Convert.ToString(dr1["cNoteEn"]);
+				parameter1.TB6=Convert.ToString(dr1["cNoteBig"]);
+				parameter1.Text4=Convert.ToString(dr1["cUnit"]);
+				parameter1.W1=Convert.ToInt32(drt["iSize1"]);
+				parameter1.W2=Convert.ToInt32(drt["iSize2"]);
+				parameter1.W3=Convert.ToInt32(drt["iSize3"]);
+				parameter1.W4=Convert.ToInt32(drt["iSize4"]);
+				parameter1.W5=Convert.ToInt32(drt["iSize5"]);
+				parameter1.W6=Convert.ToInt32(drt["iSize6"]);
+				parameter1.W7=Convert.ToInt32(drt["iSize7"]);
+				parameter1.W8=Convert.ToInt32(drt["iSize8"]);
+				if (lcJk.Equals("SETUP-ComboBox"))
+				{
+					// The code lists go in before ValueMode binds them.
+					parameter1.combolists=new ArrayList();
+					foreach (DataRow dr2 in dsSys1.dtList.Select("","iListCode"))
+					{
+						if (dr2["iComboDataId"].Equals(dr1["iComboDataId"]))
+						{
+							parameter1.combolists.Add(new combolist(Convert.ToString(Convert.ToInt32((decimal)dr2["iListCode"]*100)),Convert.ToString(dr2["cText"]),Convert.ToString(dr2["cTextEn"]),Convert.ToString(dr2["cTextBig"])));
+						}
+					}
+					parameter1.iComboDataId=Convert.ToInt32(dr1["iComboDataId"]);
+					parameter1.ValueMode=1;
+				}
+				parameter1.bDispAddress=gbDispAddress;
+				parameter1.bDispMemo=gbDispMemo;
+				parameter1.bEditAddress=gbEditAddress;
+				parameter1.bEN=gbEn;
+				parameter1.button1.Click+=new System.EventHandler(this.button1_Click);
+				parameter1.label6.MouseEnter+=new System.EventHandler(this.label6_MouseEnter);
+				addrow(tabPage1,parameter1);
+			}
+		}
+
+		// Rows dock to the top of the page; each new row goes below the ones before it.
+		private void addrow(TabPage tabPage1,Control control1)
+		{
+			control1.Dock=DockStyle.Top;
+			tabPage1.Controls.Add(control1);
+			control1.BringToFront();
+		}
+
         public void setdefault()
 		{
 

@@ -756,6 +756,14 @@ namespace Meter
         return iaddress;
       }
     }
+
+    public string cAddress
+    {
+      get
+      {
+        return Convert.ToString(iaddress,16);
+      }
+    }
     
     public bool bDispMemo
     {
