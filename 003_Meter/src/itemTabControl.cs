@@ -673,7 +673,7 @@ namespace Meter
 		}
 
 		// Rows dock to the top of the page; each new row goes below the ones before it.
-		private void addrow(TabPage tabPage1,Control control1)
+		internal static void addrow(TabPage tabPage1,Control control1)
 		{
 			control1.Dock=DockStyle.Top;
 			tabPage1.Controls.Add(control1);

@@ -69,7 +69,7 @@ namespace Meter
 				itemButton1.cCode = lcId;
 				itemButton1.bSET = true;
 				itemButton1.button1.Click += new System.EventHandler(this.button1_Click);
-				addrow(tabPage1, itemButton1);
+				itemTabControl.addrow(tabPage1, itemButton1);
 			}
 			setlanguage(lcLanguage);
 		}
@@ -91,14 +91,7 @@ namespace Meter
 			parameter1.TB2 = (lcRV.Equals("R") ? "電阻" : "數值") + i;
 			parameter1.TE2 = (lcRV.Equals("R") ? "Resistance " : "Value ") + i;
 			parameter1.button1.Visible = false;
-			addrow(tabPage1, parameter1);
-		}
-
-		private void addrow(TabPage tabPage1, Control control1)
-		{
-			control1.Dock = DockStyle.Top;
-			tabPage1.Controls.Add(control1);
-			control1.BringToFront();
+			itemTabControl.addrow(tabPage1, parameter1);
 		}
 
 		/// <summary>
