@@ -21,7 +21,7 @@ public class Editors2Tests
 		return frmdata;
 	}
 
-	static T Ctl<T>(Form form, string name) where T : Control
+	internal static T Ctl<T>(Form form, string name) where T : Control
 	{
 		return (T)form.Controls.Find(name, true)[0];
 	}
@@ -45,7 +45,7 @@ public class Editors2Tests
 	}
 
 	// Acts on the next modal box the program opens, as a user would.
-	static void Answer(Action<Form> act)
+	internal static void Answer(Action<Form> act)
 	{
 		var timer = new Timer { Interval = 100 };
 		timer.Tick += (s, e) =>

@@ -124,5 +124,16 @@ namespace Meter
             }
             return Convert.ToString(iAddress, 16);
         }
+
+        // Written by the record and playback issue; the main window compiles with these until then.
+        public void saverecdata()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void loadrec()
+        {
+            throw new NotImplementedException();
+        }
     }
 }

@@ -205,7 +205,7 @@ namespace Meter
 		/// <summary>
 		/// Reads setup.ini, "[section]" and "key=value" lines; a key it lacks keeps its default.
 		/// </summary>
-		private void getsetting()
+		public void getsetting()
 		{
 			Hashtable ht=new Hashtable();
 			string cLine;
@@ -220,7 +220,7 @@ namespace Meter
 			setsetting(ht);
 		}
 
-		private void setdefault()
+		public void setdefault()
 		{
 			setsetting(new Hashtable());
 		}
@@ -311,7 +311,15 @@ namespace Meter
 			cMonitorOn=Convert.ToString(chkMonitor.Checked);
 			cPhoneNumber=txtPhoneNumber.Text;
 			cDescription=txtDescription.Text;
+			wsetupini();
+			this.DialogResult=DialogResult.OK;
+		}
 
+		/// <summary>
+		/// Writes the fields to setup.ini; the main window writes its own choices through here too.
+		/// </summary>
+		public void wsetupini()
+		{
 			datatmpw=new StreamWriter("setup.ini");
 			datatmpw.WriteLine("[Com]");
 			datatmpw.WriteLine("ComPort="+cComPort);
@@ -342,7 +350,6 @@ namespace Meter
 			datatmpw.WriteLine("[System]");
 			datatmpw.WriteLine("Language="+cLanguage);
 			datatmpw.Close();
-			this.DialogResult=DialogResult.OK;
 		}
 	}
 }

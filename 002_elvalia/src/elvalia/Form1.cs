@@ -800,6 +800,7 @@ namespace elvalia
 		{
 			frmsetparam.controller_type=cType;
 			frmsetparam.cLanguage=cLanguage;
+			frmsetparam.frmdata=frmdata;
 			frmsetparam.initfrmSetParam();
 			
 		}
@@ -1810,7 +1811,8 @@ namespace elvalia
 					}
 				}
 			}
-			if (gcReadType.Equals("Monitor"))
+			// Monitor polls are "Monitor", or "Monitor_Alarm" when askAllData reads everything.
+			if (gcReadType.StartsWith("Monitor"))
 			{
 				Color colorOff=Color.Silver;
 				for(int i=10;i<99;i++)
@@ -2110,6 +2112,11 @@ namespace elvalia
 		{
 			DataRow rw=null;
 			object[] keys=null;
+			// An empty selection (-1) has no meter set to show.
+			if (iSelectedIndex<0)
+			{
+				return;
+			}
 			frmdata.cLanguage=cLanguage;
 			keys=new object[2];
 			keys[0]=frmdata.controller_type;

@@ -552,6 +552,38 @@ private void btnSave_Click(object sender, System.EventArgs e)
 			itemTabControl1.bSetSetup=a;
 		}
 
+		/// <summary>
+		/// True once frmPwdAdjust accepts the password.
+		/// </summary>
+		private bool pwdadjust()
+		{
+			Meter.frmPwdAdjust frmpwdadjust=new Meter.frmPwdAdjust();
+			frmpwdadjust.frmdata=frmdata;
+			return frmpwdadjust.ShowDialog(this)==DialogResult.OK;
+		}
+
+		/// <summary>
+		/// Setting authorisation: unlocks Write All and the rows' write buttons.
+		/// </summary>
+		private void btnPsw_Click(object sender, System.EventArgs e)
+		{
+			if (pwdadjust())
+			{
+				enablebtn();
+			}
+		}
+
+		/// <summary>
+		/// Calibration authorisation.
+		/// </summary>
+		private void button1_Click(object sender, System.EventArgs e)
+		{
+			if (pwdadjust())
+			{
+				itemTabControl1.bSetCalib=true;
+			}
+		}
+
 		private void itemTabControl1_Load(object sender, System.EventArgs e)
 		{
 		}
