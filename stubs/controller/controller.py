@@ -3,14 +3,17 @@
 
 It opens a pseudo-terminal, links FOLDER/PORT (e.g. $KERNEL32_COM_DIR/COM1) to
 its slave side and answers Modbus RTU requests (functions 03 and 16) on the
-master side from a table of 65536 holding registers.
+master side from a table of 65536 holding registers. --ascii takes the ASCII
+frames instead; --modem puts a modem in front (AT lines, dial, +++ and ATH).
 
 Usage:
-    python3 controller.py [--dir FOLDER] [--port COM1] [--id 1] [--regs FILE] [ADDR=VALUE ...]
+    python3 controller.py [--dir FOLDER] [--port COM1] [--id 1] [--regs FILE]
+                          [--ascii] [--modem] [ADDR=VALUE ...]
 
-Prints "ready FOLDER/PORT" once the link exists; removes the link on exit.
+Prints "ready FOLDER/PORT" once the link exists, then "write ADDR V1 V2 ...",
+"dial NUMBER" and "hangup" as they happen; removes the link on exit.
 """
-import argparse, atexit, os, select, signal, sys, tty
+import argparse, atexit, functools, os, select, signal, sys, tty
 
 # ---- CRC-16/Modbus, classic table method (auchCRCHi / auchCRCLo) ----------
 def _crc_tables():
@@ -84,6 +87,7 @@ def handle_pdu(regs, pdu):
         if addr + qty > 65536:
             return exception(fc, 0x02)
         regs.write(addr, [int.from_bytes(pdu[6 + 2 * i:8 + 2 * i], "big") for i in range(qty)])
+        print("write %d %s" % (addr, " ".join(str(v) for v in regs.read(addr, qty))), flush=True)
         return pdu[:5]
     if fc in (0x03, 0x10):
         return exception(fc, 0x03)
@@ -106,6 +110,53 @@ def rtu_complete(buf):
         return len(buf) >= 7 and len(buf) == 9 + buf[6] and crc_ok(buf)
     return False
 
+def handle_ascii(regs, station, frame):
+    """Answer ':' SS FF AAAA NN [data] CR LF (hex): the read reply carries NN data bytes, the
+    write reply is the header alone. Anything else, or an exception, gets no answer."""
+    try:
+        text = frame.decode("ascii").strip()
+        if text[0] != ":" or int(text[1:3], 16) != station:
+            return None
+        fc, head, n = int(text[3:5], 16), bytes.fromhex(text[5:9]), int(text[9:11], 16)
+        pdu = bytes([fc]) + head + (n // 2).to_bytes(2, "big")
+        if fc == 0x10:
+            pdu += bytes([n]) + bytes.fromhex(text[11:11 + 2 * n])
+    except (ValueError, IndexError):
+        return None
+    reply = handle_pdu(regs, pdu)
+    if reply[0] != fc:
+        return None
+    data = reply[2:].hex().upper() if fc == 0x03 else ""
+    return (text[:11] + data + "\r\n").encode("ascii")
+
+def ascii_complete(buf):
+    return buf.endswith(b"\r\n")
+
+class Modem:
+    """Answers AT lines with OK until a dial (ATD...) gets CONNECT; then passes the line to the
+    controller until "+++" brings the commands back."""
+    def __init__(self, handle, complete):
+        self.handle, self.inner_complete, self.online = handle, complete, False
+
+    def complete(self, buf):
+        return self.inner_complete(buf) if self.online else buf.endswith(b"\r")
+
+    def answer(self, buf):
+        if self.online and not buf.startswith(b"+++"):
+            return self.handle(buf)
+        self.online, reply = False, b"\r\nOK\r\n" if buf.startswith(b"+++") else b""
+        for line in buf.lstrip(b"+").decode("ascii", "replace").upper().split("\r"):
+            line = line.strip()
+            if line.startswith("ATD"):
+                print("dial " + line[3:].lstrip("TP"), flush=True)
+                self.online = True
+                return reply + b"\r\nCONNECT 9600\r\n"
+            if line.startswith("AT"):
+                if line.startswith("ATH"):
+                    print("hangup", flush=True)
+                reply += b"\r\nOK\r\n"
+        return reply
+
 # ---- Serial side: a pty linked as FOLDER/PORT -----------------------------
 GAP = 0.02  # seconds of silence that end a frame (>= 3.5 character times)
 
@@ -117,13 +168,13 @@ def open_port(link):
     os.replace(tmp, link)  # replaces an existing link atomically
     return master, slave   # caller keeps slave open so master never sees EIO
 
-def serve_serial(master, handle):
+def serve_serial(master, handle, complete):
     buf = b""
     while True:
         ready, _, _ = select.select([master], [], [], GAP if buf else None)
         if ready:
             buf += os.read(master, 4096)
-            if not rtu_complete(buf):
+            if not complete(buf):
                 continue
         if buf:
             reply = handle(buf)
@@ -138,6 +189,8 @@ def main():
     ap.add_argument("--port", default="COM1", help="port name (default COM1)")
     ap.add_argument("--id", type=parse_number, default=1, help="station number (default 1)")
     ap.add_argument("--regs", help="file of 'address value' lines with initial registers")
+    ap.add_argument("--ascii", action="store_true", help="ASCII frames instead of RTU")
+    ap.add_argument("--modem", action="store_true", help="a modem in front of the controller")
     ap.add_argument("pairs", nargs="*", metavar="ADDR=VALUE", help="initial register values")
     args = ap.parse_args()
     if not args.dir:
@@ -168,7 +221,12 @@ def main():
     signal.signal(signal.SIGINT, lambda *_: sys.exit(0))
 
     print("ready " + link, flush=True)
-    serve_serial(master, lambda frame: handle_rtu(regs, args.id, frame))
+    handle, complete = (handle_ascii, ascii_complete) if args.ascii else (handle_rtu, rtu_complete)
+    handle = functools.partial(handle, regs, args.id)
+    if args.modem:
+        modem = Modem(handle, complete)
+        handle, complete = modem.answer, modem.complete
+    serve_serial(master, handle, complete)
 
 if __name__ == "__main__":
     main()

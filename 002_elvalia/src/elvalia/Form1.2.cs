@@ -398,34 +398,6 @@ namespace elvalia
 		}
 
 		// Written by the line, parameter and playback issues; Form1 compiles with these until then.
-		private void senddata(string cRW,string cAdr,string cLen,string cCommand)
-		{
-			throw new NotImplementedException();
-		}
-		private void sendCurrentData()
-		{
-			throw new NotImplementedException();
-		}
-		private void doneWithSent()
-		{
-			throw new NotImplementedException();
-		}
-		private void resettimer1()
-		{
-			throw new NotImplementedException();
-		}
-		private void btncommand(string cCode)
-		{
-			throw new NotImplementedException();
-		}
-		private void connectfail()
-		{
-			throw new NotImplementedException();
-		}
-		private void btnLine_Click(object sender, System.EventArgs e)
-		{
-			throw new NotImplementedException();
-		}
 		private void sendtonet(Meter.tcpConnection sender,int i)
 		{
 			throw new NotImplementedException();

@@ -199,6 +199,9 @@ namespace elvalia
 			this.jktimer.SynchronizingObject = this;
 			this.alarmTimer.SynchronizingObject = this;
 			this.timer1.SynchronizingObject = this;
+			this.jktimer.Elapsed += new System.Timers.ElapsedEventHandler(this.jktimer_Elapsed);
+			this.timer1.Elapsed += new System.Timers.ElapsedEventHandler(this.timer1_Elapsed);
+			this.axMSComm1.OnComm += new System.EventHandler(this.axMSComm1_OnComm);
 			this.tbbPlay.ImageIndex = 0;
 			this.tbbTop.ImageIndex = 1;
 			this.tbbBottom.ImageIndex = 2;

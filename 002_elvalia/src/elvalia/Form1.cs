@@ -1786,9 +1786,9 @@ namespace elvalia
 			System.Windows.Forms.Button btnState=null;
 			System.Windows.Forms.Label lblState=null;
 			Color colorOn=Color.White;
-			for(int i=1;i<7;i++)
+			for(int i=0;i<7;i++)
 			{
-				// Keys "01" to "06" are the mode and command buttons registered in setlampht.
+				// Keys "00" to "06" are the mode and command buttons registered in setlampht.
 				// Status lamps use keys "10" to "98".
 				cKey=i.ToString().PadLeft(2,'0');
 				if (htbtn.Contains(cKey))
@@ -2756,8 +2756,8 @@ namespace elvalia
 					{
 						iCount=ilen;
 						ilen=0;
-						iBytes=frmdata.giwritesum*2;
-						if (iRemain<frmdata.giwritesum*2)
+						iBytes=iCount*2;
+						if (iRemain<iCount*2)
 						{
 							iBytes=iRemain;
 						}
