@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.IO;
+using System.Windows.Forms;
 
 namespace Meter
 {
@@ -125,15 +127,49 @@ namespace Meter
             return Convert.ToString(iAddress, 16);
         }
 
-        // Written by the record and playback issue; the main window compiles with these until then.
+        /// <summary>
+        /// Appends the records kept in birecdata to the day's record file beside the program.
+        /// </summary>
         public void saverecdata()
         {
-            throw new NotImplementedException();
+            if (irecno > 0)
+            {
+                using (FileStream fs = new FileStream(Path.Combine(gcurrentpath, DateTime.Now.ToString("yyyyMMdd") + ".rec"), FileMode.Append))
+                {
+                    fs.Write(birecdata, 0, irecno);
+                }
+                irecno = 0;
+            }
         }
 
+        /// <summary>
+        /// Reads a chosen record file into a new recarray, a 10-byte header and its data at a
+        /// time; a cut-off last record is left out. A cancelled choice keeps recarray.
+        /// </summary>
         public void loadrec()
         {
-            throw new NotImplementedException();
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.InitialDirectory = this.gcurrentpath;
+            ofd.DefaultExt = "rec";
+            ofd.Filter = "Records (*.rec)|*.rec|All files (*.*)|*.*";
+            ofd.FilterIndex = 1;
+            ofd.RestoreDirectory = true;
+            if (ofd.ShowDialog() == DialogResult.OK)
+            {
+                byte[] bfile = File.ReadAllBytes(ofd.FileName);
+                int i = 0;
+                recarray = new recArray();
+                recarray.dsSys1 = dssys;
+                while (i + 10 <= bfile.Length && i + 10 + bfile[i + 9] <= bfile.Length)
+                {
+                    byte[] bhead = new byte[10];
+                    byte[] bdata = new byte[bfile[i + 9]];
+                    Array.Copy(bfile, i, bhead, 0, 10);
+                    Array.Copy(bfile, i + 10, bdata, 0, bdata.Length);
+                    recarray.AddData(bhead, bdata);
+                    i = i + 10 + bdata.Length;
+                }
+            }
         }
     }
 }

@@ -145,6 +145,10 @@ namespace Meter
             cID = "1";
             cNo = "000000";
             cRecTime = "";
+            // One record, at most 265 bytes, may go past the 1 MiB at which Form1 writes them out.
+            birecdata = new byte[1048576 + 512];
+            irecno = 0;
+            recarray = new recArray();
 
             gipAlarm = 0;
             giAlarm = 0;

@@ -426,13 +426,5 @@ namespace elvalia
 		{
 			throw new NotImplementedException();
 		}
-		private void playrec(bool bplay)
-		{
-			throw new NotImplementedException();
-		}
-		private void rec_disp(int n)
-		{
-			throw new NotImplementedException();
-		}
 	}
 }

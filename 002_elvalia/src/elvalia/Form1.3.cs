@@ -19,6 +19,7 @@ namespace elvalia
 				timer1.Stop();
 				alarmTimer.Stop();
 				Module.bline=false;
+				frmdata.saverecdata();
 				if (gcLineType.Equals("MODEM"))
 				{
 					gcModemrece=null;
@@ -270,6 +271,7 @@ namespace elvalia
 					rw["r1"]=breceive1[i*2+4];
 				}
 				frmdata.dssys.readdata.AcceptChanges();
+				recadd(Convert.ToInt32(gcAddress,16),breceive1[2],breceive1,3);
 			}
 			Module.rstat=0x88;
 		}

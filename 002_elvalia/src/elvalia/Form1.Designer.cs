@@ -201,6 +201,7 @@ namespace elvalia
 			this.timer1.SynchronizingObject = this;
 			this.jktimer.Elapsed += new System.Timers.ElapsedEventHandler(this.jktimer_Elapsed);
 			this.timer1.Elapsed += new System.Timers.ElapsedEventHandler(this.timer1_Elapsed);
+			this.alarmTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.alarmTimer_Elapsed);
 			this.axMSComm1.OnComm += new System.EventHandler(this.axMSComm1_OnComm);
 			this.tbbPlay.ImageIndex = 0;
 			this.tbbTop.ImageIndex = 1;
@@ -232,6 +233,7 @@ namespace elvalia
 			this.toolBar1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.toolBar1_MouseDown);
 			this.toolBar1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.toolBar1_MouseMove);
 			this.toolBar1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.toolBar1_MouseUp);
+			this.toolBar1.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.toolBar1_ButtonClick);
 			this.pnlAdr.Location = new System.Drawing.Point(8, 8);
 			this.pnlAdr.Size = new System.Drawing.Size(1000, 500);
 			this.pnlAdr.Name = "pnlAdr";

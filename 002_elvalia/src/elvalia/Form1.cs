@@ -1578,6 +1578,7 @@ namespace elvalia
 				rw=frmdata.dssys.readdata.LoadDataRow(objvalues, true);
 				frmdata.dssys.readdata.EndLoadData();
 				frmdata.dssys.readdata.AcceptChanges();
+				recadd(Convert.ToInt32(cBuffer,16),iCharsReceived,objvalues,3);
 				cFile=gcurrentpath+"\\contdata.xml";
 			}
 			// 0x88 flags that a reply was taken in. sendarray checks this flag to move on to the
@@ -1903,7 +1904,7 @@ namespace elvalia
 		}
 		private void recdatasave()
 		{
-			// Once the record count passes 1048576 the records are written out by saverecdata.
+			// Once the buffer passes 1 MiB the records are written out by saverecdata.
 			if (frmdata.irecno>1048576)
 			{
 				frmdata.saverecdata();
@@ -1912,7 +1913,13 @@ namespace elvalia
 		private void loadrec()
 		{
 			System.Windows.Forms.TrackBar tbrRec;
+			Meter.recArray recarray=frmdata.recarray;
 			frmdata.loadrec();
+			// A cancelled choice keeps the records, and the window stays as it was.
+			if (frmdata.recarray==recarray)
+			{
+				return;
+			}
 			Module.irecsum=frmdata.recarray.Count;
 			// The toolbar's first child control is the playback trackbar and its second is the
 			// time label. Other code depends on this order.
@@ -1928,11 +1935,13 @@ namespace elvalia
 			}
 			tbrRec.Minimum=0;
 			tbrRec.Value=0;
+			if (Module.bline)
+			{
+				btnLine_Click(null,null);
+			}
 			lineorplay();
-			// The line is marked off and playback mode on, so the rest of the form treats the data
+			// The line is closed and playback mode on, so the rest of the form treats the data
 			// as recorded.
-			Module.bline=false;
-			rec_disp(0);
 			tbbPlay.Enabled=true;
 			tbbPlay.ImageIndex=9;
 			Module.bplaying=false;
@@ -1940,6 +1949,7 @@ namespace elvalia
 			Module.bplay=true;
 			frmdata.bplay=Module.bplay;
 			toolBar1.Controls[1].Text="记录时间：";
+			rec_disp(0);
 		}
 		private void btnPlay_Click(object sender, System.EventArgs e)
 		{
@@ -1952,6 +1962,10 @@ namespace elvalia
 		private void chkRec_CheckedChanged(object sender, System.EventArgs e)
 		{
 			Module.brec=chkRec.Checked;
+			if (!Module.brec)
+			{
+				frmdata.saverecdata();
+			}
 		}
 		private void toolBar1_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
@@ -2841,6 +2855,7 @@ namespace elvalia
 					}
 				}
 				frmdata.dssys.readdata.AcceptChanges();
+				recadd(istart,ibytes,readBuffer,3);
 				// Why 209 marks a request made by ReadOneAdr. Its first register is echoed into
 				// the test field.
 				if (sender.Why==209&&ibytes>=2)
