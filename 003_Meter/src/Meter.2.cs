@@ -319,7 +319,7 @@ namespace Meter
 
 		/// <summary>
 		/// Builds a function 16 write frame for irnum registers starting at iradr, with sdata
-		/// holding the register values low byte first.
+		/// holding the register values high byte first.
 		/// </summary>
 		public sendingdata(int irtuadr, int iradr, int irnum, byte[] sdata)
 		{
@@ -349,13 +349,12 @@ namespace Meter
 			// The byte count is cast to byte, so a payload of 256 bytes or more wraps here while
 			// the frame still holds every byte.
 			this.sddata[6] = (byte)num;
-			// Payload bytes are swapped in pairs, so each register goes out high byte first. For
-			// example, sdata {0x34, 0x12} becomes 0x12, 0x34. An odd trailing byte is never copied
-			// and stays zero.
+			// Payload bytes are copied as given, so each register goes out high byte first. An odd
+			// trailing byte is never copied and stays zero.
 			for (int i = 0; i < num / 2; i++)
 			{
-				this.sddata[i * 2 + 7] = sdata[i * 2 + 1];
-				this.sddata[i * 2 + 8] = sdata[i * 2];
+				this.sddata[i * 2 + 7] = sdata[i * 2];
+				this.sddata[i * 2 + 8] = sdata[i * 2 + 1];
 			}
 			// CRC runs over every byte except the last two, which then take the checksum; the
 			// checksum must be computed after all header and payload bytes are set.
@@ -511,6 +510,22 @@ namespace Meter
 		public int gierrors;
 
 		private LineReceivedEventHandler el;
+
+		/// <summary>
+		/// Over a connected TcpClient; reading starts at once.
+		/// </summary>
+		public tcpConnection(TcpClient tcpclient)
+		{
+			this.client = tcpclient;
+			this.iSocketType = 0;
+			AsyncCallback callback = this.StreamReceiver;
+			this.client.GetStream().BeginRead(this.readBuffer, 0, READ_BUFFER_SIZE, callback, null);
+		}
+
+		public void Close()
+		{
+			this.client.Close();
+		}
 
 		public string Name
 		{
@@ -975,7 +990,7 @@ namespace Meter
 			{
 				Monitor.Enter(this.client.GetStream());
 				// EndRead returns 0 when the peer closes. The handler still runs with an empty
-				// string and a zero count, and reading is then restarted anyway.
+				// string and a zero count, and reading then stops.
 				int num = this.client.GetStream().EndRead(ar);
 				Monitor.Exit(this.client.GetStream());
 				if (num > 0)
@@ -992,17 +1007,17 @@ namespace Meter
 					// read. Any bytes it needs must be copied before it returns.
 					this.el(this, text3, this.readBuffer, num);
 				}
-				Monitor.Enter(this.client.GetStream());
-				AsyncCallback callback = this.StreamReceiver;
-				this.client.GetStream().BeginRead(this.readBuffer, 0, READ_BUFFER_SIZE, callback, null);
-				Monitor.Exit(this.client.GetStream());
+				if (num > 0)
+				{
+					Monitor.Enter(this.client.GetStream());
+					AsyncCallback callback = this.StreamReceiver;
+					this.client.GetStream().BeginRead(this.readBuffer, 0, READ_BUFFER_SIZE, callback, null);
+					Monitor.Exit(this.client.GetStream());
+				}
 			}
 			catch (Exception ex2)
 			{
-				// Reading is restarted even after an error so the connection keeps receiving. If
-				// the stream itself has failed, this call can throw out of the callback.
-				AsyncCallback callback2 = this.StreamReceiver;
-				this.client.GetStream().BeginRead(this.readBuffer, 0, READ_BUFFER_SIZE, callback2, null);
+				// An error ends reading, as the peer's close does.
 				if (File.Exists("C:\\torvato"))
 				{
 					text = ex2.Message + "\r\n  " + ex2.InnerException + "\r\n  " + ex2.TargetSite + "\r\n  " + ex2.StackTrace;
@@ -1038,13 +1053,15 @@ namespace Meter
 				{
 					text3 = Encoding.Default.GetString(this.readBuffer, 0, 0);
 				}
-				AsyncCallback callback = this.StreamReceiver1;
-				this.socketclient.BeginReceive(this.readBuffer, 0, READ_BUFFER_SIZE, SocketFlags.None, callback, this.socketclient);
+				// Once the peer has closed (0 bytes) reading stops, and so it does on an error.
+				if (num > 0)
+				{
+					AsyncCallback callback = this.StreamReceiver1;
+					this.socketclient.BeginReceive(this.readBuffer, 0, READ_BUFFER_SIZE, SocketFlags.None, callback, this.socketclient);
+				}
 			}
 			catch (Exception ex2)
 			{
-				AsyncCallback callback2 = this.StreamReceiver1;
-				this.socketclient.BeginReceive(this.readBuffer, 0, READ_BUFFER_SIZE, SocketFlags.None, callback2, this.socketclient);
 				if (File.Exists("C:\\torvato"))
 				{
 					text = ex2.Message + "\r\n  " + ex2.InnerException + "\r\n  " + ex2.TargetSite + "\r\n  " + ex2.StackTrace;

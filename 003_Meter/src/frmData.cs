@@ -654,9 +654,19 @@ namespace Meter
         }
 
 
+        /// <summary>
+        /// Takes an address "ip:port" into gcIp and giPort; false when it is not one.
+        /// </summary>
         public bool TryParse(string lcip)
         {
-            bool llreturn = true;
+            bool llreturn = false;
+            System.Net.IPAddress ipaddress = null;
+            string[] lcparts = lcip.Split(':');
+            if (lcparts.Length == 2 && System.Net.IPAddress.TryParse(lcparts[0], out ipaddress) && int.TryParse(lcparts[1], out this.giPort))
+            {
+                this.gcIp = lcparts[0];
+                llreturn = true;
+            }
             return llreturn;
         }
         #region Passwordsec

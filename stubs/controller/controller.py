@@ -5,15 +5,17 @@ It opens a pseudo-terminal, links FOLDER/PORT (e.g. $KERNEL32_COM_DIR/COM1) to
 its slave side and answers Modbus RTU requests (functions 03 and 16) on the
 master side from a table of 65536 holding registers. --ascii takes the ASCII
 frames instead; --modem puts a modem in front (AT lines, dial, +++ and ATH).
+--tcp PORT answers the RTU frames on 127.0.0.1:PORT instead of a pty.
 
 Usage:
     python3 controller.py [--dir FOLDER] [--port COM1] [--id 1] [--regs FILE]
-                          [--ascii] [--modem] [ADDR=VALUE ...]
+                          [--ascii] [--modem] [--tcp PORT] [ADDR=VALUE ...]
 
-Prints "ready FOLDER/PORT" once the link exists, then "write ADDR V1 V2 ...",
-"dial NUMBER" and "hangup" as they happen; removes the link on exit.
+Prints "ready FOLDER/PORT" (with --tcp, "ready 127.0.0.1:PORT") once it listens,
+then "write ADDR V1 V2 ...", "dial NUMBER" and "hangup" as they happen; removes
+the link on exit.
 """
-import argparse, atexit, functools, os, select, signal, sys, tty
+import argparse, atexit, functools, os, select, signal, socket, sys, tty
 
 # ---- CRC-16/Modbus, classic table method (auchCRCHi / auchCRCLo) ----------
 def _crc_tables():
@@ -173,7 +175,10 @@ def serve_serial(master, handle, complete):
     while True:
         ready, _, _ = select.select([master], [], [], GAP if buf else None)
         if ready:
-            buf += os.read(master, 4096)
+            data = os.read(master, 4096)
+            if not data:  # the TCP peer has closed
+                return
+            buf += data
             if not complete(buf):
                 continue
         if buf:
@@ -181,6 +186,15 @@ def serve_serial(master, handle, complete):
             buf = b""
             if reply:
                 os.write(master, reply)
+
+# ---- TCP side: the same RTU frames on 127.0.0.1:PORT, one connection at a time
+def serve_tcp(port, handle, complete):
+    server = socket.create_server(("127.0.0.1", port))
+    print("ready 127.0.0.1:%d" % server.getsockname()[1], flush=True)
+    while True:
+        conn, _ = server.accept()
+        with conn:
+            serve_serial(conn.fileno(), handle, complete)
 
 def main():
     ap = argparse.ArgumentParser(description="Modbus RTU controller stand-in on a pty.")
@@ -191,9 +205,10 @@ def main():
     ap.add_argument("--regs", help="file of 'address value' lines with initial registers")
     ap.add_argument("--ascii", action="store_true", help="ASCII frames instead of RTU")
     ap.add_argument("--modem", action="store_true", help="a modem in front of the controller")
+    ap.add_argument("--tcp", type=int, metavar="PORT", help="RTU over TCP on 127.0.0.1:PORT")
     ap.add_argument("pairs", nargs="*", metavar="ADDR=VALUE", help="initial register values")
     args = ap.parse_args()
-    if not args.dir:
+    if not args.dir and args.tcp is None:
         ap.error("--dir is required when KERNEL32_COM_DIR is not set")
 
     regs = Registers()
@@ -209,6 +224,8 @@ def main():
     except ValueError as e:
         ap.error("bad register value: %s" % e)
 
+    if args.tcp is not None:
+        serve_tcp(args.tcp, functools.partial(handle_rtu, regs, args.id), rtu_complete)
     os.makedirs(args.dir, exist_ok=True)
     link = os.path.join(args.dir, args.port)
     master, slave = open_port(link)

@@ -398,10 +398,6 @@ namespace elvalia
 		}
 
 		// Written by the line, parameter and playback issues; Form1 compiles with these until then.
-		private void sendtonet(Meter.tcpConnection sender,int i)
-		{
-			throw new NotImplementedException();
-		}
 		private void readsetall()
 		{
 			throw new NotImplementedException();

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 
@@ -9,7 +10,8 @@ namespace elvalia
 	{
 		/// <summary>
 		/// Toggles the line. The serial port opens from setup.ini's settings; a modem then dials and
-		/// polling waits for its CONNECT (comreceive).
+		/// polling waits for its CONNECT (comreceive). The network line connects to the address and
+		/// asks the controller's number first (askRtuNo).
 		/// </summary>
 		private void btnLine_Click(object sender, System.EventArgs e)
 		{
@@ -25,13 +27,40 @@ namespace elvalia
 					axMSComm1.Output=Encoding.ASCII.GetBytes(gcPreHangup);
 					axMSComm1.Output=Encoding.ASCII.GetBytes(gcSufHangup+"\r");
 				}
-				axMSComm1.PortOpen=false;
+				if (gcLineType.Equals("NET"))
+				{
+					client.Close();
+				}
+				else
+				{
+					axMSComm1.PortOpen=false;
+				}
 				noline();
 			}
 			else if (gcLineType.Equals("NET"))
 			{
-				// The network line is written by [network-line].
-				throw new NotImplementedException();
+				// The address is "ip:port" in txtPhoneNumber.
+				if (!frmdata.TryParse(txtPhoneNumber.Text))
+				{
+					connectfail();
+					return;
+				}
+				try
+				{
+					clientController=new TcpClient(frmdata.gcIp,frmdata.giPort);
+				}
+				catch(System.Exception ex)
+				{
+					dispexception(ex);
+					connectfail();
+					return;
+				}
+				client=new Meter.tcpConnection(clientController);
+				client.LineReceived+=new Meter.tcpConnection.LineReceivedEventHandler(this.client_LineReceived);
+				Module.bline=true;
+				lineorplay();
+				jktimer.Interval=Convert.ToDouble(gdMonitorTime)*1000;
+				askRtuNo(client);
 			}
 			else
 			{
@@ -84,11 +113,76 @@ namespace elvalia
 		{
 			jktimer.Stop();
 			alarmTimer.Stop();
+			if (gcLineType.Equals("NET"))
+			{
+				gcReadType="Monitor";
+				alSendData.Clear();
+				getjkadr();
+				sendtonet(client,0);
+				return;
+			}
 			resettimer1();
 			sdArray=new string[256,4];
 			gcReadType="Monitor";
 			getjkadr1();
 			timer1.Start();
+		}
+		/// <summary>
+		/// Sends alSendData[i]; its reply steps the queue (netreceive).
+		/// </summary>
+		private void sendtonet(Meter.tcpConnection sender,int i)
+		{
+			try
+			{
+				sender.CurrentSend=(short)i;
+				sender.Sendingdata((Meter.sendingdata)alSendData[i]);
+			}
+			catch(System.Exception ex)
+			{
+				dispexception(ex);
+				connectfail();
+			}
+		}
+		/// <summary>
+		/// Runs on the reading thread, whose buffer the next read overwrites: a copy goes to the
+		/// UI thread.
+		/// </summary>
+		private void client_LineReceived(Meter.tcpConnection sender,string Data,byte[] buffer,int datanum)
+		{
+			byte[] bdata=new byte[Math.Max(datanum,0)];
+			Array.Copy(buffer,bdata,bdata.Length);
+			this.BeginInvoke(new Meter.tcpConnection.LineReceivedEventHandler(this.netreceive),new object[]{sender,Data,bdata,datanum});
+		}
+		/// <summary>
+		/// A zero-length reply is the controller's close. The reply to askRtuNo (Why 200) starts
+		/// askAllData; any other is stored and the next request goes out, and the end of the queue
+		/// shows the data and restarts the monitor poll.
+		/// </summary>
+		private void netreceive(Meter.tcpConnection sender,string Data,byte[] buffer,int datanum)
+		{
+			if (datanum<=0)
+			{
+				sender.Close();
+				connectfail();
+			}
+			else if (sender.Why==200)
+			{
+				sender.bOnLined=true;
+				askAllData(sender);
+			}
+			else
+			{
+				saverecedata(sender,buffer,datanum);
+				if (sender.CurrentSend+1<alSendData.Count)
+				{
+					sendtonet(sender,sender.CurrentSend+1);
+				}
+				else
+				{
+					refreshdata();
+					jktimer.Start();
+				}
+			}
 		}
 		private void timer1_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
 		{

@@ -3299,11 +3299,11 @@ namespace elvalia
 				lowadr=0;
 				highadr=0;
 				// BitConverter returns bytes in machine order. On a little-endian machine bleft[0]
-				// is the low byte, so this single register is sent low byte first.
+				// is the low byte, so it goes second and this single register is sent high byte first.
 				bleft=BitConverter.GetBytes(Convert.ToInt32(concommand));
 				if(bleft.Length>0)
 				{
-					baData[0]=bleft[0];
+					baData[1]=bleft[0];
 					if (bleft.Length>=2)
 					{
 						highadr=bleft[1];
@@ -3312,7 +3312,7 @@ namespace elvalia
 					{
 						highadr=0;
 					}
-					baData[1]=(byte)highadr;
+					baData[0]=(byte)highadr;
 					setwriteal(iadr,iLen,iWhy,baData);										
 				}
 				if (alSendData.Count>0)
