@@ -476,6 +476,17 @@ namespace Meter
 			// Refresh repaints immediately, so each sample appears as soon as it is set.
 			this.Refresh();
 		}
+		// Hands the samples to the print buffers of frmData, which have this ring's size and layout.
+		public void getwave(frmData frmdata)
+		{
+			for (int i=0;i<iaWave.Length;i++)
+			{
+				frmdata.dWave[i]=this.iaWave[i];
+				frmdata.iWave[i]=System.Convert.ToInt16(this.iaWave[i]);
+			}
+			frmdata.giWaven=giWaven;
+			frmdata.giWavewn=giWavewn;
+		}
 		///计算量程与显示关系坐标比值
 		private void vtp()
 		{

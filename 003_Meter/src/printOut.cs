@@ -35,6 +35,7 @@ namespace Meter
             this.printDoc = new PrintDocument();
             this.printPreviewDialog1 = new PrintPreviewDialog();
             this.printDoc.PrintPage += new PrintPageEventHandler(this.printout);
+            this.printDoc.QueryPageSettings += new QueryPageSettingsEventHandler(this.querypage);
             this.printPreviewDialog1.AutoScrollMargin = new Size(0, 0);
             this.printPreviewDialog1.AutoScrollMinSize = new Size(0, 0);
             this.printPreviewDialog1.ClientSize = new Size(400, 300);
@@ -244,14 +245,6 @@ namespace Meter
             // Cleared first so that only the readings-page block below can ask for a second page,
             // and only when bPrintToPage is set.
             ev.HasMorePages = false;
-            if (this.frmdata.bPrintFormPage)
-            {
-                ev.PageSettings.Landscape = true;
-            }
-            else
-            {
-                ev.PageSettings.Landscape = false;
-            }
             offsetx = 0f;
             offsety = 0f;
             // These point buffers are sized like the one in drawqx: giPpunit * 20 samples plus 10
@@ -971,9 +964,6 @@ namespace Meter
             // printclick starts at 1 (curves only), this block never runs.
             if ((this.currentPage == 0) && this.frmdata.bPrintFormPage)
             {
-                // Landscape is set again on the event's own page settings so it follows the
-                // request for this page, whatever the previous page left behind.
-                ev.PageSettings.Landscape = true;
                 iyc = 0;
                 iyc++;
                 // Each block below follows the same pattern: step iyc, take the next label, draw
@@ -1820,7 +1810,6 @@ namespace Meter
             // page of a two-page job or as the only page when printclick started at 1.
             if ((this.currentPage == 1) && this.frmdata.bPrintToPage)
             {
-                ev.PageSettings.Landscape = false;
                 iyc = 0;
                 iyc++;
                 str = strIndex[iyc];
@@ -2140,22 +2129,24 @@ namespace Meter
             // the next Print or preview run starts where this one did. The preview dialog's own
             // print button runs the document a second time, so this reset is what lets that second
             // run match the first.
-            if (this.currentPage < 2)
-            {
-                // Another page is coming, and it can only be the portrait curve page, so portrait
-                // is set up for it here.
-                ev.PageSettings.Landscape = false;
-            }
-            else
+            if (this.currentPage >= 2)
             {
                 // This overrides the HasMorePages = true set on the readings page. The order
                 // matters, because this reset must run after that block. If only the curve page
                 // was asked for (start value 1), 1 + 1 = 2 lands here straight away and the job is
                 // one page.
                 ev.HasMorePages = false;
-                ev.PageSettings.Landscape = true;
                 this.currentPage = this.frmdata.bPrintFormPage ? 0 : 1;
             }
+        }
+
+        /// <summary>
+        /// QueryPageSettings handler, run before each page is begun: the readings page (counter 0)
+        /// is landscape and the curve page (counter 1) portrait.
+        /// </summary>
+        private void querypage(object sender, QueryPageSettingsEventArgs e)
+        {
+            e.PageSettings.Landscape = (this.currentPage == 0);
         }
 
         /// <summary>
@@ -2171,8 +2162,7 @@ namespace Meter
             apfr.ShowDialog();
             // The start page matches the requested pages. 0 begins with the landscape readings
             // page. 1 goes straight to the portrait curve page, which also makes printout end the
-            // job after that page. Default page settings are set here too, because the first
-            // page's orientation comes from them.
+            // job after that page. The default page settings follow the first page.
             if (this.frmdata.bPrintFormPage)
             {
                 this.currentPage = 0;

@@ -773,6 +773,7 @@ namespace elvalia
 			this.btnPrn.Size = new System.Drawing.Size(62, 28);
 			this.btnPrn.Name = "btnPrn";
 			this.btnPrn.Text = "打印";
+			this.btnPrn.Click += new System.EventHandler(this.btnPrn_Click);
 			this.btnSave.Location = new System.Drawing.Point(328, 146);
 			this.btnSave.Size = new System.Drawing.Size(62, 28);
 			this.btnSave.Name = "btnSave";

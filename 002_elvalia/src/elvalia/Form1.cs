@@ -804,6 +804,14 @@ namespace elvalia
 			frmsetparam.initfrmSetParam();
 			
 		}
+		private void btnPrn_Click(object sender, System.EventArgs e)
+		{
+			Meter.printOut printout=null;
+			printout=new Meter.printOut();
+			printout.frmdata=frmdata;
+			gbWave1.oMeter1.getwave(frmdata);
+			printout.printclick();
+		}
 		private void btnSave_Click(object sender, System.EventArgs e)
 		{
 			frmdata.savevalue("hsn" ,"hsn file (*.hsn)|*.hsn|xml file (*.xml)|*.xml|All files (*.*)|*.*",0);
