@@ -717,9 +717,8 @@ namespace Meter
 							DataRow dr1 = frmdata.dssys.dtAdr.Rows.Find(aobj);
 							if (dr1 != null)
 							{
-								// Values are copied only when iValue is not DBNull; a null dValue
-								// in the same row would make Convert.ToDecimal return 0.
-								if (dr1["iValue"] != System.DBNull.Value)
+								// Values are copied only when neither iValue nor dValue is DBNull.
+								if (dr1["iValue"] != System.DBNull.Value && dr1["dValue"] != System.DBNull.Value)
 								{
 									parameter1.dValue = Convert.ToDecimal(dr1["dValue"]);
 									parameter1.iValueOld = Convert.ToInt32(dr1["iValue"]);

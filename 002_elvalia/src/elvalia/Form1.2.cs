@@ -397,30 +397,113 @@ namespace elvalia
 			frmdata.cID=cID;
 		}
 
-		// Written by the line, parameter and playback issues; Form1 compiles with these until then.
+		/// <summary>
+		/// Read All of the parameter and calibration windows: the setting and calibration ranges.
+		/// </summary>
 		private void readsetall()
 		{
-			throw new NotImplementedException();
+			jktimer.Stop();
+			alarmTimer.Stop();
+			if (gcLineType.Equals("NET"))
+			{
+				alSendData.Clear();
+				gcReadType="ReadAll";
+				getalldata();
+				sendtonet(this.client,0);
+			}
+			else
+			{
+				readall();
+			}
+		}
+		/// <summary>
+		/// Stops the poll and empties the queue of either line before writes are queued.
+		/// </summary>
+		private void resetsend()
+		{
+			jktimer.Stop();
+			alarmTimer.Stop();
+			resettimer1();
+			alSendData.Clear();
+			sdArray=new string[256,4];
+			gcReadType="Write";
+		}
+		/// <summary>
+		/// Writes the comma-separated values at the hex address and reads them back.
+		/// </summary>
+		private void writeadr(string cAddress,string cLen,string cValue)
+		{
+			resetsend();
+			setsarray(cAddress,cLen,cValue);
+			if (gcLineType.Equals("NET"))
+			{
+				sendtonet(this.client,0);
+			}
+			else
+			{
+				timer1.Start();
+			}
 		}
 		private void writeonedata(Meter.parameter parameter2)
 		{
-			throw new NotImplementedException();
+			writeadr(parameter2.cAddress,parameter2.cLen,Convert.ToString(parameter2.iValue));
 		}
 		private void frmsetparam_wp(string cCode)
 		{
-			throw new NotImplementedException();
+			sendtab(frmsetparam.itemTabControl1.tabControl1,cCode,"SETUP");
 		}
 		private void sensorset(string cCode)
 		{
-			throw new NotImplementedException();
+			sendtab(frmadjust.itemTabSensor1.tabControl1,cCode,"");
+		}
+		/// <summary>
+		/// The notebook's parameter rows whose kind starts with cJk (all, or those of the page or
+		/// group cCode) go into htSenddata by address; they are written, then all ranges read back.
+		/// </summary>
+		private void sendtab(TabControl tabControl1,string cCode,string cJk)
+		{
+			Meter.parameter parameter1=null;
+			resetsend();
+			htSenddata.Clear();
+			iminsendadr=65535;
+			imaxsendadr=0;
+			foreach (TabPage tabPage1 in tabControl1.TabPages)
+			{
+				foreach (Control control1 in tabPage1.Controls)
+				{
+					parameter1=control1 as Meter.parameter;
+					if (parameter1!=null&&(parameter1.cJk+"").StartsWith(cJk)&&(cCode.Length==0||tabPage1.Name.Equals("tabPage"+cCode)||cCode.Equals(parameter1.cGroup)))
+					{
+						htSenddata[parameter1.iAddress.ToString()]=parameter1.iValue;
+						iminsendadr=Math.Min(iminsendadr,parameter1.iAddress);
+						imaxsendadr=Math.Max(imaxsendadr,parameter1.iAddress);
+					}
+				}
+			}
+			setsend_array();
+			sendandreadalldata();
 		}
 		private void itemTabControl1_LineButtonClicked1(Meter.itemSetPsw parameter2)
 		{
-			throw new NotImplementedException();
+			setpsw1(parameter2.cAddress,parameter2.cLen,parameter2.cValue);
 		}
+		/// <summary>
+		/// The date-time row's three registers.
+		/// </summary>
 		private void itemTabControl1_LineButtonClicked2(Meter.itemDatetime parameter2)
 		{
-			throw new NotImplementedException();
+			writeadr(Convert.ToString(parameter2.iAddress,16),"6",parameter2.cValue);
+		}
+		/// <summary>
+		/// The register test: nudTestLen bytes read from nudTestAdr, or nudTestData1 written there.
+		/// </summary>
+		private void btnTestRead_Click(object sender, System.EventArgs e)
+		{
+			ReadOneAdr(Convert.ToString(decimal.ToInt32(nudTestAdr.Value),16),Convert.ToString(nudTestLen.Value));
+		}
+		private void btnWrite_Click(object sender, System.EventArgs e)
+		{
+			writeadr(Convert.ToString(decimal.ToInt32(nudTestAdr.Value),16),"2",Convert.ToString(nudTestData1.Value));
 		}
 	}
 }

@@ -180,7 +180,16 @@ namespace elvalia
 				}
 				else
 				{
-					refreshdata();
+					// The end of ReadOneAdr's read (Why 209) lets setonedata write; the window keeps
+					// the value typed for it.
+					if (sender.Why==209)
+					{
+						frmdata.breadok="true";
+					}
+					else
+					{
+						refreshdata();
+					}
 					jktimer.Start();
 				}
 			}
@@ -217,6 +226,7 @@ namespace elvalia
 			}
 			else
 			{
+				getdata();
 				setup_disp();
 				adj_disp();
 			}

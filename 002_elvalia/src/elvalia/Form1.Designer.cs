@@ -745,10 +745,12 @@ namespace elvalia
 			this.btnTestRead.Size = new System.Drawing.Size(64, 26);
 			this.btnTestRead.Name = "btnTestRead";
 			this.btnTestRead.Text = "读";
+			this.btnTestRead.Click += new System.EventHandler(this.btnTestRead_Click);
 			this.btnWrite.Location = new System.Drawing.Point(164, 96);
 			this.btnWrite.Size = new System.Drawing.Size(64, 26);
 			this.btnWrite.Name = "btnWrite";
 			this.btnWrite.Text = "写";
+			this.btnWrite.Click += new System.EventHandler(this.btnWrite_Click);
 			this.pnlMeter1.Size = new System.Drawing.Size(200, 140);
 			this.pnlMeter1.Name = "pnlMeter1";
 			this.pnlMeter1.Dock = System.Windows.Forms.DockStyle.Top;

@@ -1703,14 +1703,15 @@ namespace elvalia
 		}
 		private void setsarray(string conadd, string clen, string concommand)
 		{
+			// A write is followed by a read of the same range, so the displayed value comes from
+			// the controller. setsarray1 queues only the write.
 			if(this.gcLineType.Equals("NET"))
 			{
 				setsarraynet(conadd,clen,concommand);
+				setreadal(Convert.ToInt32(conadd,16),(Convert.ToInt32(clen)+1)>>1,202);
 			}
 			else
 			{
-				// On serial lines a write is followed by a read of the same range, so the
-				// displayed value comes from the controller. setsarray1 queues only the write.
 				setsendarray(cWRITE,conadd,clen,concommand);
 				setsendarray(cREAD,conadd,clen,concommand);
 			}
@@ -3159,9 +3160,9 @@ namespace elvalia
 				int iLen;
 				int iWhy=209;
 				iadr=Convert.ToInt32(conadd,16);
-				// The length arrives as a decimal byte count and is halved to registers; the
-				// address arrives as hex.
-				iLen=Convert.ToInt16(clen)/2;
+				// The length arrives as a decimal byte count and is rounded up to whole registers;
+				// the address arrives as hex.
+				iLen=(Convert.ToInt32(clen)+1)>>1;
 				setreadal(iadr,iLen,iWhy);
 				if (client!=null)
 				{
