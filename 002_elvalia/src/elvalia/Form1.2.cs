@@ -398,43 +398,32 @@ namespace elvalia
 		}
 
 		/// <summary>
-		/// Read All of the parameter and calibration windows: the setting and calibration ranges.
+		/// Read All: the setting and calibration ranges, at connect and from the parameter and
+		/// calibration windows; doneWithSent then starts the monitor poll.
 		/// </summary>
 		private void readsetall()
 		{
-			jktimer.Stop();
-			alarmTimer.Stop();
-			if (gcLineType.Equals("NET"))
-			{
-				alSendData.Clear();
-				gcReadType="ReadAll";
-				getalldata();
-				sendtonet(this.client,0);
-			}
-			else
-			{
-				readall();
-			}
+			resetsend("ReadAll");
+			getalldata();
+			startsend();
 		}
 		/// <summary>
-		/// Stops the poll and empties the queue of either line before writes are queued.
+		/// Stops the poll and empties the queue of either line before a batch of cReadType is queued.
 		/// </summary>
-		private void resetsend()
+		private void resetsend(string cReadType)
 		{
 			jktimer.Stop();
 			alarmTimer.Stop();
 			resettimer1();
 			alSendData.Clear();
 			sdArray=new string[256,4];
-			gcReadType="Write";
+			gcReadType=cReadType;
 		}
 		/// <summary>
-		/// Writes the comma-separated values at the hex address and reads them back.
+		/// Sends the queued batch on the line in use.
 		/// </summary>
-		private void writeadr(string cAddress,string cLen,string cValue)
+		private void startsend()
 		{
-			resetsend();
-			setsarray(cAddress,cLen,cValue);
 			if (gcLineType.Equals("NET"))
 			{
 				sendtonet(this.client,0);
@@ -443,6 +432,15 @@ namespace elvalia
 			{
 				timer1.Start();
 			}
+		}
+		/// <summary>
+		/// Writes the comma-separated values at the hex address and reads them back.
+		/// </summary>
+		private void writeadr(string cAddress,string cLen,string cValue)
+		{
+			resetsend("Write");
+			setsarray(cAddress,cLen,cValue);
+			startsend();
 		}
 		private void writeonedata(Meter.parameter parameter2)
 		{
@@ -463,7 +461,7 @@ namespace elvalia
 		private void sendtab(TabControl tabControl1,string cCode,string cJk)
 		{
 			Meter.parameter parameter1=null;
-			resetsend();
+			resetsend("Write");
 			htSenddata.Clear();
 			iminsendadr=65535;
 			imaxsendadr=0;

@@ -88,20 +88,9 @@ namespace elvalia
 				}
 				else
 				{
-					readall();
+					readsetall();
 				}
 			}
-		}
-		/// <summary>
-		/// Reads the setting and calibration ranges once; doneWithSent then starts the monitor poll.
-		/// </summary>
-		private void readall()
-		{
-			resettimer1();
-			sdArray=new string[256,4];
-			gcReadType="ReadAll";
-			getalldata();
-			timer1.Start();
 		}
 		private void connectfail()
 		{
@@ -112,21 +101,16 @@ namespace elvalia
 		}
 		private void jktimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
 		{
-			jktimer.Stop();
-			alarmTimer.Stop();
+			resetsend("Monitor");
 			if (gcLineType.Equals("NET"))
 			{
-				gcReadType="Monitor";
-				alSendData.Clear();
 				getjkadr();
-				sendtonet(client,0);
-				return;
 			}
-			resettimer1();
-			sdArray=new string[256,4];
-			gcReadType="Monitor";
-			getjkadr1();
-			timer1.Start();
+			else
+			{
+				getjkadr1();
+			}
+			startsend();
 		}
 		/// <summary>
 		/// Sends alSendData[i]; its reply steps the queue (netreceive).
@@ -323,7 +307,7 @@ namespace elvalia
 				if (gcModemrece.IndexOf("CONNECT")>=0)
 				{
 					gcModemrece=null;
-					readall();
+					readsetall();
 				}
 			}
 			else if (breceive1!=null)
