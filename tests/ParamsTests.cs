@@ -81,10 +81,11 @@ public class ParamsTests : IDisposable
 		return done();
 	}
 
-	// Settings 1.5, 95, 1650, 1 and 0 at 0x1100-0x1104, 321 at 0x1400 outside every range.
+	// Settings 1.5, 95, 1650, 1 and 0 at 0x1100-0x1104, the sensor's R1 7 at 0x1202, 321 at 0x1400
+	// outside every range.
 	void Open(bool net, params string[] ini)
 	{
-		string regs = "0x1100=15 0x1101=95 0x1102=1650 0x1103=1 0x1400=321";
+		string regs = "0x1100=15 0x1101=95 0x1102=1650 0x1103=1 0x1202=7 0x1400=321";
 		if (net)
 		{
 			var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -315,6 +316,95 @@ public class ParamsTests : IDisposable
 			written = Written();
 		});
 		Assert.Equal(expected, written);
+	}
+
+	// Waits for n monitor polls: each reads the row at 0x1001 again.
+	void Polls(int n)
+	{
+		var rows = form.frmdata.dssys.readdata.Rows;
+		for (int i = 0; i < n; i++)
+		{
+			Assert.True(Until(() => Read("1001") != null));
+			rows.Remove(rows.Find("1001"));
+		}
+		Assert.True(Until(() => Read("1001") != null));
+	}
+
+	[Fact]
+	public void TypedValuesOutlastMonitorPollsAndAreWritten()
+	{
+		Open(false, "MonitorTime=1");
+		Connect();
+		string[] written = new string[2];
+		string expected = null;
+		Dialog("btnSet", box =>
+		{
+			Authorise(box);
+			P("13").dValue = 96;
+			Polls(2);
+			P("13").button1.PerformClick();
+			written[0] = Written();
+			// The write's read-back, which redraws both windows, ends.
+			var timer1 = (System.Timers.Timer)typeof(Form1).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			Until(() => !timer1.Enabled);
+		});
+		Dialog("btnAdj", box =>
+		{
+			var points = ((frmSetCalib)box).itemTabSensor1.tabControl1.TabPages[0].Controls.OfType<parameter>().OrderBy(p => p.iAddress).ToArray();
+			points[2].dValue = 25;
+			points[5].dValue = 4;
+			expected = "write 4610 " + string.Join(" ", points.Select(p => p.iValue));
+			Polls(2);
+			Editors2Tests.Ctl<itemButton>(box, "itembutton01").button1.PerformClick();
+			written[1] = Written();
+		});
+		Assert.Equal(new[] { "write 4353 96", expected }, written);
+	}
+
+	[Fact]
+	public void CalibrationWindowShowsTheTableReadAndASensorWithoutOne()
+	{
+		Open(false);
+		DataRow sensor = form.frmdata.dssys.dtSensor.NewRow();
+		sensor["controller_type"] = "1";
+		sensor["cSensorId"] = "02";
+		sensor["iAdress"] = 4640;
+		sensor["iDispNumber"] = 2;
+		sensor["iVPoint"] = 0;
+		sensor["iRPoint"] = 0;
+		sensor["dRDispRate"] = 1;
+		sensor["dVDispRate"] = 1;
+		sensor["dVMax"] = 9999;
+		form.frmdata.dssys.dtSensor.Rows.Add(sensor);
+		Connect();
+		Assert.True(Until(() => Read("1202") == "7"));
+		decimal shown = 0;
+		int pages = 0;
+		Dialog("btnAdj", box =>
+		{
+			var tabs = ((frmSetCalib)box).itemTabSensor1.tabControl1;
+			shown = ((parameter)tabs.TabPages[0].Controls["parameterR1"]).dValue;
+			pages = tabs.TabCount;
+		});
+		Assert.Equal(new[] { 7m, 2m }, new[] { shown, pages });
+	}
+
+	[Fact]
+	public void PageAddedInItsEditorShowsInTheParameterWindow()
+	{
+		Open(false);
+		Ctl<Button>("btnAdr").PerformClick();
+		Dialog("btnAdr1", box =>
+		{
+			DataRow page = form.frmdata.dssys.dtType.NewRow();
+			page["controller_type"] = "1";
+			page["cType"] = "0009";
+			page["iDispNumber"] = 9;
+			form.frmdata.dssys.dtType.Rows.Add(page);
+		});
+		int shown = 0;
+		Dialog("btnSet", box => shown = box.Controls.Find("tabPage0009", true).Length);
+		Assert.Equal(1, shown);
 	}
 
 	[Fact]

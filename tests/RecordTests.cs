@@ -157,6 +157,18 @@ public class RecordTests : IDisposable
 	}
 
 	[Fact]
+	public void ExitWritesTheRecordsKept()
+	{
+		Open(true);
+		Record();
+		Assert.True(Until(() => form.frmdata.irecno > 42 + 74));
+		// The window stays for Dispose to close the line.
+		form.FormClosing += (s, e) => e.Cancel = true;
+		Ctl<Button>("btnAlright").PerformClick();
+		Assert.True(new FileInfo(Directory.GetFiles(dir, "*.rec").Single()).Length > 42 + 74);
+	}
+
+	[Fact]
 	public void FullBufferIsWrittenOutWhileRecording()
 	{
 		Open(true);

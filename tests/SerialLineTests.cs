@@ -60,11 +60,12 @@ public class SerialLineTests : IDisposable
 		return done();
 	}
 
-	// The stand-in (flags after the port) holds oil pressure 35, speed 1500 and btnCont's lamp bit.
+	// The stand-in (flags after the port) holds oil pressure 42, speed 1200 and btnCont's lamp bit,
+	// none of them what the gauges show before a poll.
 	void Open(string flags, params string[] ini)
 	{
 		if (flags != null)
-			controller = ComPortTests.StartController(dir, "COM3 " + flags, "0x1001=35 0x1002=1500 0x1010=1");
+			controller = ComPortTests.StartController(dir, "COM3 " + flags, "0x1001=42 0x1002=1200 0x1010=1");
 		File.WriteAllLines("setup.ini", ini);
 		form = new Form1();
 		form.Show();
@@ -83,7 +84,7 @@ public class SerialLineTests : IDisposable
 
 	bool Shown()
 	{
-		return Ctl<Panel>("pnlMeter").Controls[6] is gbOp op && op.textBox1.Text == "3.5" && Ctl<Meter.Meter>("pnl0b").Value == 1500;
+		return Ctl<Panel>("pnlMeter").Controls[6] is gbOp op && op.textBox1.Text == "4.2" && Ctl<Meter.Meter>("pnl0b").Value == 1200;
 	}
 
 	// Reads the stand-in's reports until text comes.
@@ -106,7 +107,7 @@ public class SerialLineTests : IDisposable
 	{
 		Connect(flags, framing);
 		Assert.True(Until(Shown));
-		Assert.Equal(3.5m, Ctl<Meter.Meter>("pnl0a").Value);
+		Assert.Equal(4.2m, Ctl<Meter.Meter>("pnl0a").Value);
 		Assert.Same(((Hashtable)Field("htbtnImage2"))["00"], Ctl<Button>("btnCont").BackgroundImage);
 	}
 
@@ -117,6 +118,18 @@ public class SerialLineTests : IDisposable
 	{
 		Connect(flags, framing);
 		Assert.True(Until(Shown));
+		Ctl<Button>("btnStop").PerformClick();
+		Assert.True(Said("write 4864 5"));
+	}
+
+	[Fact]
+	public void ModeButtonPressedWhileAPollReplyArrivesIsSent()
+	{
+		Connect("--id 7", "RTU");
+		Assert.True(Until(Shown));
+		// A poll request is out and its reply not yet taken in.
+		var rstat = typeof(Form1).Assembly.GetType("elvalia.Module").GetField("rstat");
+		Assert.True(Until(() => (string)Field("gcReadType") == "Monitor" && (int)Field("giSent") == 1 && Convert.ToInt32(rstat.GetValue(null)) == 0));
 		Ctl<Button>("btnStop").PerformClick();
 		Assert.True(Said("write 4864 5"));
 	}

@@ -86,7 +86,7 @@ namespace Meter
 			parameter1.iPoint = Convert.ToInt32(dr1["i" + lcRV + "Point"]);
 			parameter1.dDisprate = Convert.ToDecimal(dr1["d" + lcRV + "DispRate"]);
 			parameter1.dUndMax = Convert.ToDecimal(dr1["dVMax"]);
-			parameter1.dValue = Convert.ToDecimal(dr1["d" + lcRV + i]);
+			parameter1.dValue = dr1.IsNull("d" + lcRV + i) ? 0 : Convert.ToDecimal(dr1["d" + lcRV + i]);
 			parameter1.TC2 = (lcRV.Equals("R") ? "电阻" : "数值") + i;
 			parameter1.TB2 = (lcRV.Equals("R") ? "電阻" : "數值") + i;
 			parameter1.TE2 = (lcRV.Equals("R") ? "Resistance " : "Value ") + i;

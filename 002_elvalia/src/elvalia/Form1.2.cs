@@ -333,10 +333,17 @@ namespace elvalia
 		}
 		private void btnSet_Click(object sender, System.EventArgs e)
 		{
+			// The editors have changed the pages or items: the window is built again.
+			if (badrchanged)
+			{
+				badrchanged=false;
+				inifrmsetparam();
+				dispParam();
+			}
 			frmsetparam.ShowDialog(this);
 		}
 		/// <summary>
-		/// The calibration window is made on first use; setfrmadjust wires it once.
+		/// The calibration window is made on first use with the values read; setfrmadjust wires it once.
 		/// </summary>
 		private void btnAdj_Click(object sender, System.EventArgs e)
 		{
@@ -348,6 +355,7 @@ namespace elvalia
 				frmadjust.cLanguage=cLanguage;
 				frmadjust.initfrmSetCalib();
 				setfrmadjust();
+				dispAdjustValue();
 			}
 			frmadjust.ShowDialog(this);
 		}

@@ -188,6 +188,8 @@ namespace elvalia
 			giNowsend=0;
 			giSent=0;
 			Module.rstat=0;
+			// The rest of a reply to a request sent before is not taken for the next request's.
+			breceive1=null;
 			timer1.Interval=giRt;
 		}
 		private void sendCurrentData()

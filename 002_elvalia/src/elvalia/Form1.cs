@@ -790,6 +790,7 @@ namespace elvalia
 		}
 		private void btnAlright_Click(object sender, System.EventArgs e)
 		{
+			frmdata.saverecdata();
 			if (axMSComm1.PortOpen)
 			{
 				axMSComm1.PortOpen=false;
@@ -1866,9 +1867,14 @@ namespace elvalia
 		{
 			getdata();
 			monitor_disp();
-			setup_disp();
 			power_alarm_disp();
-			adj_disp();
+			// A monitor poll reads only the monitor ranges: the parameter and calibration windows
+			// keep what is typed in them.
+			if (!gcReadType.Equals("Monitor"))
+			{
+				setup_disp();
+				adj_disp();
+			}
 		}
 		private void nudTestData0_ValueChanged(object sender, System.EventArgs e)
 		{
@@ -1923,6 +1929,7 @@ namespace elvalia
 		{
 			System.Windows.Forms.TrackBar tbrRec;
 			Meter.recArray recarray=frmdata.recarray;
+			frmdata.saverecdata();
 			frmdata.loadrec();
 			// A cancelled choice keeps the records, and the window stays as it was.
 			if (frmdata.recarray==recarray)
@@ -1965,8 +1972,7 @@ namespace elvalia
 			toolBar1.Location=new Point(54,0);
 			toolBar1.Visible=true;
 			toolBar1.BringToFront();
-			alarmTimer.Enabled=true;
-			alarmTimer.Start();
+			timerstart();
 		}
 		private void chkRec_CheckedChanged(object sender, System.EventArgs e)
 		{
