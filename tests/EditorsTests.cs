@@ -57,6 +57,26 @@ public class EditorsTests
 		form.Close();
 	}
 
+	// A controller made with New and saved is chosen on the main window, which loads its map.
+	[Fact]
+	public void NewControllerLoadsOnTheMainWindow()
+	{
+		var frmdata = FrmDataTests.Joined();
+		var form = Open(new frmController { controller_type = frmdata.controller_type, frmdata = frmdata, dsSys1 = frmdata.dssys }, frmdata);
+		Click(form, 5);
+		Click(form, 11);
+		form.Close();
+		var main = new elvalia.Form1();
+		main.Show();
+		var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+		typeof(elvalia.Form1).GetField("gcurrentpath", flags).SetValue(main, frmdata.gcurrentpath);
+		typeof(elvalia.Form1).GetMethod("loadxmldata", flags).Invoke(main, null);
+		Editors2Tests.Ctl<ComboBox>(main, "cmbcontroller").SelectedItem = "2";
+		typeof(elvalia.Form1).GetMethod("cmbcontroller_SelectionChangeCommitted", flags).Invoke(main, new object[] { null, EventArgs.Empty });
+		Assert.Equal("2", main.frmdata.datarow["controller_type"]);
+		main.Close();
+	}
+
 	[Fact]
 	public void LampNewEditSaveReachesSetupData()
 	{
@@ -73,6 +93,51 @@ public class EditorsTests
 		Assert.Equal("Fuel low", row["cTxtEn"]);
 		Assert.Equal(true, row["bButton"]);
 		Assert.Equal(4865, row["iButtonAdress"]);
+		form.Close();
+	}
+
+	// Closing validates every field, the empty button fields of a new lamp too.
+	[Fact]
+	public void LampEditorClosesAfterNew()
+	{
+		var frmdata = FrmDataTests.Joined();
+		var form = Open(new frmSetLamp { controller_type = frmdata.controller_type, frmdata = frmdata, dsSys1 = frmdata.dssys }, frmdata);
+		Click(form, 5);
+		form.Close();
+		Assert.True(form.IsDisposed);
+	}
+
+	// A typed key moves the new row in the sorted view; the fields typed after it stay with it.
+	[Fact]
+	public void NewLampSavesUnderItsTypedId()
+	{
+		var frmdata = FrmDataTests.Joined();
+		var form = Open(new frmSetLamp { controller_type = frmdata.controller_type, frmdata = frmdata, dsSys1 = frmdata.dssys }, frmdata);
+		Click(form, 5);
+		Type(form, "textBox1", "14");
+		Type(form, "textBox3", "Fuel low");
+		Type(form, "numericUpDown1", "4114");
+		Click(form, 11);
+		var lamps = Saved(frmdata).dtLamp;
+		Assert.Equal("Fuel low", lamps.Rows.Find(new object[] { "1", "14" })["cTxtEn"]);
+		Assert.Equal(4114, lamps.Rows.Find(new object[] { "1", "14" })["iAdress"]);
+		Assert.Equal("Running", lamps.Rows.Find(new object[] { "1", "10" })["cTxtEn"]);
+		Assert.Equal(4113, lamps.Rows.Find(new object[] { "1", "10" })["iAdress"]);
+		form.Close();
+	}
+
+	[Fact]
+	public void NewMeterSavesUnderItsTypedId()
+	{
+		var frmdata = FrmDataTests.Joined();
+		var form = Open(new frmSetMeter { controller_type = frmdata.controller_type, cLanguage = frmdata.cLanguage, frmdata = frmdata, dsSys1 = frmdata.dssys }, frmdata);
+		Click(form, 5);
+		Type(form, "textBox1", "30");
+		Type(form, "textBox3", "Oil temperature");
+		Click(form, 11);
+		var meters = Saved(frmdata).dtMeter;
+		Assert.Equal("Oil temperature", meters.Rows.Find(new object[] { "1", "30" })["cNameEn"]);
+		Assert.Equal("Start mode", meters.Rows.Find(new object[] { "1", "08" })["cNameEn"]);
 		form.Close();
 	}
 
@@ -97,6 +162,25 @@ public class EditorsTests
 		Type(form, "textBox2", "Remote");
 		Click(form, 11);
 		Assert.Equal("Remote", Saved(frmdata).dtList.Rows.Find(new object[] { 1, 2m })["cTextEn"]);
+		form.Close();
+	}
+
+	// The group box picks the new entry's group; it moves no entry out of its own group.
+	[Fact]
+	public void NewComboEntryGoesIntoTheChosenGroup()
+	{
+		var frmdata = FrmDataTests.Joined();
+		var form = Open(new frmSetComboList { frmdata = frmdata, dsSys1 = frmdata.dssys }, frmdata);
+		var group = Editors2Tests.Ctl<ComboBox>(form, "comboBox1");
+		group.Focus();
+		group.SelectedIndex = 1;
+		form.Controls.Find("dataGrid1", true).Single().Focus();
+		Click(form, 5);
+		Type(form, "textBox2", "kPa");
+		Click(form, 11);
+		var list = Saved(frmdata).dtList;
+		Assert.Equal("kPa", list.Rows.Find(new object[] { 2, 2m })["cTextEn"]);
+		Assert.Equal("Manual", list.Rows.Find(new object[] { 1, 0m })["cTextEn"]);
 		form.Close();
 	}
 

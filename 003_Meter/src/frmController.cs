@@ -825,6 +825,11 @@ namespace Meter
 			// "HEX" as doerror fills empty cells; comboBox2 binds on Text, so the casing stored is
 			// the casing shown.
 			drNew["cDtFormat"] = "HEX";
+			// Not left empty, as Form1.loadxmldata reads iRlen and iWlen; the lengths are frmData.initdata's.
+			drNew["idaddress"] = "0";
+			drNew["csno"] = "0";
+			drNew["iRlen"] = 40;
+			drNew["iWlen"] = 38;
 
 			// EndEdit must run before the Find, because the added row is not in the sorted view
 			// until it is committed.

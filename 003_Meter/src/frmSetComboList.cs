@@ -159,6 +159,7 @@ namespace Meter
 			this.comboBox1.Location = new System.Drawing.Point(505, 48);
 			this.comboBox1.Name = "comboBox1";
 			this.comboBox1.Size = new System.Drawing.Size(120, 21);
+			this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
 			this.label4.Location = new System.Drawing.Point(390, 77);
 			this.label4.Name = "label4";
@@ -228,12 +229,14 @@ namespace Meter
             this.textBox2.DataBindings.Add(new System.Windows.Forms.Binding("Text", dr, "cTextEn"));
             this.textBox3.DataBindings.Add(new System.Windows.Forms.Binding("Text", dr, "cTextBig"));
 
-            this.comboBox1.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue",dr, "iComboDataId"));
+            // The box shows the current entry's group but never writes it: it picks the group for New.
+            this.comboBox1.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue",dr, "iComboDataId", false, DataSourceUpdateMode.Never));
             this.comboBox1.DataSource = dr1;
             this.comboBox1.ValueMember = "iComboDataId";
             this.comboBox1.DisplayMember = "cText";
 
             this.numericUpDown1.Leave += new System.EventHandler(this.nud_Leave);
+            dr.ListChanged += new ListChangedEventHandler(this.dr_ListChanged);
 
             makeedit(true);
             // With no rows, Position is -1 and the bound controls have no current row, so a blank
@@ -254,6 +257,16 @@ namespace Meter
 
         private void Current_Changed(object sender, System.EventArgs e)
         {
+        }
+
+        /// <summary>
+        /// Mono commits a typed iListCode at once and the row moves in the sorted view; the
+        /// position follows it, so the fields typed next go into that entry and not its neighbour.
+        /// </summary>
+        private void dr_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemMoved && e.OldIndex == this.myBindingBase.Position)
+                this.myBindingBase.Position = e.NewIndex;
         }
 
         /// <summary>
@@ -335,14 +348,15 @@ namespace Meter
 
 		/// <summary>
 		/// Picks the lowest unused list code for the selected combo. For example, if codes 1, 2 and
-		/// 4 exist, the new row gets 3.
+		/// 4 exist, the new row gets 3. The group is read before AcceptChanges, which sets the box
+		/// back to the current entry's group.
 		/// </summary>
 		private void btnnew()
 		{	
             this.myBindingBase.EndCurrentEdit();
-            this.dsSys1.dtList.AcceptChanges();
             object[] key=new object[2]; int i=1;
             key[0] = this.comboBox1.SelectedValue;
+            this.dsSys1.dtList.AcceptChanges();
 			key[1]=i;
             while ((this.dr.Find(key)) >= 0)
             {

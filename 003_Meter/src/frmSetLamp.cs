@@ -478,7 +478,7 @@ public partial class frmSetLamp : System.Windows.Forms.Form
 	/// <summary>
 	/// Shows the lamps of this controller type sorted on cLampId, the key btnnew's Find looks up.
 	/// Empty cells bound on Value or Checked take btnnew's defaults first, since they cannot show
-	/// DBNull; the two button fields btnnew leaves empty bind on Text.
+	/// DBNull; so do the two button fields bound on Text, which Mono's Close cannot validate empty.
 	/// </summary>
 	private void frmSetLamp_Load(object sender, System.EventArgs e)
 	{
@@ -487,7 +487,7 @@ public partial class frmSetLamp : System.Windows.Forms.Form
 		myBindingBase = this.BindingContext[dr];
 		foreach (DataRowView drRow in dr)
 		{
-			foreach (string col in new string[] {"iAdress", "iBit", "iAdress1", "iBit1", "iAdress2", "iBit2"})
+			foreach (string col in new string[] {"iAdress", "iBit", "iAdress1", "iBit1", "iAdress2", "iBit2", "iButtonAdress", "iButtonCode"})
 			{
 				if (drRow[col] == System.DBNull.Value)
 					drRow[col] = 0;
@@ -526,11 +526,20 @@ public partial class frmSetLamp : System.Windows.Forms.Form
 			btnnew();
 		makeedit(true);
 		myBindingBase.CurrentChanged += new EventHandler(Current_Changed);
+		dr.ListChanged += new ListChangedEventHandler(dr_ListChanged);
 	}
 
 	private void Current_Changed(object sender, System.EventArgs e)
 	{
 		setcombobox();
+	}
+
+	// Mono commits a typed cLampId at once and the row moves in the sorted view; the position
+	// follows it, so the fields typed next go into that lamp and not into its neighbour.
+	private void dr_ListChanged(object sender, ListChangedEventArgs e)
+	{
+		if (e.ListChangedType == ListChangedType.ItemMoved && e.OldIndex == myBindingBase.Position)
+			myBindingBase.Position = e.NewIndex;
 	}
 
 	public bool bEN = false;
@@ -702,6 +711,8 @@ public partial class frmSetLamp : System.Windows.Forms.Form
 		drNew["iBit1"]=0;
 		drNew["iAdress2"]=0;
 		drNew["iBit2"]=0;
+		drNew["iButtonAdress"]=0;
+		drNew["iButtonCode"]=0;
 		drNew.EndEdit();
 		makeedit(false);
 

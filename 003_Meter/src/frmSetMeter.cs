@@ -480,6 +480,17 @@ namespace Meter
 			if (myBindingBase.Position < 0)
 				btnnew();
 			makeedit(true);
+			dr.ListChanged += new System.ComponentModel.ListChangedEventHandler(dr_ListChanged);
+		}
+
+		/// <summary>
+		/// Mono commits a typed cMeterId at once and the row moves in the sorted view; the
+		/// position follows it, so the fields typed next go into that meter and not its neighbour.
+		/// </summary>
+		private void dr_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+		{
+			if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemMoved && e.OldIndex == myBindingBase.Position)
+				myBindingBase.Position = e.NewIndex;
 		}
 
 		/// <summary>
