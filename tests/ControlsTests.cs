@@ -51,7 +51,7 @@ public class ControlsTests
 	public void EachPanelShowsItsItemsValueFromTheRegisters(bool atInvalidation)
 	{
 		var frmdata = FrmDataTests.Joined();
-		// The shipped Lamp and List rows name no items; give them two each.
+		// The Lamp and List rows get two items each.
 		foreach (var id in new[] { "01", "08" })
 		{
 			frmdata.dssys.dtMeter.Rows.Find(new object[] { "1", id })["cItem1"] = "02";

@@ -165,6 +165,18 @@ public class Editors2Tests
 	}
 
 	[Fact]
+	public void SetupComRefusesStationZero()
+	{
+		var form = new frmSetupCom { frmdata = Joined() };
+		form.Show();
+		Application.DoEvents();
+		Ctl<NumericUpDown>(form, "nudID").Text = "0";
+		Ctl<Button>(form, "bntOk").PerformClick();
+		form.Close();
+		Assert.Contains("ID=1", File.ReadAllLines("setup.ini"));
+	}
+
+	[Fact]
 	public void PasswordBoxAcceptsTheSetPasswordAndRefusesAWrongOne()
 	{
 		var frmdata = Joined();

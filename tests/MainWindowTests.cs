@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -70,6 +71,29 @@ public class MainWindowTests : IDisposable
 		Assert.Equal("Control", Ctl<Button>("btnCont").Text);
 		Ctl<Button>("btnEC").PerformClick();
 		Assert.Equal("联机", line.Text);
+	}
+
+	[Fact]
+	public void LanguageSwitchKeepsTheGaugesItems()
+	{
+		Ctl<Button>("btnEC").PerformClick();
+		Ctl<Button>("btnEC").PerformClick();
+		// The monitor poll shows the chosen gauge sets again (dispyb).
+		typeof(Form1).GetMethod("dispyb", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+		Assert.Equal("Engine", Ctl<ComboBox>("cmbWave").Text);
+		Assert.Equal("Oil pressure", Ctl<ComboBox>("cmbWave1").Text);
+		Assert.Equal("Oil pressure", Ctl<gbWave>("gbWave4").comboBox1.Text);
+	}
+
+	[Fact]
+	public void TrendButtonOpensTheTrendPanels()
+	{
+		var gauges = Ctl<Panel>("pnlDl0");
+		var button = Ctl<Button>("btnD0l");
+		// The mouse meets the front panel at the button's middle.
+		Assert.Same(button.Parent, gauges.GetChildAtPoint(gauges.PointToClient(button.PointToScreen(new Point(75, 11)))));
+		button.PerformClick();
+		Assert.True(Ctl<Panel>("pnleWave").Visible);
 	}
 
 	[Fact]

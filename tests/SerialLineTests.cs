@@ -122,6 +122,21 @@ public class SerialLineTests : IDisposable
 	}
 
 	[Fact]
+	public void PortAndProtocolPickedOnTheWindowAreTheLines()
+	{
+		Open("--id 7 --ascii", "ComPort=COM9", "ID=7", "ResponseTime=15");
+		var port = Ctl<ComboBox>("cmbComPort");
+		typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(port, new object[] { EventArgs.Empty });
+		port.SelectedItem = "COM3";
+		typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(port, new object[] { EventArgs.Empty });
+		Ctl<ComboBox>("cmbModbus").SelectedItem = "ASCII";
+		form.frmdata.gisendsum = 1;
+		Ctl<Button>("btnLine").PerformClick();
+		// btnCont lights only on the stand-in's reply; the shipped values alone fill the gauges.
+		Assert.True(Until(() => Ctl<Button>("btnCont").BackgroundImage == ((Hashtable)Field("htbtnImage2"))["00"]));
+	}
+
+	[Fact]
 	public void ModemDialsTheNumberBeforePollingAndHangsUp()
 	{
 		Connect("--modem", "RTU", "ComPort=COM3", "ResponseTime=40", "LineType=MODEM", "PhoneNumber=5551234",

@@ -78,6 +78,7 @@ namespace Meter
 			this.cmbcontroller.Location = new System.Drawing.Point(120, 18);
 			this.cmbcontroller.Name = "cmbcontroller";
 			this.cmbcontroller.Size = new System.Drawing.Size(160, 22);
+			this.cmbcontroller.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.label1.Location = new System.Drawing.Point(8, 52);
 			this.label1.Name = "label1";
 			this.label1.Size = new System.Drawing.Size(110, 18);
@@ -86,6 +87,7 @@ namespace Meter
 			this.nudID.Name = "nudID";
 			this.nudID.Size = new System.Drawing.Size(80, 22);
 			this.nudID.Maximum = new decimal(247);
+			this.nudID.Minimum = new decimal(1);
 			this.groupBox4.Controls.Add(this.chkMonitor);
 			this.groupBox4.Location = new System.Drawing.Point(316, 8);
 			this.groupBox4.Name = "groupBox4";
@@ -110,6 +112,7 @@ namespace Meter
 			this.nudTimer.Name = "nudTimer";
 			this.nudTimer.Size = new System.Drawing.Size(80, 22);
 			this.nudTimer.Maximum = new decimal(3600);
+			this.nudTimer.Minimum = new decimal(1);
 			this.label3.Location = new System.Drawing.Point(92, 50);
 			this.label3.Name = "label3";
 			this.label3.Size = new System.Drawing.Size(60, 18);
@@ -129,6 +132,7 @@ namespace Meter
 			this.nudRt.Name = "nudRt";
 			this.nudRt.Size = new System.Drawing.Size(80, 22);
 			this.nudRt.Maximum = new decimal(10000);
+			this.nudRt.Minimum = new decimal(1);
 			this.label7.Location = new System.Drawing.Point(92, 50);
 			this.label7.Name = "label7";
 			this.label7.Size = new System.Drawing.Size(60, 18);

@@ -144,7 +144,7 @@ namespace Meter
 		{
 			string cFile;
 			cFile=null;
-			// The Text binding writes the typed or chosen controller type back into
+			// The Text binding writes the chosen controller type back into
 			// data_address.controller_type, while the DataSource fills the list from the same
 			// table.
 			cmbcontroller.DataBindings.Add(new Binding("Text",frmdata.dssys,"data_address.controller_type"));

@@ -290,6 +290,21 @@ namespace elvalia
 				((Control)captions[i,0]).Text=(string)captions[i,iLanguage];
 			}
 			tbbPlay.ToolTipText=iLanguage==2?"Play":"播放";
+			// The gauge and trend item lists take the language's names in place, so the chosen
+			// sets and items stay chosen.
+			frmdata.geteMeter();
+			for (int i=0;i<cmbWave.Items.Count;i++)
+			{
+				cmbWave.Items[i]=frmdata.aceMeterName[i];
+				cmbYb.Items[i]=frmdata.aceMeterName[i];
+			}
+			foreach (ComboBox cmb in new ComboBox[]{cmbWave1,cmbWave2,cmbWave3,cmbWave4,cmbWave5,cmbWave6,gbWave1.comboBox1,gbWave2.comboBox1,gbWave3.comboBox1,gbWave4.comboBox1,gbWave5.comboBox1,gbWave6.comboBox1})
+			{
+				for (int i=0;i<cmb.Items.Count;i++)
+				{
+					cmb.Items[i]=frmdata.aceItemName[i];
+				}
+			}
 			setlamp();
 			setup_disp();
 		}

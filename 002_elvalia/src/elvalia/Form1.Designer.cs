@@ -670,6 +670,7 @@ namespace elvalia
 			this.cmbComPort.Size = new System.Drawing.Size(120, 21);
 			this.cmbComPort.Name = "cmbComPort";
 			this.cmbComPort.DropDown += new System.EventHandler(this.cmbComPort_DropDown);
+			this.cmbComPort.SelectionChangeCommitted += new System.EventHandler(this.cmbComPort_SelectionChangeCommitted);
 			this.btnSetCom.Location = new System.Drawing.Point(236, 48);
 			this.btnSetCom.Size = new System.Drawing.Size(150, 26);
 			this.btnSetCom.Name = "btnSetCom";
@@ -864,12 +865,12 @@ namespace elvalia
 			this.linkLabel1.Location = new System.Drawing.Point(616, 176);
 			this.linkLabel1.Size = new System.Drawing.Size(340, 14);
 			this.linkLabel1.Name = "linkLabel1";
-			this.linkLabel1.Text = "";
+			this.linkLabel1.Text = "http://www.sample-power.example";
 			this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
 			this.pnlDl0.Controls.Add(this.panel5);
 			this.pnlDl0.Controls.Add(this.pnl01);
-			this.pnlDl0.Controls.Add(this.pnl04);
 			this.pnlDl0.Controls.Add(this.pnl00);
+			this.pnlDl0.Controls.Add(this.pnl04);
 			this.pnlDl0.Controls.Add(this.pnl0a);
 			this.pnlDl0.Controls.Add(this.pnl0b);
 			this.pnlDl0.Controls.Add(this.pnl0c);

@@ -765,9 +765,14 @@ namespace elvalia
 				}
 			}	
 		}
+		private void cmbComPort_SelectionChangeCommitted(object sender, System.EventArgs e)
+		{
+			intComPort=Convert.ToInt32(Convert.ToString(cmbComPort.SelectedItem).Substring(3));
+		}
 		private void cmbModbus_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-
+			gcModBusType=Convert.ToString(cmbModbus.SelectedItem);
+			frmdata.gcModBusType=gcModBusType;
 		}
 		/// <summary>
 		/// This switches between the gauge panel and the wave panel. The button image shows which
