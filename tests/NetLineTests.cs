@@ -35,7 +35,7 @@ public class NetLineTests : IDisposable
 		Environment.CurrentDirectory = cwd;
 	}
 
-	static int FreePort()
+	internal static int FreePort()
 	{
 		var listener = new TcpListener(IPAddress.Loopback, 0);
 		listener.Start();

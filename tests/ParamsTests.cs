@@ -3,8 +3,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -88,10 +86,7 @@ public class ParamsTests : IDisposable
 		string regs = "0x1100=15 0x1101=95 0x1102=1650 0x1103=1 0x1202=7 0x1400=321";
 		if (net)
 		{
-			var listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
+			int port = NetLineTests.FreePort();
 			controller = ComPortTests.StartController(dir, "COM1 --tcp " + port, regs);
 			File.WriteAllLines("setup.ini", new[] { "MonitorTime=60", "LineType=NET", "PhoneNumber=127.0.0.1:" + port }.Concat(ini));
 		}
