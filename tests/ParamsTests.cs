@@ -294,6 +294,38 @@ public class ParamsTests : IDisposable
 		Assert.Equal(new[] { "write 4357 4321", "write 4131 " + (24 * 256 + 5) + " " + (12 * 256 + 31) + " " + (23 * 256 + 59) }, written);
 	}
 
+	// A key typed into a box whose text it replaces, as the box's own text box takes it.
+	static void Type(NumericUpDown box, string key)
+	{
+		box.Controls.OfType<TextBox>().Single().Text = key;
+	}
+
+	[Fact]
+	public void OneKeyTypedAgainAfterAWriteAndItsReadBackIsWritten()
+	{
+		Open(false);
+		Connect();
+		var written = new System.Collections.Generic.List<string>();
+		Dialog("btnSet", box =>
+		{
+			Authorise(box);
+			var dt = Editors2Tests.Ctl<itemDatetime>(box, "datetime16");
+			var timer1 = (System.Timers.Timer)typeof(Form1).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			foreach (string key in new[] { "7", "8" })
+			{
+				Type(P("13").numericUpDown1, key);
+				P("13").button1.PerformClick();
+				written.Add(Written());
+				Until(() => !timer1.Enabled);
+				Type(dt.nudDate2, key);
+				dt.button1.PerformClick();
+				written.Add(Written());
+				Until(() => !timer1.Enabled);
+			}
+		});
+		Assert.Equal(new[] { "write 4353 7", "write 4131 7 0 0", "write 4353 8", "write 4131 8 0 0" }, written);
+	}
+
 	[Fact]
 	public void CalibrationTableWrittenArrives()
 	{

@@ -176,13 +176,17 @@ public class SerialLineTests : IDisposable
 	}
 
 	[Fact]
-	public void AbsentPortLeavesTheLineDownWithAMessage()
+	public void AbsentPortLeavesTheLineDownWithAMessageThatALaterConnectClears()
 	{
 		Open(null, "ComPort=COM9");
 		Ctl<Button>("btnLine").PerformClick();
 		Assert.False(Line);
 		Assert.Equal("联机失败", Ctl<TextBox>("txtStaus").Text);
 		Assert.False(Ctl<Button>("btnCont").Enabled);
+		controller = ComPortTests.StartController(dir, "COM9", "");
+		Ctl<Button>("btnLine").PerformClick();
+		Assert.True(Line);
+		Assert.Equal("", Ctl<TextBox>("txtStaus").Text);
 	}
 
 	[Fact]

@@ -2037,6 +2037,7 @@ namespace elvalia
 		}
 		private void lineorplay()
 		{
+			txtStaus.Text="";
 			btnCont.Enabled=true;
 			btnAuto.Enabled=true;
 			btnMan.Enabled=true;
