@@ -160,6 +160,13 @@ public class ParamsTests : IDisposable
 		}
 	}
 
+	// Waits until timer1 has sent the whole queue.
+	void QueueEnds()
+	{
+		var timer1 = (System.Timers.Timer)typeof(Form1).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		Until(() => !timer1.Enabled);
+	}
+
 	[Fact]
 	public void ReadAllFillsTheNotebookFromTheRegisters()
 	{
@@ -279,8 +286,7 @@ public class ParamsTests : IDisposable
 			row.button1.PerformClick();
 			written[0] = Written();
 			// The password's queue ends before the next row is sent.
-			var timer1 = (System.Timers.Timer)typeof(Form1).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-			Until(() => !timer1.Enabled);
+			QueueEnds();
 			var dt = Editors2Tests.Ctl<itemDatetime>(box, "datetime16");
 			dt.nudDate1.Value = 24;
 			dt.nudDate2.Value = 5;
@@ -310,17 +316,16 @@ public class ParamsTests : IDisposable
 		{
 			Authorise(box);
 			var dt = Editors2Tests.Ctl<itemDatetime>(box, "datetime16");
-			var timer1 = (System.Timers.Timer)typeof(Form1).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 			foreach (string key in new[] { "7", "8" })
 			{
 				Type(P("13").numericUpDown1, key);
 				P("13").button1.PerformClick();
 				written.Add(Written());
-				Until(() => !timer1.Enabled);
+				QueueEnds();
 				Type(dt.nudDate2, key);
 				dt.button1.PerformClick();
 				written.Add(Written());
-				Until(() => !timer1.Enabled);
+				QueueEnds();
 			}
 		});
 		Assert.Equal(new[] { "write 4353 7", "write 4131 7 0 0", "write 4353 8", "write 4131 8 0 0" }, written);
@@ -372,8 +377,7 @@ public class ParamsTests : IDisposable
 			P("13").button1.PerformClick();
 			written[0] = Written();
 			// The write's read-back, which redraws both windows, ends.
-			var timer1 = (System.Timers.Timer)typeof(Form1).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-			Until(() => !timer1.Enabled);
+			QueueEnds();
 		});
 		Dialog("btnAdj", box =>
 		{
