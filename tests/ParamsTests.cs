@@ -450,6 +450,13 @@ public class ParamsTests : IDisposable
 		Ctl<NumericUpDown>("nudTestData1").Value = 77;
 		Ctl<Button>("btnWrite").PerformClick();
 		Assert.Equal("write 5120 77", Written());
+		Ctl<NumericUpDown>("nudTestAdr").Value = 4200;
+		foreach (string key in new[] { "5", "6" })
+		{
+			Type(Ctl<NumericUpDown>("nudTestData1"), key);
+			Ctl<Button>("btnWrite").PerformClick();
+			Assert.Equal("write 4200 " + key, Written());
+		}
 	}
 
 	[Fact]

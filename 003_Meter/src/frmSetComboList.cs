@@ -98,7 +98,7 @@ namespace Meter
 			this.dataGrid1 = new System.Windows.Forms.DataGrid();
 			this.comboBox1 = new System.Windows.Forms.ComboBox();
 			this.label17 = new System.Windows.Forms.Label();
-			this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
+			this.numericUpDown1 = new itemNumeric();
 			this.label4 = new System.Windows.Forms.Label();
 			this.textBox1 = new System.Windows.Forms.TextBox();
 			this.label1 = new System.Windows.Forms.Label();

@@ -89,9 +89,9 @@ namespace Meter
 			this.textBox1 = new System.Windows.Forms.TextBox();
 			this.lblUnit = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();
-			this.numericUpDown3 = new System.Windows.Forms.NumericUpDown();
+			this.numericUpDown3 = new itemNumeric();
 			this.label4 = new System.Windows.Forms.Label();
-			this.numericUpDown4 = new System.Windows.Forms.NumericUpDown();
+			this.numericUpDown4 = new itemNumeric();
 			this.groupBox1.Controls.Add(this.oMeter1);
 			this.groupBox1.Controls.Add(this.textBox1);
 			this.groupBox1.Controls.Add(this.lblUnit);

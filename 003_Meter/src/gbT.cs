@@ -76,9 +76,9 @@ namespace Meter
             this.textBox1 = new TextBox();
             this.lblUnit = new Label();
             this.label1 = new Label();
-            this.numericUpDown1 = new NumericUpDown();
+            this.numericUpDown1 = new itemNumeric();
             this.label2 = new Label();
-            this.numericUpDown2 = new NumericUpDown();
+            this.numericUpDown2 = new itemNumeric();
             this.groupBox1.Controls.Add(this.oMeter1);
             this.groupBox1.Controls.Add(this.button1);
             this.groupBox1.Controls.Add(this.button2);

@@ -82,9 +82,9 @@ namespace Meter
 			this.oMeter1 = new batvMeter();
 			this.textBox1 = new System.Windows.Forms.TextBox();
 			this.lblUnit = new System.Windows.Forms.Label();
-			this.numericUpDown4 = new System.Windows.Forms.NumericUpDown();
+			this.numericUpDown4 = new itemNumeric();
 			this.label1 = new System.Windows.Forms.Label();
-			this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
+			this.numericUpDown1 = new itemNumeric();
 			this.groupBox1.Controls.Add(this.oMeter1);
 			this.groupBox1.Controls.Add(this.textBox1);
 			this.groupBox1.Controls.Add(this.lblUnit);

@@ -28,7 +28,7 @@ namespace Meter
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.panel1 = new System.Windows.Forms.Panel();
-			this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
+			this.numericUpDown1 = new itemNumeric();
 			this.button1 = new System.Windows.Forms.Button();
 			this.label1.Dock = System.Windows.Forms.DockStyle.Left;
 			this.label1.Name = "label1";

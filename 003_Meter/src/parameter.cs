@@ -56,7 +56,7 @@ namespace Meter
 			this.label4 = new System.Windows.Forms.Label();
 			this.label5 = new System.Windows.Forms.Label();
 			this.panel2 = new System.Windows.Forms.Panel();
-			this.numericUpDown2 = new System.Windows.Forms.NumericUpDown();
+			this.numericUpDown2 = new itemNumeric();
 			this.panel3 = new System.Windows.Forms.Panel();
 			this.label6 = new System.Windows.Forms.Label();
 			this.label1.Dock = System.Windows.Forms.DockStyle.Left;
