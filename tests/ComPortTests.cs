@@ -46,6 +46,15 @@ public class ComPortTests : IDisposable
 		string[] coms = new ComPort().GetComs();
 		Assert.Equal("1", coms[0]);
 		Assert.Equal("\\\\.\\COM3", coms[1]);
+		// A port closed again is probed, so one that another holds now is left out.
+		var closed = new ComPort { CommPort = 3 };
+		closed.PortOpen = true;
+		closed.PortOpen = false;
+		var other = new ComPort { CommPort = 3 };
+		other.PortOpen = true;
+		Assert.True(other.PortOpen);
+		Assert.Equal("0", closed.GetComs()[0]);
+		other.PortOpen = false;
 	}
 
 	[Fact]

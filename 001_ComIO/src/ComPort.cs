@@ -330,14 +330,15 @@ namespace ComIO
         {
             unsafe
             {
-                // A handle of -1 means nothing is open, so CloseHandle is skipped; Opened is
-                // cleared either way.
+                // A handle of -1 means nothing is open, so CloseHandle is skipped; the handle is
+                // then marked -1 and Opened is cleared either way.
                 if (this.hComm == (void*)-1)
                 {
                 }
                 else
                 {
                     CloseHandle(hComm);
+                    hComm = (void*)-1;
                 }
                 this.Opened = false;
             }
@@ -353,6 +354,7 @@ namespace ComIO
                 else
                 {
                     CloseHandle(hComm);
+                    hComm = (void*)-1;
                 }
                 this.Opened = false;
                 // Quit also stops the waiting thread after the handle is closed; Close leaves that
@@ -378,9 +380,8 @@ namespace ComIO
 
         public void WaitEvent()
         {
-            // This local variable hides the field, so the thread started here is not tracked by
-            // CheckReceThread or stopped by Quit.
-            Thread oThread= new Thread(new ThreadStart(threadWaitEvent));
+            // The thread is kept in the field, so CheckReceThread sees it and Quit stops it.
+            oThread= new Thread(new ThreadStart(threadWaitEvent));
             oThread.Start();
         }
 
