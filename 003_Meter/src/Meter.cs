@@ -191,7 +191,7 @@ namespace Meter {
 			{
 				// The background is filled white here because base.OnPaintBackground is not
 				// called. OnPaint then draws the needle on top of it.
-				e.Graphics.FillRectangle(new SolidBrush(Color.White), 0, 0, this.Width, this.Height); 
+				e.Graphics.FillRectangle(Brushes.White, 0, 0, this.Width, this.Height); 
 				paintbackground();
 			}
 			
@@ -293,7 +293,9 @@ namespace Meter {
 				sweepmax=xtmpmax+180;				
 				sweep4=90-xtmpmax;
 				g.DrawArc(mPenN,(xwidth-iDlen)/2-ixl,(yheight-iDlen)/2+2-iyl,(iDlen+ixl)*2,(iDlen+iyl)*2,sweepmax,sweep4);
-				
+				mPenHl.Dispose();
+				mPenL.Dispose();
+				mPenN.Dispose();
 		}
 		private void paintbackground()
 		{
@@ -346,6 +348,9 @@ namespace Meter {
 			g.DrawString(cBt1,mFont,mBrush,2,2);
 			g.DrawString(cBt2,mFont,mBrush,2,14);
 			g.DrawString(cUnit,mFont,mBrush,centerx-iDlen/2,centery-16);
+			mPen.Dispose();
+			mBrush.Dispose();
+			mFont.Dispose();
 		}
 		private void paintvalue()
 		{
@@ -432,6 +437,9 @@ namespace Meter {
 		
 			transbrush=new SolidBrush(Color.Black);
 			g.FillEllipse(transbrush,centerx-5,centery-5,10,10);
+			mPen.Dispose();
+			mPen1.Dispose();
+			transbrush.Dispose();
 
 		}
 	}

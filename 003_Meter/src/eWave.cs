@@ -76,6 +76,11 @@ namespace Meter
 			set
 			{
 				this.liVlineCount = value;
+				// The sample ring is sized by the grid, as initdata sizes it, and starts again empty.
+				pointWave=new System.Drawing.Point[liVlineCount*giPpunit+10];
+				iaWave=new decimal[liVlineCount*giPpunit+10];
+				giWaven = 0;
+				giWavewn = 0;
 			}
 		}
 		///水平方向格线数量
@@ -281,7 +286,7 @@ namespace Meter
 			giWaven = 0;
 			//图片缓冲区线序号
 			giWavewn = 0;
-			// The buffer size comes from the default grid: 20*5 = 100 slots plus 10 spare.
+			// The buffer size comes from the grid: 20*5 = 100 slots plus 10 spare by default.
 			// setvalue writes slots 0 to pw, which is pw+1 entries.
 			pointWave=new System.Drawing.Point[liVlineCount*giPpunit+10];
 			iaWave=new decimal[liVlineCount*giPpunit+10];
@@ -310,13 +315,14 @@ namespace Meter
 			if(this.bHighlight==false)
 			{
 				// When Highlight is off, the grid is drawn in silver.
+				penLightGreen.Dispose();
 				penLightGreen=new Pen(Color.Silver,1);
 			}			
 			//画功能区尺寸
 			this.xwidth = this.Width;
 			this.yheight = this.Height;
 			///清空显示区
-			g.FillRectangle(new SolidBrush(Color.Black),hPiex,vPiex,xwidth,yheight);
+			g.FillRectangle(Brushes.Black,hPiex,vPiex,xwidth,yheight);
 			g.DrawRectangle(penBlack,hPiex,vPiex,xwidth,yheight);
 			///画垂直方向格线
 			for (int i=1;i<liVlineCount;i++)
@@ -332,6 +338,8 @@ namespace Meter
 					,hPiex,vPiex+i*yheight/liHlineCount
 					,hPiex+xwidth,vPiex+i*yheight/liHlineCount);
 			}			
+			penLightGreen.Dispose();
+			penBlack.Dispose();
 		}
 		private void wavepaint()
 		{
@@ -429,7 +437,12 @@ namespace Meter
 					}
 				}
 			}
-
+			penWave.Dispose();
+			penPoint.Dispose();
+			penAlarmMax.Dispose();
+			penAlarmMin.Dispose();
+			penpAlarmMax.Dispose();
+			penpAlarmMin.Dispose();
 		}
 		///采样有效数据后更新显示数值
 		private void setvalue()
@@ -438,8 +451,8 @@ namespace Meter
 			decimal yh;
 			///总保存数据
 			pw=liVlineCount * giPpunit ;
-			// giWaven counts the stored samples and stops at pw, so vtp only rescales slots that
-			// hold data.
+			// giWaven counts the stored samples and stops at pw, though after a wrap slot pw holds
+			// one too; vtp rescales slots 0 to giWaven.
 			if(giWaven < pw)
 			{
 				giWaven = giWaven + 1;
@@ -499,9 +512,10 @@ namespace Meter
 			this.yheight = this.Height;
 			if(this.iVh>this.iVl)
 			{
-				// Only slots already filled are rebuilt from their stored values, using the
-				// current size and range.
-				for (int i=0;i<giWaven;i++)
+				// Slots 0 to giWaven are rebuilt from their stored values, using the current size
+				// and range: after a wrap slot pw holds a sample too; before one, slot giWaven is
+				// still empty and setvalue overwrites it.
+				for (int i=0;i<=giWaven;i++)
 				{
 					ix=xwidth*i/pw;
 					yh=(this.iVh-this.iaWave[i])*yheight/(this.iVh-this.iVl);
