@@ -145,6 +145,54 @@ public class NetLineTests : IDisposable
 		Assert.Equal(1, closes);
 	}
 
+	// A loopback connection whose far end is peer.
+	static TcpClient Connected(out Socket peer)
+	{
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		var client = new TcpClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+		peer = listener.AcceptSocket();
+		listener.Stop();
+		return client;
+	}
+
+	// A reply that came in while a long write was under way is still taken when the connection
+	// drops and the write fails: the write lets go of the stream.
+	[Fact]
+	public void AFailedWriteReleasesTheStream()
+	{
+		Socket peer;
+		var line = new tcpConnection(Connected(out peer));
+		var taken = new ManualResetEventSlim();
+		line.LineReceived += (sender, data, buffer, n) => { if (n > 0) taken.Set(); };
+		Task.Run(() =>
+		{
+			Thread.Sleep(300);
+			peer.Send(new byte[] { 1 });
+			Thread.Sleep(300);
+			peer.LingerState = new LingerOption(true, 0);
+			peer.Close();
+		});
+		Assert.ThrowsAny<IOException>(() => line.SendByteData(new byte[1 << 25], 1 << 25));
+		Assert.True(taken.Wait(2000));
+		line.Close();
+	}
+
+	// The socket read loop ends once the peer has closed.
+	[Fact]
+	public void SocketReadLoopEndsWhenThePeerCloses()
+	{
+		Socket peer, peer2;
+		var line = new tcpConnection(Connected(out peer));
+		line.socketclient = Connected(out peer2).Client;
+		var loop = new Thread(() => typeof(tcpConnection).GetMethod("asyread", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(line, null)) { IsBackground = true };
+		loop.Start();
+		peer2.Close();
+		Assert.True(loop.Join(2000));
+		line.Close();
+		peer.Close();
+	}
+
 	[Fact]
 	public void RefusedAddressLeavesTheLineDown()
 	{

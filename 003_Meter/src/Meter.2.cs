@@ -860,11 +860,18 @@ namespace Meter
 			Encoding encoding = null;
 			if (this.iSocketType == 0)
 			{
-				Monitor.Enter(this.client.GetStream());
-				streamWriter = new StreamWriter(this.client.GetStream(), Encoding.Default);
-				streamWriter.Write(Data + "\r\n");
-				streamWriter.Flush();
-				Monitor.Exit(this.client.GetStream());
+				NetworkStream networkStream = this.client.GetStream();
+				Monitor.Enter(networkStream);
+				try
+				{
+					streamWriter = new StreamWriter(networkStream, Encoding.Default);
+					streamWriter.Write(Data + "\r\n");
+					streamWriter.Flush();
+				}
+				finally
+				{
+					Monitor.Exit(networkStream);
+				}
 			}
 			else if (this.iSocketType == 1)
 			{
@@ -879,11 +886,17 @@ namespace Meter
 			NetworkStream networkStream = null;
 			if (this.iSocketType == 0)
 			{
-				Monitor.Enter(this.client.GetStream());
 				networkStream = this.client.GetStream();
-				networkStream.Write(WritedBuffer, 0, datalen);
-				networkStream.Flush();
-				Monitor.Exit(this.client.GetStream());
+				Monitor.Enter(networkStream);
+				try
+				{
+					networkStream.Write(WritedBuffer, 0, datalen);
+					networkStream.Flush();
+				}
+				finally
+				{
+					Monitor.Exit(networkStream);
+				}
 			}
 			else if (this.iSocketType == 1)
 			{
@@ -908,13 +921,18 @@ namespace Meter
 			if (this.iSocketType == 0)
 			{
 				// The Monitor is taken on the stream object so that concurrent writers and the
-				// receive callbacks do not interleave. If Write throws, Exit is skipped and the
-				// lock stays held.
-				Monitor.Enter(this.client.GetStream());
+				// receive callbacks do not interleave. It is let go even if Write throws.
 				networkStream = this.client.GetStream();
-				networkStream.Write(data, 0, count);
-				networkStream.Flush();
-				Monitor.Exit(this.client.GetStream());
+				Monitor.Enter(networkStream);
+				try
+				{
+					networkStream.Write(data, 0, count);
+					networkStream.Flush();
+				}
+				finally
+				{
+					Monitor.Exit(networkStream);
+				}
 			}
 			else if (this.iSocketType == 1)
 			{
@@ -970,13 +988,17 @@ namespace Meter
 				if (num > 0)
 				{
 					// num - 1 drops the last received byte from the text; raw consumers get the
-					// full buffer and count. This loop never exits, so it must run on its own
-					// thread.
+					// full buffer and count. This loop runs until the peer closes, so it must run
+					// on its own thread.
 					data = Encoding.ASCII.GetString(this.readBuffer, 0, num - 1);
 					if (this.el != null)
 					{
 						this.el(this, data, this.readBuffer, num);
 					}
+				}
+				else
+				{
+					return;
 				}
 			}
 		}
@@ -988,11 +1010,19 @@ namespace Meter
 			string text3 = null;
 			try
 			{
-				Monitor.Enter(this.client.GetStream());
-				// EndRead returns 0 when the peer closes. The handler still runs with an empty
-				// string and a zero count, and reading then stops.
-				int num = this.client.GetStream().EndRead(ar);
-				Monitor.Exit(this.client.GetStream());
+				NetworkStream networkStream = this.client.GetStream();
+				Monitor.Enter(networkStream);
+				int num;
+				try
+				{
+					// EndRead returns 0 when the peer closes. The handler still runs with an empty
+					// string and a zero count, and reading then stops.
+					num = networkStream.EndRead(ar);
+				}
+				finally
+				{
+					Monitor.Exit(networkStream);
+				}
 				if (num > 0)
 				{
 					text3 = Encoding.Default.GetString(this.readBuffer, 0, num - 1);
@@ -1009,10 +1039,16 @@ namespace Meter
 				}
 				if (num > 0)
 				{
-					Monitor.Enter(this.client.GetStream());
-					AsyncCallback callback = this.StreamReceiver;
-					this.client.GetStream().BeginRead(this.readBuffer, 0, READ_BUFFER_SIZE, callback, null);
-					Monitor.Exit(this.client.GetStream());
+					Monitor.Enter(networkStream);
+					try
+					{
+						AsyncCallback callback = this.StreamReceiver;
+						networkStream.BeginRead(this.readBuffer, 0, READ_BUFFER_SIZE, callback, null);
+					}
+					finally
+					{
+						Monitor.Exit(networkStream);
+					}
 				}
 			}
 			catch (Exception ex2)
@@ -1084,16 +1120,22 @@ namespace Meter
 			bool result2;
 			try
 			{
-				Monitor.Enter(this.client.GetStream());
-				byte[] array = new byte[1];
-				array.Initialize();
-				buffer = array;
-				buffer[0] = 0;
 				networkStream = this.client.GetStream();
-				// This probe writes one zero byte to the meter. It only detects a broken stream on
-				// the local write, not whether the peer actually received it.
-				networkStream.Write(buffer, 0, 1);
-				Monitor.Exit(this.client.GetStream());
+				Monitor.Enter(networkStream);
+				try
+				{
+					byte[] array = new byte[1];
+					array.Initialize();
+					buffer = array;
+					buffer[0] = 0;
+					// This probe writes one zero byte to the meter. It only detects a broken stream
+					// on the local write, not whether the peer actually received it.
+					networkStream.Write(buffer, 0, 1);
+				}
+				finally
+				{
+					Monitor.Exit(networkStream);
+				}
 			}
 			catch (Exception)
 			{
@@ -1112,11 +1154,18 @@ namespace Meter
 			bool result2;
 			try
 			{
-				Monitor.Enter(this.client.GetStream());
-				streamWriter = new StreamWriter(this.client.GetStream(), Encoding.Default);
-				streamWriter.Write(text + "\r\n");
-				streamWriter.Flush();
-				Monitor.Exit(this.client.GetStream());
+				NetworkStream networkStream = this.client.GetStream();
+				Monitor.Enter(networkStream);
+				try
+				{
+					streamWriter = new StreamWriter(networkStream, Encoding.Default);
+					streamWriter.Write(text + "\r\n");
+					streamWriter.Flush();
+				}
+				finally
+				{
+					Monitor.Exit(networkStream);
+				}
 			}
 			catch (Exception)
 			{
@@ -1324,16 +1373,19 @@ namespace Meter
 			Color black = Color.Black;
 			pen2 = new Pen(black, 1f);
 			// Highlight changes the grid colour to silver. The green pen created above is then
-			// left unused.
+			// disposed unused.
 			if (this.bHighlight)
 			{
+				pen.Dispose();
 				color2 = Color.Silver;
 				pen = new Pen(color2, 1f);
 			}
 			this.xwidth = this.Width;
 			this.yheight = this.Height;
 			color2 = Color.Black;
-			this.g.FillRectangle(new SolidBrush(color2), num, num2, this.xwidth, this.yheight);
+			SolidBrush brush = new SolidBrush(color2);
+			this.g.FillRectangle(brush, num, num2, this.xwidth, this.yheight);
+			brush.Dispose();
 			this.g.DrawRectangle(pen2, num, num2, this.xwidth, this.yheight);
 			// Vertical lines split the width into 20 columns and horizontal lines split the height
 			// into 6 rows, using integer division. For a width of 400, the lines fall every 20
@@ -1362,6 +1414,8 @@ namespace Meter
 			this.g.DrawLine(pen, num, num2 + this.yheight * 3 / 6, num + this.xwidth, num2 + this.yheight * 3 / 6);
 			this.g.DrawLine(pen, num, num2 + this.yheight * 4 / 6, num + this.xwidth, num2 + this.yheight * 4 / 6);
 			this.g.DrawLine(pen, num, num2 + this.yheight * 5 / 6, num + this.xwidth, num2 + this.yheight * 5 / 6);
+			pen.Dispose();
+			pen2.Dispose();
 		}
 	}
 	public interface gbBase
