@@ -132,6 +132,33 @@ public class Editors2Tests
 		Assert.NotNull(back.dtSensor.Rows.Find(new object[] { "1", "03" }));
 	}
 
+	// Delete confirmed on the only row, then again on the empty list, leaves each editor open.
+	[Fact]
+	public void DeleteAgainOnAnEmptyListDoesNothing()
+	{
+		var frmdata = Joined();
+		var ds = frmdata.dssys;
+		foreach (var table in new System.Data.DataTable[] { ds.dtList, ds.dtAdr, ds.dtLamp, ds.dtType, ds.dtSensor, ds.dtDynamic })
+			table.Clear();
+		foreach (var form in new Form[] {
+			new frmSetComboList { frmdata = frmdata, dsSys1 = ds },
+			new frmSetItem { controller_type = "1", frmdata = frmdata, dsSys1 = ds, bEN = true },
+			new frmSetLamp { controller_type = "1", frmdata = frmdata, dsSys1 = ds },
+			new frmSetPage { controller_type = "1", frmdata = frmdata, dsSys1 = ds },
+			new frmSetSensor { controller_type = "1", dsSys1 = ds, frmdata = frmdata, cLanguage = "English" },
+			new frmSetDynamic { controller_type = "1", frmdata = frmdata, dsSys1 = ds, bEN = true } })
+		{
+			form.Show();
+			Application.DoEvents();
+			for (int n = 0; n < 2; n++)
+			{
+				Answer(box => box.Controls.OfType<Button>().First(b => b.Text == "OK" || b.Text == "Yes").PerformClick());
+				Click(form, 8);
+			}
+			form.Close();
+		}
+	}
+
 	[Fact]
 	public void SetupComOpensWithDefaultsThenReadsBackWhatOkWrote()
 	{

@@ -394,7 +394,7 @@ namespace Meter
 			System.Windows.Forms.MessageBoxButtons buttons=System.Windows.Forms.MessageBoxButtons.OKCancel;
 			// Cancel is the default button, so pressing Enter does not delete.
 			result=System.Windows.Forms.MessageBox.Show(this,message,caption,buttons,System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button2,System.Windows.Forms.MessageBoxOptions.RightAlign);
-			if(result==System.Windows.Forms.DialogResult.OK)
+			if(result==System.Windows.Forms.DialogResult.OK && this.myBindingBase.Position>=0)
 			{
                 DataRowView drv=this.myBindingBase.Current as DataRowView;
                 // The delete stays pending until the next move, new row or save calls

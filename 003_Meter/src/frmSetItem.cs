@@ -547,7 +547,7 @@ namespace Meter
 
             // Delete only marks the row deleted. Undo can restore it until the next AcceptChanges,
             // which every navigation, new record and save performs.
-            if (m_DialogResult == DialogResult.Yes) 
+            if (m_DialogResult == DialogResult.Yes && myBindingBase.Position >= 0) 
              {
                 (myBindingBase.Current as DataRowView).Delete(); 
 			 }

@@ -755,7 +755,7 @@ public partial class frmSetLamp : System.Windows.Forms.Form
 		myButtons= MessageBoxButtons.OKCancel;
 		// Cancel is the default button, so pressing Enter does not delete.
 		myDialogResult = MessageBox.Show(this, mstrDelete,mstrCaption,	myButtons,MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button2,MessageBoxOptions.RightAlign);
-		if (myDialogResult == DialogResult.OK) 
+		if (myDialogResult == DialogResult.OK && myBindingBase.Position >= 0) 
 		{
 			(myBindingBase.Current as DataRowView).Delete(); 
 		}

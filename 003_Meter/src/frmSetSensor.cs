@@ -550,7 +550,7 @@ namespace Meter
 			// Confirm user wants to delete.
 			DialogResult msgboxresult = MessageBox.Show(this, cMsg, cMsgError ,MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2,MessageBoxOptions.RightAlign);
 			// Process answer.
-			if  (msgboxresult == DialogResult.OK) 
+			if  (msgboxresult == DialogResult.OK && myBindingBase.Position>=0) 
 			{
 				(this.myBindingBase.Current as DataRowView).Delete();
 			}
