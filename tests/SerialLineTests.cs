@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -132,6 +133,17 @@ public class SerialLineTests : IDisposable
 		Assert.True(Until(() => (string)Field("gcReadType") == "Monitor" && (int)Field("giSent") == 1 && Convert.ToInt32(rstat.GetValue(null)) == 0));
 		Ctl<Button>("btnStop").PerformClick();
 		Assert.True(Said("write 4864 5"));
+	}
+
+	[Fact]
+	public void AsciiReplyLongerThanItsRowKeepsItsFirstBytesAndThePollGoesOn()
+	{
+		// The shipped iRlen 40: each request's reply carries 80 data bytes.
+		Open("--id 7 --ascii", "ComPort=COM3", "ID=7", "ModBusType=ASCII", "ResponseTime=15");
+		Ctl<Button>("btnLine").PerformClick();
+		Assert.True(Until(() => form.frmdata.dssys.readdata.Rows.Find("1028") != null));
+		DataRow first = form.frmdata.dssys.readdata.Rows.Find("1000");
+		Assert.Equal(new object[] { 16, 42, 4 * 256 + 176 }, new object[] { first["dalen"], first["r3"], (int)first["r4"] * 256 + (int)first["r5"] });
 	}
 
 	[Fact]

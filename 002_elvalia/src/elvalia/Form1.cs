@@ -441,6 +441,8 @@ namespace elvalia
 
 			g.DrawLine(newPen,iL+radius-1,iB,iW-radius+1,iB);
 			g.DrawLine(newPen,iW,iT+radius-1,iW,iB-radius+1);
+			newPen.Dispose();
+			g.Dispose();
 		}
 
 		private void panel1_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
@@ -1565,11 +1567,11 @@ namespace elvalia
 				charReceivedTemp2.Initialize();
 				asciiEncoding.GetChars(breceive,11,iCharsReceived*2,charReceivedTemp2,0);
 				csendData=new string(charReceivedTemp2);
-				// The row array holds three header fields (address, count, raw text) plus one slot
-				// per data byte. Its 19 slots leave room for 16 data bytes.
-				objvalues=new object[19];
+				// The array holds three header fields (address, count, raw text) plus one slot per
+				// data byte. The row's 19 columns take the first 16 data bytes, the record all.
+				objvalues=new object[Math.Max(19,iCharsReceived+3)];
 				objvalues[0]=cBuffer;
-				objvalues[1]=iCharsReceived;
+				objvalues[1]=Math.Min(iCharsReceived,16);
 				objvalues[2]=csendData;
 				for(n4=0;n4 <iCharsReceived;n4++)
 				{
@@ -1589,7 +1591,9 @@ namespace elvalia
 				frmdata.dssys.readdata.BeginLoadData();
 				// LoadDataRow with the address as key replaces an existing row for that address
 				// instead of adding a duplicate.
-				rw=frmdata.dssys.readdata.LoadDataRow(objvalues, true);
+				object[] rowvalues=new object[19];
+				Array.Copy(objvalues,rowvalues,19);
+				rw=frmdata.dssys.readdata.LoadDataRow(rowvalues, true);
 				frmdata.dssys.readdata.EndLoadData();
 				frmdata.dssys.readdata.AcceptChanges();
 				recadd(Convert.ToInt32(cBuffer,16),iCharsReceived,objvalues,3);
@@ -2457,6 +2461,10 @@ namespace elvalia
 			Meter.gbOl gbol=null;
 			Meter.gbList gblist=null;
 			pnlMeter.Visible=false;
+			foreach (Control meter in htMeters.Values)
+			{
+				meter.Dispose();
+			}
 			pnlMeter.Controls.Clear();
 			htMeters.Clear();
 			iNo=0;
@@ -3226,7 +3234,8 @@ namespace elvalia
 			frmmessagebox=null;
 
 			// This runs on a worker thread. It polls for up to 50×30 ms, about 1.5 s, for the read
-			// to finish. On a timeout it shows the current status text instead of writing.
+			// to finish, then writes on the UI thread. On a timeout it shows the current status
+			// text instead of writing.
 			for (int j = 0; j < 50; j++)
 			{
 				System.Threading.Thread.Sleep(30);
@@ -3255,7 +3264,7 @@ namespace elvalia
 							}
 						}			
 						this.gparameter2.iValueOld=ivalue;
-						this.writeonedata(this.gparameter2);
+						this.Invoke(new MethodInvoker(delegate { this.writeonedata(this.gparameter2); }));
 					}
 					break;
 				}
@@ -3279,7 +3288,7 @@ namespace elvalia
 			concommand=null;
 			tdsetonedata=null;
 			// When the parameter has a mark flag set and a mark value, its current value is read
-			// first and the write is done from the worker once that read finishes. Otherwise the
+			// first and the worker has the write done once that read finishes. Otherwise the
 			// value is written at once.
 			if(!(parameter2.obMarkValue==System.DBNull.Value || parameter2.oiMarkValue==System.DBNull.Value)&&System.Convert.ToBoolean(parameter2.obMarkValue))
 			{

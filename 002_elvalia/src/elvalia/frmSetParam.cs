@@ -403,8 +403,8 @@ private void btnSave_Click(object sender, System.EventArgs e)
 					Meter.dsSaveData dsSave = new Meter.dsSaveData();
 					
 					DataTable table = dsSave.Tables["dtAdr"];
-					StreamReader myxmlfile=new StreamReader(fileName);
-					dsSave.ReadXml(myxmlfile); 
+					using (StreamReader myxmlfile=new StreamReader(fileName))
+						dsSave.ReadXml(myxmlfile);
 					foreach ( System.Windows.Forms.Control tabControl1 in itemTabControl1.tabControl1.Controls )
 					{	
 						if (tabControl1.Name.IndexOf("tabPage")>=0)
@@ -426,9 +426,6 @@ private void btnSave_Click(object sender, System.EventArgs e)
 											if (row!=null)
 												if (row["dValue"]!=System.DBNull.Value) 
 												{
-													// Convert.ToDecimal fails on a dValue that is not
-													// numeric, and that exception skips the Close calls
-													// below.
 													decimal  cv=Convert.ToDecimal(row["dValue"]);
 													parameter2.dValue=cv;
 												}
@@ -438,7 +435,6 @@ private void btnSave_Click(object sender, System.EventArgs e)
 							}
 						}
 					}
-					myxmlfile.Close();
 					dsSave.Dispose();
 				}
 			}
