@@ -138,7 +138,7 @@ public class Editors2Tests
 	{
 		var frmdata = Joined();
 		var ds = frmdata.dssys;
-		foreach (var table in new System.Data.DataTable[] { ds.dtList, ds.dtAdr, ds.dtLamp, ds.dtType, ds.dtSensor, ds.dtDynamic })
+		foreach (var table in new System.Data.DataTable[] { ds.dtList, ds.dtAdr, ds.dtLamp, ds.dtType, ds.dtSensor, ds.dtDynamic, ds.dtMeter, ds.data_address, ds.dtComboData })
 			table.Clear();
 		foreach (var form in new Form[] {
 			new frmSetComboList { frmdata = frmdata, dsSys1 = ds },
@@ -146,7 +146,10 @@ public class Editors2Tests
 			new frmSetLamp { controller_type = "1", frmdata = frmdata, dsSys1 = ds },
 			new frmSetPage { controller_type = "1", frmdata = frmdata, dsSys1 = ds },
 			new frmSetSensor { controller_type = "1", dsSys1 = ds, frmdata = frmdata, cLanguage = "English" },
-			new frmSetDynamic { controller_type = "1", frmdata = frmdata, dsSys1 = ds, bEN = true } })
+			new frmSetDynamic { controller_type = "1", frmdata = frmdata, dsSys1 = ds, bEN = true },
+			new frmSetMeter { controller_type = "1", cLanguage = "English", frmdata = frmdata, dsSys1 = ds },
+			new frmController { controller_type = "1", frmdata = frmdata, dsSys1 = ds },
+			new frmComboData { frmdata = frmdata, dsSys1 = ds } })
 		{
 			form.Show();
 			Application.DoEvents();

@@ -397,7 +397,7 @@ namespace Meter
 	        // Button2 makes Cancel the default, so pressing Enter does not delete.
 	        result = System.Windows.Forms.MessageBox.Show(this, sMsg, sTitle, button, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button2, System.Windows.Forms.MessageBoxOptions.RightAlign);
 	          // The row stays in the table as Deleted until AcceptChanges removes it.
-	          if (result == System.Windows.Forms.DialogResult.OK) 
+	          if (result == System.Windows.Forms.DialogResult.OK && myBindingBase.Position >= 0) 
 	          {
 	            (myBindingBase.Current as System.Data.DataRowView).Delete();
 	          }

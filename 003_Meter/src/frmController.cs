@@ -864,7 +864,7 @@ namespace Meter
 			// OKCancel with Button2 as default, so pressing Enter cancels and only a click on OK
 			// deletes.
 			resdial = MessageBox.Show(this,sHead , sBlatant, buttons,MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2,MessageBoxOptions.RightAlign);
-			if (resdial == DialogResult.OK)
+			if (resdial == DialogResult.OK && myBindingBase.Position >= 0)
 			{
 				(myBindingBase.Current as DataRowView).Delete();
 			}

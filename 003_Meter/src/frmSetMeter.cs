@@ -611,7 +611,7 @@ namespace Meter
 			DialogResult result;
 			// Cancel is the default button, so pressing Enter does not delete.
 			result = MessageBox.Show(this, "Are You Sure?", "Becareful! ", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2, MessageBoxOptions.RightAlign);
-			if (result == DialogResult.OK)
+			if (result == DialogResult.OK && myBindingBase.Position >= 0)
 			{
 				(myBindingBase.Current as DataRowView).Delete();
 			}
