@@ -101,6 +101,10 @@ public class ControlsTests
 			Assert.False(panel.Highlight);
 			// The group box holds the title; gbAlarmCode's Load used to blank it.
 			Assert.Equal(row["cNameBig"], ((Control)panel).Controls[0].Text);
+			// Without highlight a limit read keeps its white text on black.
+			foreach (Control box in ((Control)panel).Controls[0].Controls)
+				if (box is NumericUpDown)
+					Assert.NotEqual(box.ForeColor, box.BackColor);
 		}
 	}
 
@@ -108,16 +112,54 @@ public class ControlsTests
 	public void TemperatureHandlesSitOnTheSetpointsAndDragThem()
 	{
 		var frmdata = FrmDataTests.Joined();
+		frmdata.dssys.dtAdr.Rows.Find(new object[] { "1", "13" })["dMax"] = 120m;
 		var gbt = (gbT)MeterPanels(frmdata)["Tempearture"];
 		gbt.readdata();
 		gbt.Refresh();
-		// The handle sits on the high alarm of 95; pressed on its centre and dragged 5 px up, it
-		// sets 100 and moves along.
-		var drag = new MouseEventArgs(MouseButtons.Left, 0, 5, gbt.button1.Height / 2 - 5, 0);
-		typeof(gbT).GetMethod("button1_MouseMove", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gbt, new object[] { gbt.button1, drag });
+		// A handle pressed on its centre and dragged dy px.
+		Action<Button, int> drag = (handle, dy) => typeof(gbT).GetMethod(handle.Name + "_MouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
+			.Invoke(gbt, new object[] { handle, new MouseEventArgs(MouseButtons.Left, 0, 5, handle.Height / 2 + dy, 0) });
+		// The handle sits on the high alarm of 95; dragged 5 px up, it sets 100 and moves along.
+		drag(gbt.button1, -5);
 		Assert.Equal(100m, gbt.numericUpDown1.Value);
 		Assert.Equal(100m, gbt.oMeter1.AlarmMax);
 		Assert.Equal(gbt.oMeter1.Top + 130 - 100, gbt.button1.Top + gbt.button1.Height / 2);
+		// Placed lower on its form, the handles drag alike; past a spinner's range (the high
+		// alarm's dMax of 120, the designer's 100) they stop at its end.
+		gbt.Dock = DockStyle.None;
+		gbt.Top = 40;
+		drag(gbt.button1, -30);
+		Assert.Equal(120m, gbt.numericUpDown1.Value);
+		drag(gbt.button2, -120);
+		Assert.Equal(100m, gbt.numericUpDown2.Value);
+	}
+
+	// A zero dMax or dInvalidation in a reading's row is unset, 99999 as a null one: readings
+	// show as they are, 0 included, on the first panel made.
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void ZeroMaximumAndInvalidationAreUnset(bool zeroReadings)
+	{
+		var frmdata = FrmDataTests.Joined();
+		foreach (var code in new[] { "01", "02", "03", "04" })
+		{
+			var adr = frmdata.dssys.dtAdr.Rows.Find(new object[] { "1", code });
+			adr["dMax"] = 0m;
+			adr["dInvalidation"] = 0m;
+		}
+		LoadRegisters(frmdata, 4097, zeroReadings ? new[] { 0, 0, 0, 0 } : new[] { 35, 1500, 80, 245 });
+		frmdata.getdata();
+		var htMeters = MeterPanels(frmdata);
+		foreach (gbBase panel in htMeters.Values)
+			panel.readdata();
+		var wave = new gbWave { frmdata = frmdata };
+		wave.setwaveitem();
+		wave.comboBox1.SelectedIndex = 0;
+		wave.readdata();
+		Assert.Equal(zeroReadings ? new[] { "0.0", "0", "0", "0", "0.0" } : new[] { "3.5", "1500", "80", "24.5", "3.5" },
+			new[] { ((gbOp)htMeters["Pressure"]).textBox1.Text, ((gbZs)htMeters["Speed"]).textBox1.Text, ((gbT)htMeters["Tempearture"]).textBox1.Text,
+				((gbV)htMeters["Voltage"]).textBox1.Text, wave.textBox1.Text });
 	}
 
 	static int Count(Control gauge, Color colour)

@@ -289,13 +289,12 @@ namespace Meter
         }
 
         /// <summary>
-        /// Passes the displayed codes back through setlamp, both as slot 1, so the second call
-        /// overwrites what the first stored in lcLampId1 and the slot 1 texts.
+        /// Passes the displayed codes back through setlamp, each into its own slot.
         /// </summary>
         private void setLanguage()
         {
             this.setlamp(this.txtPcode.Text, 1);
-            this.setlamp(this.txtCode.Text, 1);
+            this.setlamp(this.txtCode.Text, 2);
         }
 
         /// <summary>

@@ -411,11 +411,15 @@ namespace Meter
 								dMax = Convert.ToDecimal(dr["dMax"]);
 								this.ldMax = dMax;
 							}
+							else
+							{
+								ldMax = 99999;
+							}
 						}
 						else
 						{
-							// With no dMax or dInvalidation in the table, 99999 is used as the
-							// limit and as the open marker.
+							// With no (or a zero) dMax or dInvalidation in the table, 99999 is
+							// used as the limit and as the open marker.
 							ldMax = 99999;
 						}
 
@@ -436,6 +440,10 @@ namespace Meter
 							{
 								dInval = Convert.ToDecimal(dr["dInvalidation"]);
 								this.ldInval = dInval;
+							}
+							else
+							{
+								ldInval = 99999;
 							}
 						}
 						else
@@ -591,9 +599,9 @@ namespace Meter
 				{
 					decimal dValue;
 					dValue = Convert.ToDecimal(dr["dValue"]);
-					sValue = Convert.ToString(dValue);
+					sValue = dValue.ToString("F" + liDecimalPlaces);
 
-					textBox1.BackColor = Color.Blue;
+					textBox1.BackColor = Highlight ? Color.Blue : Color.Black;
 					textBox1.ForeColor = Color.White;
 
 
@@ -644,7 +652,7 @@ namespace Meter
 						else
 						{
 							numericUpDown3.Value = dminvalue;
-							numericUpDown3.BackColor = System.Drawing.Color.White;
+							numericUpDown3.BackColor = Highlight ? System.Drawing.Color.White : System.Drawing.Color.Black;
 						}
 					}
 
@@ -678,7 +686,7 @@ namespace Meter
 						else
 						{
 							numericUpDown4.Value = dminvalue;
-							numericUpDown4.BackColor = System.Drawing.Color.White;
+							numericUpDown4.BackColor = Highlight ? System.Drawing.Color.White : System.Drawing.Color.Black;
 						}
 					}
 

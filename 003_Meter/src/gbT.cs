@@ -283,8 +283,8 @@ namespace Meter
             if ((row != null) && (row["dValue"] != DBNull.Value))
             {
                 decimal d = Convert.ToDecimal(row["dValue"]);
-                lcVal = d.ToString();
-                ((TextBoxBase) this.textBox1).BackColor = Color.Blue;
+                lcVal = d.ToString("F" + this.liDecimalPlaces);
+                ((TextBoxBase) this.textBox1).BackColor = this.Highlight ? Color.Blue : Color.Black;
                 ((TextBoxBase) this.textBox1).ForeColor = Color.White;
                 // A reading outside ldMin..ldMax shows "---" on grey. The invalid-sensor match is
                 // checked after the range check, so a reading that is both out of range and equal
@@ -328,7 +328,7 @@ namespace Meter
                 else
                 {
                     this.numericUpDown1.Value = num2;
-                    ((UpDownBase) this.numericUpDown1).BackColor = Color.White;
+                    ((UpDownBase) this.numericUpDown1).BackColor = this.Highlight ? Color.White : Color.Black;
                 }
                 // This mirrors the setpoint into the meter only on change, so that steady polling
                 // does not repaint.
@@ -356,7 +356,7 @@ namespace Meter
                 else
                 {
                     this.numericUpDown2.Value = num3;
-                    ((UpDownBase) this.numericUpDown2).BackColor = Color.White;
+                    ((UpDownBase) this.numericUpDown2).BackColor = this.Highlight ? Color.White : Color.Black;
                 }
                 if (this.oMeter1.pAlarmMax != this.numericUpDown2.Value)
                 {
@@ -475,14 +475,18 @@ namespace Meter
                             this.oMeter1.Unit = text2;
                             this.lblUnit.Text = text2;
                         }
-                        // A dMax of 0 is treated as unset and keeps the previous ldMax. A null
-                        // dMax means no upper limit in practice, 99999.
+                        // A dMax of 0 is treated as unset: like a null dMax it means no upper
+                        // limit in practice, 99999.
                         if (row["dMax"] != DBNull.Value)
                         {
                             decimal num2 = Convert.ToDecimal(row["dMax"]);
                             if (num2 != 0M)
                             {
                                 this.ldMax = Convert.ToDecimal(row["dMax"]);
+                            }
+                            else
+                            {
+                                this.ldMax = 99999M;
                             }
                         }
                         else
@@ -497,7 +501,7 @@ namespace Meter
                         {
                             this.ldMin = 0M;
                         }
-                        // A dInvalidation of 0 is ignored in the same way as dMax. The default of
+                        // A dInvalidation of 0 is unset in the same way as dMax. The default of
                         // 99999 rarely matches a real reading.
                         if (row["dInvalidation"] != DBNull.Value)
                         {
@@ -505,6 +509,10 @@ namespace Meter
                             if (num3 != 0M)
                             {
                                 this.ldInval = Convert.ToDecimal(row["dInvalidation"]);
+                            }
+                            else
+                            {
+                                this.ldInval = 99999M;
                             }
                         }
                         else
@@ -623,10 +631,10 @@ namespace Meter
             {
                 decimal d;
                 int num;
-                // Dragging only counts while the pointer, in the parent's coordinates, stays
-                // between 10 and 145 px below this control's top. Outside that band the move is
-                // ignored and the value stays put.
-                if (this.button1.Location.Y + e.Y < (base.Location.Y + 10))
+                // Dragging only counts while the pointer, in groupBox1's coordinates (the handle's
+                // and the meter's), stays between 10 and 145 px below its top. Outside that band
+                // the move is ignored and the value stays put.
+                if (this.button1.Location.Y + e.Y < 10)
                 {
                     num = 0;
                 }
@@ -634,7 +642,7 @@ namespace Meter
                 {
                     num = 1;
                 }
-                if (this.button1.Location.Y + e.Y <= (base.Location.Y + 145))
+                if (this.button1.Location.Y + e.Y <= 145)
                 {
                     num &= 1;
                 }
@@ -645,13 +653,12 @@ namespace Meter
                 if (num != 0)
                 {
                     num = this.button1.Location.Y + e.Y;
-                    d = new decimal((double) Convert.ToInt64((int) (num - base.Location.Y)));
+                    d = new decimal((double) Convert.ToInt64((int) num));
                     // 0x91 (145) is the same bound as the drag limit above, so a pointer 10 px
-                    // below the control's top gives 135 and one at 145 px gives 0. The setter
-                    // throws ArgumentOutOfRangeException when the result falls outside
-                    // numericUpDown1's Minimum..Maximum.
+                    // below groupBox1's top gives 135 and one at 145 px gives 0. A result outside
+                    // numericUpDown1's Minimum..Maximum is clamped to it, as readdata does.
                     d = new decimal((double) Convert.ToInt64((int) (0x91 - Convert.ToInt32(d))));
-                    this.numericUpDown1.Value = d;
+                    this.numericUpDown1.Value = Math.Min(Math.Max(d, this.numericUpDown1.Minimum), this.numericUpDown1.Maximum);
                     this.Refresh();
                 }
             }
@@ -664,7 +671,7 @@ namespace Meter
                 decimal d;
                 int num;
                 // This repeats the 10..145 px band check used for button1.
-                if (this.button2.Location.Y + e.Y < (base.Location.Y + 10))
+                if (this.button2.Location.Y + e.Y < 10)
                 {
                     num = 0;
                 }
@@ -672,7 +679,7 @@ namespace Meter
                 {
                     num = 1;
                 }
-                if (this.button2.Location.Y + e.Y <= (base.Location.Y + 145))
+                if (this.button2.Location.Y + e.Y <= 145)
                 {
                     num &= 1;
                 }
@@ -683,11 +690,11 @@ namespace Meter
                 if (num != 0)
                 {
                     num = this.button2.Location.Y + e.Y;
-                    d = new decimal((double) Convert.ToInt64((int) (num - base.Location.Y)));
+                    d = new decimal((double) Convert.ToInt64((int) num));
                     // 145 minus the pointer offset becomes the setpoint, for example an offset of
-                    // 45 gives 100. An out-of-range result makes the NumericUpDown setter throw.
+                    // 45 gives 100. An out-of-range result is clamped to the spinner's range.
                     d = new decimal((double) Convert.ToInt64((int) (0x91 - Convert.ToInt32(d))));
-                    this.numericUpDown2.Value = d;
+                    this.numericUpDown2.Value = Math.Min(Math.Max(d, this.numericUpDown2.Minimum), this.numericUpDown2.Maximum);
                     this.Refresh();
                 }
             }

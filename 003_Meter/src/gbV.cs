@@ -371,11 +371,15 @@ namespace Meter
 						{
 							decimal ldTmp;
 							ldTmp = new decimal(0);
-							// A zero dMax keeps the previous ldMax instead of making every
-							// positive reading out of range. Only a null dMax falls back to 99999.
+							// A zero dMax is unset, 99999 as for a null dMax, instead of making
+							// every positive reading out of range.
 							if(Convert.ToDecimal(dr["dMax"]) != ldTmp)
 							{
 								this.ldMax = Convert.ToDecimal(dr["dMax"]);
+							}
+							else
+							{
+								this.ldMax = new decimal(99999);
 							}
 						}
 						else
@@ -397,11 +401,15 @@ namespace Meter
 						{
 							decimal ldTmp;
 							ldTmp = new decimal(0);
-							// A zero dInvalidation is ignored, so a real reading of 0 is never
-							// shown as "OPEN".
+							// A zero dInvalidation is unset, 99999 as for a null one, so a real
+							// reading of 0 is never shown as "OPEN".
 							if(Convert.ToDecimal(dr["dInvalidation"]) != ldTmp)
 							{
 								this.ldInval = Convert.ToDecimal(dr["dInvalidation"]);
+							}
+							else
+							{
+								this.ldInval = new decimal(99999);
 							}
 						}
 						else
@@ -566,7 +574,7 @@ namespace Meter
 
 				}
 				//--------------------------------
-				this.textBox1.BackColor=System.Drawing.Color.Blue;
+				this.textBox1.BackColor=this.Highlight ? System.Drawing.Color.Blue : System.Drawing.Color.Black;
 				this.textBox1.ForeColor=System.Drawing.Color.White;
 				// The range check and the invalid check below use the raw reading, not the rounded
 				// text, so a value that only rounds past a limit still counts as in range.
@@ -623,7 +631,7 @@ namespace Meter
 						else
 						{
 							this.numericUpDown1.Value =ldTmp;
-							this.numericUpDown1.BackColor=System.Drawing.Color.White;
+							this.numericUpDown1.BackColor=this.Highlight ? System.Drawing.Color.White : System.Drawing.Color.Black;
 						}
 					}
 					
@@ -657,7 +665,7 @@ namespace Meter
 						else
 						{
 							this.numericUpDown4.Value =ldTmp;
-							this.numericUpDown4.BackColor=System.Drawing.Color.White;
+							this.numericUpDown4.BackColor=this.Highlight ? System.Drawing.Color.White : System.Drawing.Color.Black;
 						}
 					}
 

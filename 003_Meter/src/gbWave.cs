@@ -479,6 +479,10 @@ namespace Meter
 						{
 							ldMax = Convert.ToDecimal(dr["dMax"]);
 						}
+						else
+						{
+							ldMax = 99999;
+						}
 					}
 					else
 					{
@@ -497,6 +501,10 @@ namespace Meter
 						if (Convert.ToDecimal(dr["dInvalidation"]) != 0)
 						{
 							ldInval = Convert.ToDecimal(dr["dInvalidation"]);
+						}
+						else
+						{
+							ldInval = 99999;
 						}
 					}
 					else
@@ -534,7 +542,7 @@ namespace Meter
 				{
 					decimal dvalue = Convert.ToDecimal(dr["dValue"]);
 
-					lcValue = dvalue.ToString();
+					lcValue = dvalue.ToString("F" + liDecimalPlaces);
 
 					textBox1.BackColor = Color.Blue;
 					textBox1.ForeColor = Color.White;

@@ -480,12 +480,15 @@ namespace Meter
                             if (daRow["dMax" ] != System.DBNull.Value)
                             {
                                 Decimal dMax = new Decimal(0);
-                                // Zero here also means "not set": ldMax keeps whatever it held
-                                // before, which on first use is 0, so every positive reading would
-                                // show "---". A null dMax instead gives 99999.
+                                // Zero here also means "not set" and gives 99999 as a null dMax
+                                // does; kept at 0 it would show every positive reading as "---".
                                 if (Convert.ToDecimal(daRow["dMax"]) != dMax)
                                 {
                                     this.ldMax = Convert.ToDecimal(daRow["dMax"]);
+                                }
+                                else
+                                {
+                                    ldMax = new Decimal(99999);
                                 }
                             }
                             else
@@ -504,11 +507,15 @@ namespace Meter
                             if (daRow["dInvalidation" ] != System.DBNull.Value)
                             {
                                 Decimal dInvalidation = new Decimal(0);
-                                // As with dMax, a zero invalidation code is ignored and the
-                                // previous ldInval is kept; only a null falls back to 99999.
+                                // As with dMax, a zero invalidation code is unset and, as a null,
+                                // gives 99999.
                                 if (Convert.ToDecimal(daRow["dInvalidation"]) != dInvalidation)
                                 {
                                     this.ldInval = Convert.ToDecimal(daRow["dInvalidation"]);
+                                }
+                                else
+                                {
+                                    this.ldInval = new Decimal(99999);
                                 }
                             }
                             else
@@ -764,12 +771,12 @@ namespace Meter
                 // Order matters: the range test runs first and may set "---", then the OPEN test
                 // overrides it, so a reading equal to ldInval shows OPEN even when ldInval lies
                 // outside ldMin..ldMax (the default 99999 is above the default ldMax fallback only
-                // when dMax is null).
+                // when dMax is null or zero).
                 decimal ldValue = Convert.ToDecimal(dr["dValue" ]);
-                lcBuffer = ldValue.ToString();
+                lcBuffer = ldValue.ToString("F" + liDecimalPlaces);
                 // The colours are reset on every call so a reading that was out of range last time
                 // does not keep its gray background.
-                textBox1.BackColor = Color.Blue; 
+                textBox1.BackColor = this.Highlight ? Color.Blue : Color.Black;
                 textBox1.ForeColor = Color.White; 
                     // A non-short-circuit OR is used; both comparisons are plain decimal tests so
                     // the result matches ||. Values outside ldMin..ldMax show "---" on a gray box
@@ -813,7 +820,7 @@ namespace Meter
                     else
                     {
                         this.numericUpDown1.Value = lv1;
-                        this.numericUpDown1.BackColor = Color.White;
+                        this.numericUpDown1.BackColor = this.Highlight ? Color.White : Color.Black;
                     }
 
                     // The gauge is fed from the control, not from lv1, so it always shows the same
@@ -843,7 +850,7 @@ namespace Meter
                     else
                      {
                          this.numericUpDown2.Value  =  lv2;
-                         this.numericUpDown2.BackColor = Color.White;
+                         this.numericUpDown2.BackColor = this.Highlight ? Color.White : Color.Black;
                      }
 
                     this.oMeter1.pAlarmMax = this.numericUpDown2.Value ;
@@ -870,7 +877,7 @@ namespace Meter
                     else
                     {
                         this.numericUpDown3.Value = lv3;
-                        this.numericUpDown3.BackColor = Color.White;
+                        this.numericUpDown3.BackColor = this.Highlight ? Color.White : Color.Black;
                     }
 
                     this.oMeter1.pAlarmMin = this.numericUpDown3.Value;
@@ -897,7 +904,7 @@ namespace Meter
                     else
                     { 
                         this.numericUpDown4.Value = lv4;
-                        this.numericUpDown4.BackColor = Color.White;
+                        this.numericUpDown4.BackColor = this.Highlight ? Color.White : Color.Black;
                     }
 
                     this.oMeter1.AlarmMin = this.numericUpDown4.Value;

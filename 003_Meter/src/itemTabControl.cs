@@ -270,9 +270,7 @@ namespace Meter
 		{
 			set
 			{
-				// This setter stores into gbSetSetup, not gbSetCalib, so the two page kinds share
-				// one backing field.
-				gbSetSetup=value;
+				gbSetCalib=value;
 				foreach (Control tabPage2 in this.tabControl1.Controls)
 				{
 					if(tabPage2.Name.IndexOf("tabPage")>=0)

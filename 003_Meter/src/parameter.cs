@@ -1014,13 +1014,12 @@ namespace Meter
 
 
 
-			Rectangle oldRec=this.comboBox1.DisplayRectangle;
+			Rectangle oldRec=this.comboBox1.RectangleToScreen(this.comboBox1.DisplayRectangle);
 
 			Point curpos=Control.MousePosition;
 			// The combo box is hidden whenever the pointer is judged to be outside its display
-			// rectangle. The rectangle is in the combo box's own coordinates, while the pointer is
-			// in screen coordinates.
-			if (curpos.X>oldRec.Right||curpos.X>oldRec.X||curpos.Y<oldRec.Y||curpos.Y>oldRec.Bottom) 
+			// rectangle; both are in screen coordinates.
+			if (curpos.X>oldRec.Right||curpos.X<oldRec.X||curpos.Y<oldRec.Y||curpos.Y>oldRec.Bottom) 
 			{
 					this.comboBox1.Visible=false;			
 			}
@@ -1030,10 +1029,10 @@ namespace Meter
 
 		private void parameter_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			Rectangle oldRec=this.comboBox1.DisplayRectangle;
+			Rectangle oldRec=this.RectangleToClient(this.comboBox1.RectangleToScreen(this.comboBox1.DisplayRectangle));
 			int x=e.X;
 			int y=e.Y;
-			if (x>oldRec.Right||x>oldRec.X||y<oldRec.Y||y>oldRec.Bottom) 
+			if (x>oldRec.Right||x<oldRec.X||y<oldRec.Y||y>oldRec.Bottom) 
 			{
 					this.comboBox1.Visible=false;			
 			}
