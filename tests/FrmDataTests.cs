@@ -69,6 +69,23 @@ public class FrmDataTests
 	}
 
 	[Fact]
+	public void NegativeValuesKeepTheRegisterWidth()
+	{
+		// A four-byte row (as an ASCII reply keeps it) at csno's address: FF FF FF FE is -2.
+		var frmdata = Joined();
+		frmdata.datarow = frmdata.dssys.data_address.Rows.Find("1");
+		var row = frmdata.dssys.readdata.NewRow();
+		row["addr"] = "1000";
+		row["dalen"] = 4;
+		row["r0"] = row["r1"] = row["r2"] = 0xFF;
+		row["r3"] = 0xFE;
+		frmdata.dssys.readdata.Rows.Add(row);
+		Assert.Equal("-0.2", frmdata.readvalue4("csno", 1));
+		frmdata.gcModBusType = "ASCII";
+		Assert.Equal("FFFE", frmdata.texttoString(-2m, 2));
+	}
+
+	[Fact]
 	public void PasswordIsCheckedAgainstTheStoredOne()
 	{
 		var frmdata = Joined();

@@ -231,7 +231,7 @@ namespace Meter
             {
                 rr["iLcCmbindex"] = iindex;
             }
-            this.dssys.dtAdr.AcceptChanges();
+            this.dssys.dtMeter.AcceptChanges();
         }
         public void setlcindex1(int iwave,int iindex)
         {
@@ -1119,7 +1119,7 @@ namespace Meter
                 if (decvalue < m0)
                 {
 
-                    lcvalue = lcvalue.Remove(1, 2);
+                    lcvalue = lcvalue.Substring(lcvalue.Length - ilen * 2);
                 }
             }
 
@@ -1169,7 +1169,7 @@ namespace Meter
             int i;
 
 
-            int azdata;
+            long azdata;
             int iifu=1;
             
             long laht=1;
@@ -2000,7 +2000,14 @@ namespace Meter
                     lcname = ofd.FileName;
                     dsdata = new dsSaveData();
                     sr = new StreamReader(lcname);
-                    dsdata.ReadXml(sr);
+                    try
+                    {
+                        dsdata.ReadXml(sr);
+                    }
+                    finally
+                    {
+                        sr.Close();
+                    }
                     arKey = new object[2];
                     arKey[0] = this.controller_type;
 
@@ -2068,7 +2075,6 @@ namespace Meter
 
                     // 保存文件并释放控件
                     this.dssys.AcceptChanges();
-                    sr.Close();
                     dsdata.Dispose();
                 }
             }
