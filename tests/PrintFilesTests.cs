@@ -79,13 +79,10 @@ public class PrintFilesTests : IDisposable
 		});
 	}
 
-	[Fact]
-	public void PreviewOfBothPagesDrawsTheTrendSamples()
+	// Answers the print settings box with the pages asked for and its Preview button, and gives
+	// back the previewed document.
+	PrintDocument Preview(bool readings, bool curves)
 	{
-		// The curve page's second row scales 100 x dWave from 1 at the top to 0 at the bottom, so
-		// 0.0025 plots three quarters down its first chart, at y 195 + 75 from x 151 on.
-		var trend = Ctl<gbWave>("gbWave1").oMeter1;
-		for (int i = 0; i < 10; i++) trend.Value = 0.0025m;
 		PrintDocument doc = null;
 		var timer = new Timer { Interval = 100 };
 		timer.Tick += (s, e) =>
@@ -93,7 +90,9 @@ public class PrintFilesTests : IDisposable
 			var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
 			if (box is frmPrintSet)
 			{
-				box.Controls.OfType<CheckBox>().First(c => c.Text == "曲线").Checked = true;
+				var pages = box.Controls.OfType<CheckBox>().ToArray();
+				pages[0].Checked = readings;
+				pages[1].Checked = curves;
 				box.AcceptButton.PerformClick();
 			}
 			else if (box != null)
@@ -106,12 +105,58 @@ public class PrintFilesTests : IDisposable
 		timer.Start();
 		Ctl<Button>("btnPrn").PerformClick();
 		timer.Stop();
+		return doc;
+	}
+
+	[Fact]
+	public void PreviewOfBothPagesDrawsTheTrendSamples()
+	{
+		// The curve page's second row scales 100 x dWave from 1 at the top to 0 at the bottom, so
+		// 0.0025 plots three quarters down its first chart, at y 195 + 75 from x 151 on.
+		var trend = Ctl<gbWave>("gbWave1").oMeter1;
+		for (int i = 0; i < 10; i++) trend.Value = 0.0025m;
+		var doc = Preview(true, true);
 		var pages = Pages(doc);
 		Assert.Equal(2, pages.Count);
 		Assert.True(pages[0].Width > pages[0].Height);
 		Assert.True(pages[1].Height > pages[1].Width);
 		Assert.True(pages[1].GetPixel(165, 270).GetBrightness() < 0.5f);
 		Assert.True(pages[1].GetPixel(175, 270).GetBrightness() > 0.5f);
+	}
+
+	static bool Inked(Bitmap page, Rectangle area)
+	{
+		for (int x = area.Left; x < area.Right; x++)
+			for (int y = area.Top; y < area.Bottom; y++)
+				if (page.GetPixel(x, y).GetBrightness() < 0.5f) return true;
+		return false;
+	}
+
+	[Fact]
+	public void ReadingsPageDrawsTheChargeLabel()
+	{
+		// Landscape with 1-inch margins: the second label column starts at 100 - 35 + 372, and
+		// the STAUS block's second row (Battery, Charge, Run Times) at y 306.
+		form.frmdata.cLanguage = "English";
+		var pages = Pages(Preview(true, false));
+		Assert.Single(pages);
+		Assert.True(Inked(pages[0], new Rectangle(437, 306, 40, 14)));
+	}
+
+	[Fact]
+	public void CurvesOnlyJobRunsAgainFromThePreview()
+	{
+		// The preview's own print button runs the same document again.
+		var trend = Ctl<gbWave>("gbWave1").oMeter1;
+		for (int i = 0; i < 10; i++) trend.Value = 0.0025m;
+		var doc = Preview(false, true);
+		for (int run = 0; run < 2; run++)
+		{
+			var pages = Pages(doc);
+			Assert.Single(pages);
+			Assert.True(pages[0].Height > pages[0].Width);
+			Assert.True(pages[0].GetPixel(165, 270).GetBrightness() < 0.5f);
+		}
 	}
 
 	[Fact]

@@ -119,7 +119,7 @@ namespace Meter
             // i is the slot of the newest sample and gets the marker dot. giWavewn is the next
             // write position in a circular buffer, so the newest sample is one before it. When the
             // write position has wrapped to 0, the newest sample is the last slot, at index
-            // giPpunit * 20.
+            // giPpunit * 20, one past the giWaven counted samples; the loop below fills it too.
             if (this.frmdata.giWavewn > 0)
             {
                 i = this.frmdata.giWavewn - 1;
@@ -132,7 +132,7 @@ namespace Meter
             // still drawn, but no points or curve.
             if (k > 0)
             {
-                for (int n = 0; n < this.frmdata.giWaven; n++)
+                for (int n = 0; n < this.frmdata.giWaven || n == i; n++)
                 {
                     // The pixel step per sample is truncated to a whole number. Example: with
                     // giPpunit 1 there are 20 samples at 10 units each. With giPpunit 3 there are
@@ -217,6 +217,11 @@ namespace Meter
                     }
                 }
             }
+            ppa.Dispose();
+            ppg.Dispose();
+            ppw.Dispose();
+            drawPen2.Dispose();
+            drawFont.Dispose();
         }
 
         /// <summary>
@@ -2138,6 +2143,18 @@ namespace Meter
                 ev.HasMorePages = false;
                 this.currentPage = this.frmdata.bPrintFormPage ? 0 : 1;
             }
+            font6.Dispose();
+            font5.Dispose();
+            font3.Dispose();
+            font2.Dispose();
+            font7.Dispose();
+            font.Dispose();
+            font4.Dispose();
+            font9.Dispose();
+            font8.Dispose();
+            pen3.Dispose();
+            pen2.Dispose();
+            pen.Dispose();
         }
 
         /// <summary>
@@ -2160,6 +2177,7 @@ namespace Meter
             apfr = new frmPrintSet();
             apfr.frmdata = this.frmdata;
             apfr.ShowDialog();
+            apfr.Dispose();
             // The start page matches the requested pages. 0 begins with the landscape readings
             // page. 1 goes straight to the portrait curve page, which also makes printout end the
             // job after that page. The default page settings follow the first page.
