@@ -8,10 +8,10 @@ public class DsSysTests
 	internal static dsSys LoadShipped()
 	{
 		var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-		while (!Directory.Exists(Path.Combine(dir.FullName, "002_elvalia")))
+		while (!Directory.Exists(Path.Combine(dir.FullName, "elvalia")))
 			dir = dir.Parent;
 		var ds = new dsSys();
-		ds.ReadXml(Path.Combine(dir.FullName, "002_elvalia", "setupdata.xml"));
+		ds.ReadXml(Path.Combine(dir.FullName, "elvalia", "setupdata.xml"));
 		return ds;
 	}
 
