@@ -103,10 +103,10 @@ namespace ComIO
             PortNum = 1;
             BaudRate = 9600;
             ByteSize = 8;
-            Parity = (int) 0;
-            StopBits = (int) 0;
+            Parity = 0;
+            StopBits = 0;
             fBinary = 1;
-            fParity = (int) 0;
+            fParity = 0;
             iCommEvent = 0;
             cPort = "COM1";
             iInputLen = 0;
@@ -138,12 +138,9 @@ namespace ComIO
             unsafe
             {
                 bool bResult;
-                uint iTemp1, iTemp2;
-                iTemp1 = (uint)iInQueue;
-                iTemp2 = (uint)iOutQueue;
                 // SetupComm returns zero on failure, so nonzero maps to true; GetError gives the
                 // reason.
-                if (Module.SetupComm(this.hComm, iTemp1, iTemp2) == 0)
+                if (Module.SetupComm(this.hComm, (uint)iInQueue, (uint)iOutQueue) == 0)
                 {
                     bResult = false;
                 }
@@ -178,16 +175,9 @@ namespace ComIO
 
         public int GetError()
         {
-            int iErrCode;
-            unsafe
-            {
-                uint oError;
-                // GetLastError reads the last Win32 error of the calling thread, so it must be
-                // called on the same thread right after the failing call.
-                oError = GetLastError();
-                iErrCode =(int) oError;
-            }
-            return iErrCode;
+            // GetLastError reads the last Win32 error of the calling thread, so it must be
+            // called on the same thread right after the failing call.
+            return (int)GetLastError();
         }
         #endregion
 
@@ -332,10 +322,7 @@ namespace ComIO
             {
                 // A handle of -1 means nothing is open, so CloseHandle is skipped; the handle is
                 // then marked -1 and Opened is cleared either way.
-                if (this.hComm == (void*)-1)
-                {
-                }
-                else
+                if (this.hComm != (void*)-1)
                 {
                     CloseHandle(hComm);
                     hComm = (void*)-1;
@@ -348,10 +335,7 @@ namespace ComIO
         {
             unsafe
             {
-                if (this.hComm == (void*)-1)
-                {
-                }
-                else
+                if (this.hComm != (void*)-1)
                 {
                     CloseHandle(hComm);
                     hComm = (void*)-1;
@@ -423,7 +407,7 @@ namespace ComIO
                                         0); // no template  
                     // The handle value -1 is the Win32 INVALID_HANDLE_VALUE, returned when the
                     // device node is missing or already opened elsewhere.
-                    if ((int)pTcom != -1)
+                    if (pTcom != (void*)-1)
                     {
                         i = i + 1;
                         oComs[i] = cPortStr;
@@ -575,7 +559,7 @@ namespace ComIO
                 // reads as 0.
                 int iTemp;
                 iTemp = 0;
-                if (iCommEvent == 1)
+                if (iCommEvent == EV_RXCHAR)
                 {
                     iTemp = 2;
                 }
@@ -627,51 +611,48 @@ namespace ComIO
             set
             {
                 cSettings = value;
-                string cTemp1;
+                string cField;
 
                 char[] tChar={','};
-                string[] cTemp;
-                string cSource=cSettings;
-                string cSrc;
-                cSrc=cSource;
+                string[] cFields;
                 
-                cTemp = cSrc.Split(tChar);
+                cFields = cSettings.Split(tChar);
                 
                 // Only a string with exactly four comma-separated fields is parsed; any other
                 // count resets all four values to 9600, N, 8, 1.
-                if (cTemp.Length == 4)
+                if (cFields.Length == 4)
                 {
                     try
                     {
                         // A baud field that does not parse as an integer falls back to 9600
                         // instead of raising, so a bad setting never leaves BaudRate unchanged.
-                        BaudRate = Convert.ToInt32(cTemp[0]); ;
+                        BaudRate = Convert.ToInt32(cFields[0]);
                     }
                     catch (System.Exception)
                     {
                         BaudRate = 9600;
                     }
-                    cTemp1 = Convert.ToString(cTemp[1]);
-                    cTemp1 = cTemp1.ToUpper();
+                    cField = cFields[1];
+                    cField = cField.ToUpper();
                     // Parity letters map to 0 to 4 in the order N, O, E, M, S, which matches the
                     // Win32 DCB parity codes; any other letter becomes 0.
-                    if (cTemp1.Equals( "N"))
+                    if (cField.Equals( "N"))
                     {
                         Parity = 0;
                     }
-                    else if (cTemp1.Equals( "O"))
+                    else if (cField.Equals( "O"))
                     {
                         Parity = 1;
                     }
-                    else if (cTemp1.Equals( "E"))
+                    else if (cField.Equals( "E"))
                     {
                         Parity = 2;
                     }
-                    else if (cTemp1.Equals( "M"))
+                    else if (cField.Equals( "M"))
                     {
                         Parity = 3;
                     }
-                    else if (cTemp1 .Equals( "S"))
+                    else if (cField .Equals( "S"))
                     {
                         Parity = 4;
                     }
@@ -682,25 +663,25 @@ namespace ComIO
 
                     try
                     {
-                        ByteSize = Convert.ToInt32(cTemp[2]);
+                        ByteSize = Convert.ToInt32(cFields[2]);
                     }
                     catch (System.Exception)
                     {
                         ByteSize = 8;
                     }
-                    cTemp1 = Convert.ToString(cTemp[3]);
+                    cField = cFields[3];
 
                     // Stop-bit text maps to the DCB codes 0, 1 and 2 for "1", "1.5" and "2"; the
                     // text must match exactly, so "1.0" becomes 0.
-                    if (cTemp1 .Equals( "1"))
+                    if (cField .Equals( "1"))
                     {
                         StopBits = 0;
                     }
-                    else if (cTemp1 .Equals( "1.5"))
+                    else if (cField .Equals( "1.5"))
                     {
                         StopBits = 1;
                     }
-                    else if (cTemp1.Equals( "2"))
+                    else if (cField.Equals( "2"))
                     {
                         StopBits = 2;
                     }
@@ -722,52 +703,52 @@ namespace ComIO
             // "9600,N,8,1" set in comes back as "9600,n,8,1".
             get
             {
-                string cTemp, cTemp1;
-                cTemp = this.BaudRate.ToString();
+                string cBaudRate, cParity;
+                cBaudRate = this.BaudRate.ToString();
 
 
-                cTemp1 = "n";
+                cParity = "n";
                 if (Parity == 0)
                 {
-                    cTemp1 = "n";
+                    cParity = "n";
                 }
                 else if (Parity == 1)
                 {
-                    cTemp1 = "o";
+                    cParity = "o";
                 }
                 else if (Parity == 2)
                 {
-                    cTemp1 = "e";
+                    cParity = "e";
                 }
                 else if (Parity == 3)
                 {
-                    cTemp1 = "m";
+                    cParity = "m";
                 }
                 else if (Parity == 4)
                 {
-                    cTemp1 = "s";
+                    cParity = "s";
                 }
 
 
-                string cTemp2, cTemp3;
-                cTemp2 = ByteSize.ToString();
-                cTemp3 = "1";
+                string cByteSize, cStopBits;
+                cByteSize = ByteSize.ToString();
+                cStopBits = "1";
                 if (StopBits == 0)
                 {
-                    cTemp3 = "1";
+                    cStopBits = "1";
                 }
                 if (StopBits == 1)
                 {
-                    cTemp3 = "1.5";
+                    cStopBits = "1.5";
                 }
                 if (StopBits == 2)
                 {
-                    cTemp3 = "2";
+                    cStopBits = "2";
                 }
 
-                cSettings = cTemp + "," + cTemp1;
-                cSettings = cSettings + "," + cTemp2;
-                cSettings = cSettings + "," + cTemp3;
+                cSettings = cBaudRate + "," + cParity;
+                cSettings = cSettings + "," + cByteSize;
+                cSettings = cSettings + "," + cStopBits;
                 return cSettings;
 
 
@@ -783,13 +764,13 @@ namespace ComIO
         /// run at the same time as another synchronized call on the same port.
         /// </summary>
         [MethodImpl(MethodImplOptions.Synchronized)]
-        protected void raise_OnComm(object i1, EventArgs i2)
+        protected void raise_OnComm(object sender, EventArgs e)
         {
             // Firing is skipped when nobody has subscribed, so calling OnComm with no handlers
             // never throws.
             if (OnComm != null)
             {
-                OnComm(i1, i2);
+                OnComm(sender, e);
             }
         }
         #endregion

@@ -11,38 +11,38 @@ namespace ComIO
     internal class Module
     {
         [DllImport("kernel32.dll")]
-        public unsafe static extern int GetCommModemStatus(void* p0, uint* p1);
+        public unsafe static extern int GetCommModemStatus(void* hFile, uint* lpModemStat);
         [DllImport("kernel32.dll")]
-        public unsafe static extern int SetupComm(void* p0, uint p1, uint p2);
+        public unsafe static extern int SetupComm(void* hFile, uint dwInQueue, uint dwOutQueue);
         [DllImport("kernel32.dll")]
-        public unsafe static extern int ClearCommError(void* p0, uint* p1, _COMSTAT* p2);
+        public unsafe static extern int ClearCommError(void* hFile, uint* lpErrors, _COMSTAT* lpStat);
         [DllImport("kernel32.dll")]
-        public unsafe static extern int ClearCommBreak(void* p0);
+        public unsafe static extern int ClearCommBreak(void* hFile);
         [DllImport("kernel32.dll")]
-        public unsafe static extern int SetCommMask(void* p0, uint p1);
+        public unsafe static extern int SetCommMask(void* hFile, uint dwEvtMask);
         [DllImport("kernel32.dll")]
-        public unsafe static extern int GetCommMask(void* p0, uint* p1);
+        public unsafe static extern int GetCommMask(void* hFile, uint* lpEvtMask);
         [DllImport("kernel32.dll")]
-        public unsafe static extern int PurgeComm(void* p0, uint p1);
+        public unsafe static extern int PurgeComm(void* hFile, uint dwFlags);
         [DllImport("kernel32.dll")]
-        public unsafe static extern int FlushFileBuffers(void* p0);
+        public unsafe static extern int FlushFileBuffers(void* hFile);
         [DllImport("kernel32.dll")]
-        public unsafe static extern int GetOverlappedResult(void* p0, _OVERLAPPED* p1, uint* p2, int p3);
+        public unsafe static extern int GetOverlappedResult(void* hFile, _OVERLAPPED* lpOverlapped, uint* lpNumberOfBytesTransferred, int bWait);
         [DllImport("kernel32.dll")]
-        public unsafe static extern int ReadFile(void* p0, void* p1, uint p2, uint* p3, _OVERLAPPED* p4);
+        public unsafe static extern int ReadFile(void* hFile, void* lpBuffer, uint nNumberOfBytesToRead, uint* lpNumberOfBytesRead, _OVERLAPPED* lpOverlapped);
         [DllImport("kernel32.dll")]
-        public unsafe static extern int WriteFile(void* p0, void* p1, uint p2, uint* p3, _OVERLAPPED* p4);
+        public unsafe static extern int WriteFile(void* hFile, void* lpBuffer, uint nNumberOfBytesToWrite, uint* lpNumberOfBytesWritten, _OVERLAPPED* lpOverlapped);
         [DllImport("kernel32.dll")]
-        public unsafe static extern uint WaitForSingleObject(void* p0, uint p1);
+        public unsafe static extern uint WaitForSingleObject(void* hHandle, uint dwMilliseconds);
         [DllImport("kernel32.dll")]
-        public unsafe static extern int WaitCommEvent(void* p0, uint* p1, _OVERLAPPED* p2);
+        public unsafe static extern int WaitCommEvent(void* hFile, uint* lpEvtMask, _OVERLAPPED* lpOverlapped);
         [DllImport("kernel32.dll")]
-        public unsafe static extern int ResetEvent(void* p0);
+        public unsafe static extern int ResetEvent(void* hEvent);
         /// <summary>
         /// Used for the overlapped event handles; the two int arguments are the manual-reset and
         /// initial-state flags, where nonzero means true.
         /// </summary>
         [DllImport("kernel32.dll")]
-        public unsafe static extern void* CreateEventA(_SECURITY_ATTRIBUTES* p0, int p1, int p2, sbyte* p3);
+        public unsafe static extern void* CreateEventA(_SECURITY_ATTRIBUTES* lpEventAttributes, int bManualReset, int bInitialState, sbyte* lpName);
     }
 }
