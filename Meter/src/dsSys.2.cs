@@ -13,7 +13,7 @@ namespace Meter {
         [System.Diagnostics.DebuggerStepThrough()]
         public partial class dtComboDataDataTable : System.Data.DataTable, System.Collections.IEnumerable {
             /// <summary>
-            /// Handlers are kept in the dv field. Delegate.Combine with a null field just returns
+            /// Handlers are kept in the dtComboDataRowDeletingEvent field. Delegate.Combine with a null field just returns
             /// the new handler, so the first subscription needs no special case.
             /// </summary>
             public event dtComboDataRowChangeEventHandler dtComboDataRowDeleting {
@@ -21,12 +21,12 @@ namespace Meter {
                     // Combine makes a new delegate each time, so code that is invoking the old
                     // list at that moment keeps it unchanged. This add is not synchronized, so two
                     // threads subscribing at once can lose one handler.
-                    this.dv = ((dtComboDataRowChangeEventHandler)(System.Delegate.Combine(this.dv, value)));
+                    this.dtComboDataRowDeletingEvent = ((dtComboDataRowChangeEventHandler)(System.Delegate.Combine(this.dtComboDataRowDeletingEvent, value)));
                 }
                 remove {
                     // Delegate.Remove returns null once the last handler is gone, so any code
-                    // raising this event must check dv for null before invoking it.
-                    this.dv = ((dtComboDataRowChangeEventHandler)(System.Delegate.Remove(this.dv, value)));
+                    // raising this event must check dtComboDataRowDeletingEvent for null before invoking it.
+                    this.dtComboDataRowDeletingEvent = ((dtComboDataRowChangeEventHandler)(System.Delegate.Remove(this.dtComboDataRowDeletingEvent, value)));
                 }
             }
         }

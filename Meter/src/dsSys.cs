@@ -18,11 +18,11 @@ namespace Meter {
             public event dtTypeRowChangeEventHandler dtTypeRowChanged {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.bx = ((dtTypeRowChangeEventHandler)(System.Delegate.Combine(this.bx, value)));
+                    this.dtTypeRowChangedEvent = ((dtTypeRowChangeEventHandler)(System.Delegate.Combine(this.dtTypeRowChangedEvent, value)));
                 }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.bx = ((dtTypeRowChangeEventHandler)(System.Delegate.Remove(this.bx, value)));
+                    this.dtTypeRowChangedEvent = ((dtTypeRowChangeEventHandler)(System.Delegate.Remove(this.dtTypeRowChangedEvent, value)));
                 }
             }
             /// <summary>
@@ -31,61 +31,61 @@ namespace Meter {
             /// until every handler has returned.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            protected void raise_dtTypeRowChanged(object i1, dsSys.dtTypeRowChangeEvent i2) {
-                if ((this.bx != null)) {
-                    this.bx(i1, i2);
+            protected void raise_dtTypeRowChanged(object sender, dsSys.dtTypeRowChangeEvent e) {
+                if ((this.dtTypeRowChangedEvent != null)) {
+                    this.dtTypeRowChangedEvent(sender, e);
                 }
             }
             public event dtTypeRowChangeEventHandler dtTypeRowChanging {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.bz = ((dtTypeRowChangeEventHandler)(System.Delegate.Combine(this.bz, value)));
+                    this.dtTypeRowChangingEvent = ((dtTypeRowChangeEventHandler)(System.Delegate.Combine(this.dtTypeRowChangingEvent, value)));
                 }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.bz = ((dtTypeRowChangeEventHandler)(System.Delegate.Remove(this.bz, value)));
+                    this.dtTypeRowChangingEvent = ((dtTypeRowChangeEventHandler)(System.Delegate.Remove(this.dtTypeRowChangingEvent, value)));
                 }
             }
             /// <summary>
             /// Same locking as raise_dtTypeRowChanged. Only this method fires dtTypeRowChanging
-            /// through the bz field.
+            /// through the dtTypeRowChangingEvent field.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            protected void raise_dtTypeRowChanging(object i1, dsSys.dtTypeRowChangeEvent i2) {
-                if ((this.bz != null)) {
-                    this.bz(i1, i2);
+            protected void raise_dtTypeRowChanging(object sender, dsSys.dtTypeRowChangeEvent e) {
+                if ((this.dtTypeRowChangingEvent != null)) {
+                    this.dtTypeRowChangingEvent(sender, e);
                 }
             }
             public event dtTypeRowChangeEventHandler dtTypeRowDeleted {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.ca = ((dtTypeRowChangeEventHandler)(System.Delegate.Combine(this.ca, value)));
+                    this.dtTypeRowDeletedEvent = ((dtTypeRowChangeEventHandler)(System.Delegate.Combine(this.dtTypeRowDeletedEvent, value)));
                 }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.ca = ((dtTypeRowChangeEventHandler)(System.Delegate.Remove(this.ca, value)));
+                    this.dtTypeRowDeletedEvent = ((dtTypeRowChangeEventHandler)(System.Delegate.Remove(this.dtTypeRowDeletedEvent, value)));
                 }
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            protected void raise_dtTypeRowDeleted(object i1, dsSys.dtTypeRowChangeEvent i2) {
-                if ((this.ca != null)) {
-                    this.ca(i1, i2);
+            protected void raise_dtTypeRowDeleted(object sender, dsSys.dtTypeRowChangeEvent e) {
+                if ((this.dtTypeRowDeletedEvent != null)) {
+                    this.dtTypeRowDeletedEvent(sender, e);
                 }
             }
             public event dtTypeRowChangeEventHandler dtTypeRowDeleting {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.cb = ((dtTypeRowChangeEventHandler)(System.Delegate.Combine(this.cb, value)));
+                    this.dtTypeRowDeletingEvent = ((dtTypeRowChangeEventHandler)(System.Delegate.Combine(this.dtTypeRowDeletingEvent, value)));
                 }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.cb = ((dtTypeRowChangeEventHandler)(System.Delegate.Remove(this.cb, value)));
+                    this.dtTypeRowDeletingEvent = ((dtTypeRowChangeEventHandler)(System.Delegate.Remove(this.dtTypeRowDeletingEvent, value)));
                 }
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            protected void raise_dtTypeRowDeleting(object i1, dsSys.dtTypeRowChangeEvent i2) {
-                if ((this.cb != null)) {
-                    this.cb(i1, i2);
+            protected void raise_dtTypeRowDeleting(object sender, dsSys.dtTypeRowChangeEvent e) {
+                if ((this.dtTypeRowDeletingEvent != null)) {
+                    this.dtTypeRowDeletingEvent(sender, e);
                 }
             }
         }
@@ -550,30 +550,30 @@ namespace Meter {
             /// the same events without taking this lock.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            protected void raise_dtLampRowChanged(object i1, dtLampRowChangeEvent i2) {
+            protected void raise_dtLampRowChanged(object sender, dtLampRowChangeEvent e) {
                 if ((this.dtLampRowChanged != null)) {
-                    this.dtLampRowChanged(i1, i2);
+                    this.dtLampRowChanged(sender, e);
                 }
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            protected void raise_dtLampRowChanging(object i1, dtLampRowChangeEvent i2) {
+            protected void raise_dtLampRowChanging(object sender, dtLampRowChangeEvent e) {
                 if ((this.dtLampRowChanging != null)) {
-                    this.dtLampRowChanging(i1, i2);
+                    this.dtLampRowChanging(sender, e);
                 }
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            protected void raise_dtLampRowDeleted(object i1, dtLampRowChangeEvent i2) {
+            protected void raise_dtLampRowDeleted(object sender, dtLampRowChangeEvent e) {
                 if ((this.dtLampRowDeleted != null)) {
-                    this.dtLampRowDeleted(i1, i2);
+                    this.dtLampRowDeleted(sender, e);
                 }
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            protected void raise_dtLampRowDeleting(object i1, dtLampRowChangeEvent i2) {
+            protected void raise_dtLampRowDeleting(object sender, dtLampRowChangeEvent e) {
                 if ((this.dtLampRowDeleting != null)) {
-                    this.dtLampRowDeleting(i1, i2);
+                    this.dtLampRowDeleting(sender, e);
                 }
             }
         }
