@@ -1142,5 +1142,3 @@ namespace Meter {
             }
     }
 }
-
-#pragma warning restore 1591

@@ -3,8 +3,7 @@ namespace Meter {
         public partial class dtAdrRow : global::System.Data.DataRow {
             public string controller_type {
                 get {
-                    string r = ((string)(this[this.tabledtAdr.controller_typeColumn]));
-                    return r;
+                    return ((string)(this[this.tabledtAdr.controller_typeColumn]));
                 }
                 set {
                     this[this.tabledtAdr.controller_typeColumn] = value;
@@ -13,8 +12,7 @@ namespace Meter {
             public string cDynamicUnit {
                 get {
                     try {
-                        string r = ((string)(this[this.tabledtAdr.cDynamicUnitColumn]));
-                        return r;
+                        return ((string)(this[this.tabledtAdr.cDynamicUnitColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
@@ -27,8 +25,7 @@ namespace Meter {
             public string cDynamicValue {
                 get {
                     try {
-                        string r = ((string)(this[this.tabledtAdr.cDynamicValueColumn]));
-                        return r;
+                        return ((string)(this[this.tabledtAdr.cDynamicValueColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
@@ -73,8 +70,7 @@ namespace Meter {
             public string cDisplayControl {
                 get {
                     try {
-                        string r = ((string)(this[this.tabledtAdr.cDisplayControlColumn]));
-                        return r;
+                        return ((string)(this[this.tabledtAdr.cDisplayControlColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
@@ -87,8 +83,7 @@ namespace Meter {
             public string cType1 {
                 get {
                     try {
-                        string r = ((string)(this[this.tabledtAdr.cType1Column]));
-                        return r;
+                        return ((string)(this[this.tabledtAdr.cType1Column]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
@@ -101,8 +96,7 @@ namespace Meter {
             public string cReadonly {
                 get {
                     try {
-                        string r = ((string)(this[this.tabledtAdr.cReadonlyColumn]));
-                        return r;
+                        return ((string)(this[this.tabledtAdr.cReadonlyColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
@@ -115,8 +109,7 @@ namespace Meter {
             public string cBfb {
                 get {
                     try {
-                        string r = ((string)(this[this.tabledtAdr.cBfbColumn]));
-                        return r;
+                        return ((string)(this[this.tabledtAdr.cBfbColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
@@ -129,8 +122,7 @@ namespace Meter {
             public string cBfbBzItem {
                 get {
                     try {
-                        string r = ((string)(this[this.tabledtAdr.cBfbBzItemColumn]));
-                        return r;
+                        return ((string)(this[this.tabledtAdr.cBfbBzItemColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
@@ -164,8 +156,7 @@ namespace Meter {
             public string cSubItem {
                 get {
                     try {
-                        string r = ((string)(this[this.tabledtAdr.cSubItemColumn]));
-                        return r;
+                        return ((string)(this[this.tabledtAdr.cSubItemColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
@@ -178,8 +169,7 @@ namespace Meter {
             public string cGroup {
                 get {
                     try {
-                        string r = ((string)(this[this.tabledtAdr.cGroupColumn]));
-                        return r;
+                        return ((string)(this[this.tabledtAdr.cGroupColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
@@ -491,8 +481,7 @@ namespace Meter {
 
             public string controller_type {
                 get {
-                    string r = ((string)(this[this.tabledtDynamic.controller_typeColumn]));
-                    return r;
+                    return ((string)(this[this.tabledtDynamic.controller_typeColumn]));
                 }
                 set {
                     this[this.tabledtDynamic.controller_typeColumn] = value;
@@ -501,8 +490,7 @@ namespace Meter {
 
             public string cCodeS {
                 get {
-                    string r = ((string)(this[this.tabledtDynamic.cCodeSColumn]));
-                    return r;
+                    return ((string)(this[this.tabledtDynamic.cCodeSColumn]));
                 }
                 set {
                     this[this.tabledtDynamic.cCodeSColumn] = value;
@@ -524,8 +512,7 @@ namespace Meter {
             public string cUnit {
                 get {
                     try {
-                        string r = ((string)(this[this.tabledtDynamic.cUnitColumn]));
-                        return r;
+                        return ((string)(this[this.tabledtDynamic.cUnitColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
@@ -551,8 +538,7 @@ namespace Meter {
             public string cMeterType {
                 get {
                     try {
-                        string r = ((string)(this[this.tabledtDynamic.cMeterTypeColumn]));
-                        return r;
+                        return ((string)(this[this.tabledtDynamic.cMeterTypeColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
@@ -627,8 +613,7 @@ namespace Meter {
             public string cDynamicUnit {
                 get {
                     try {
-                        string r = ((string)(this[this.tabledtDynamic.cDynamicUnitColumn]));
-                        return r;
+                        return ((string)(this[this.tabledtDynamic.cDynamicUnitColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
@@ -649,8 +634,7 @@ namespace Meter {
             public string cDynamicValue {
                 get {
                     try {
-                        string r = ((string)(this[this.tabledtDynamic.cDynamicValueColumn]));
-                        return r;
+                        return ((string)(this[this.tabledtDynamic.cDynamicValueColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
@@ -682,8 +666,7 @@ namespace Meter {
             public string cLcControl {
                 get {
                     try {
-                        string r = ((string)(this[this.tabledtDynamic.cLcControlColumn]));
-                        return r;
+                        return ((string)(this[this.tabledtDynamic.cLcControlColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("无法获取值，因为它是 DBNull。", e);
