@@ -52,7 +52,7 @@ namespace Meter
 
 	    public bool bEN;
 	    private System.Windows.Forms.BindingManagerBase myBindingBase;
-		private System.Data.DataView dr;
+		private System.Data.DataView dvComboData;
 		
 	    public frmComboData()
 		{
@@ -203,26 +203,26 @@ namespace Meter
 	    {
 	    
 	        System.Data.DataRowView nRow = null;
-	        this.dr = dsSys1.dtComboData.DefaultView;
+	        this.dvComboData = dsSys1.dtComboData.DefaultView;
 	        // Find in btnnew searches on the sort key, so this sort must stay on iComboDataId.
-	        dr.Sort = "iComboDataId";
+	        dvComboData.Sort = "iComboDataId";
 	        // Deleted rows are left out of this filter, so a row vanishes from the grid as soon as
 	        // it is deleted, while Undo can still bring it back until the next AcceptChanges.
-	        dr.RowStateFilter = System.Data.DataViewRowState.Unchanged  |  System.Data.DataViewRowState.ModifiedCurrent  |  System.Data.DataViewRowState.Added;
-	        this.dataGrid1.DataSource = dr ;
+	        dvComboData.RowStateFilter = System.Data.DataViewRowState.Unchanged  |  System.Data.DataViewRowState.ModifiedCurrent  |  System.Data.DataViewRowState.Added;
+	        this.dataGrid1.DataSource = dvComboData ;
 	        
-	        this.myBindingBase = this.BindingContext[dr];
-	        this.textBox0.DataBindings.Add( new System.Windows.Forms.Binding("Text", dr, "iComboDataId") );
-	        this.textBox1.DataBindings.Add( new System.Windows.Forms.Binding("Text", dr, "cText") );
-	        this.textBox2.DataBindings.Add( new System.Windows.Forms.Binding("Text", dr, "cTextEn") );
-	        this.textBox3.DataBindings.Add( new System.Windows.Forms.Binding("Text", dr, "cTextBig") );
+	        this.myBindingBase = this.BindingContext[dvComboData];
+	        this.textBox0.DataBindings.Add( new System.Windows.Forms.Binding("Text", dvComboData, "iComboDataId") );
+	        this.textBox1.DataBindings.Add( new System.Windows.Forms.Binding("Text", dvComboData, "cText") );
+	        this.textBox2.DataBindings.Add( new System.Windows.Forms.Binding("Text", dvComboData, "cTextEn") );
+	        this.textBox3.DataBindings.Add( new System.Windows.Forms.Binding("Text", dvComboData, "cTextBig") );
 	        // The form opens read-only. Edit or New unlocks it, and Save locks it again.
 	        this.makeedit( true );
 	        // A negative position means the view is empty. A blank row is added so the bound text
 	        // boxes have a current row.
 	        if ((this.myBindingBase.Position < 0))
 	        {
-	            nRow = ((System.Data.DataRowView)(dr.AddNew()));
+	            nRow = ((System.Data.DataRowView)(dvComboData.AddNew()));
 	            // Empty strings keep the text columns from being null in the new row.
 	            nRow[ "cTextBig" ] = "";
 	            nRow[ "cText" ] = "";
@@ -359,7 +359,7 @@ namespace Meter
 	        System.Data.DataRowView nRow = null;
 	        myBindingBase.EndCurrentEdit();
 	        this.dsSys1.dtComboData.AcceptChanges();
-			nRow = ((System.Data.DataRowView)(dr.AddNew()));
+			nRow = ((System.Data.DataRowView)(dvComboData.AddNew()));
 	        nRow[ "cText" ] = "";
 	        nRow[ "cTextEn" ] = "";
 	        nRow[ "cTextBig" ] = "";
@@ -367,7 +367,7 @@ namespace Meter
 	        this.makeedit( false );
 	        // Find returns -1 if the id is not in the view. This depends on the new row already
 	        // having an iComboDataId.
-	        myBindingBase.Position = dr.Find(nRow["iComboDataId"]);
+	        myBindingBase.Position = dvComboData.Find(nRow["iComboDataId"]);
 	    }
 	    
 

@@ -104,7 +104,7 @@ namespace Meter
 		private System.Windows.Forms.Label label18;
 
 		private System.Windows.Forms.BindingManagerBase myBindingBase;
-		private DataView			dr;
+		private DataView			dvAddress;
 
 		public frmController()
 		{
@@ -503,50 +503,50 @@ namespace Meter
 		{
 			// The view, not the table, is the binding source for the grid, every control and the
 			// currency manager, so they all share one position; sorting on controller_type is what
-			// lets dr.Find look rows up by that key in btnnew.
-			dr = dsSys1.data_address.DefaultView;
-			dr.Sort = "controller_type"; 
+			// lets dvAddress.Find look rows up by that key in btnnew.
+			dvAddress = dsSys1.data_address.DefaultView;
+			dvAddress.Sort = "controller_type"; 
 
-			dataGrid1.DataSource = dr;
+			dataGrid1.DataSource = dvAddress;
 
-			myBindingBase = this.BindingContext[dr];
+			myBindingBase = this.BindingContext[dvAddress];
 			
             // Runs before any control is bound, because a NumericUpDown bound on Value cannot show
             // a DBNull cell; each empty address column becomes 0, adrDateTime becomes 4131 and
             // cDtFormat becomes "HEX".
             doerror();   //dataset error null
 			//Textbox
-			this.textBox1.DataBindings.Add(new Binding("Text", dr, "controller_type"));
+			this.textBox1.DataBindings.Add(new Binding("Text", dvAddress, "controller_type"));
 
-            this.numericUpDown11.DataBindings.Add(new Binding("Value", dr, "adrJks"));
-            this.numericUpDown12.DataBindings.Add(new Binding("Value", dr, "adrJke"));
-            this.numericUpDown13.DataBindings.Add(new Binding("Value", dr, "adrJks1"));
-            this.numericUpDown14.DataBindings.Add(new Binding("Value", dr, "adrJke1"));
-            this.numericUpDown15.DataBindings.Add(new Binding("Value", dr, "adrJks2"));
-            this.numericUpDown16.DataBindings.Add(new Binding("Value", dr, "adrJke2"));
+            this.numericUpDown11.DataBindings.Add(new Binding("Value", dvAddress, "adrJks"));
+            this.numericUpDown12.DataBindings.Add(new Binding("Value", dvAddress, "adrJke"));
+            this.numericUpDown13.DataBindings.Add(new Binding("Value", dvAddress, "adrJks1"));
+            this.numericUpDown14.DataBindings.Add(new Binding("Value", dvAddress, "adrJke1"));
+            this.numericUpDown15.DataBindings.Add(new Binding("Value", dvAddress, "adrJks2"));
+            this.numericUpDown16.DataBindings.Add(new Binding("Value", dvAddress, "adrJke2"));
 
-            this.numericUpDown1.DataBindings.Add(new Binding("Value", dr, "adrSets"));
-            this.numericUpDown2.DataBindings.Add(new Binding("Value", dr, "adrSete"));
-            this.numericUpDown3.DataBindings.Add(new Binding("Value", dr, "adrSets1"));
-            this.numericUpDown4.DataBindings.Add(new Binding("Value", dr, "adrSete1"));
-            this.numericUpDown5.DataBindings.Add(new Binding("Value", dr, "adrSets2"));
-            this.numericUpDown6.DataBindings.Add(new Binding("Value", dr, "adrSete2"));
+            this.numericUpDown1.DataBindings.Add(new Binding("Value", dvAddress, "adrSets"));
+            this.numericUpDown2.DataBindings.Add(new Binding("Value", dvAddress, "adrSete"));
+            this.numericUpDown3.DataBindings.Add(new Binding("Value", dvAddress, "adrSets1"));
+            this.numericUpDown4.DataBindings.Add(new Binding("Value", dvAddress, "adrSete1"));
+            this.numericUpDown5.DataBindings.Add(new Binding("Value", dvAddress, "adrSets2"));
+            this.numericUpDown6.DataBindings.Add(new Binding("Value", dvAddress, "adrSete2"));
 
-            this.numericUpDown21.DataBindings.Add(new Binding("Value", dr, "adrAdjs"));
-            this.numericUpDown22.DataBindings.Add(new Binding("Value", dr, "adrAdje"));
-            this.numericUpDown23.DataBindings.Add(new Binding("Value", dr, "adrAdjs1"));
-            this.numericUpDown24.DataBindings.Add(new Binding("Value", dr, "adrAdje1"));
-            this.numericUpDown25.DataBindings.Add(new Binding("Value", dr, "adrAdjs2"));
-            this.numericUpDown26.DataBindings.Add(new Binding("Value", dr, "adrAdje2"));
+            this.numericUpDown21.DataBindings.Add(new Binding("Value", dvAddress, "adrAdjs"));
+            this.numericUpDown22.DataBindings.Add(new Binding("Value", dvAddress, "adrAdje"));
+            this.numericUpDown23.DataBindings.Add(new Binding("Value", dvAddress, "adrAdjs1"));
+            this.numericUpDown24.DataBindings.Add(new Binding("Value", dvAddress, "adrAdje1"));
+            this.numericUpDown25.DataBindings.Add(new Binding("Value", dvAddress, "adrAdjs2"));
+            this.numericUpDown26.DataBindings.Add(new Binding("Value", dvAddress, "adrAdje2"));
 
-            this.numericUpDown7.DataBindings.Add(new Binding("Text", dr, "idaddress"));
-            this.numericUpDown8.DataBindings.Add(new Binding("Text", dr, "csno"));
-            this.numericUpDown9.DataBindings.Add(new Binding("Text", dr, "iRlen"));
-            this.numericUpDown10.DataBindings.Add(new Binding("Text", dr, "iWlen"));
-            this.numericUpDown17.DataBindings.Add(new Binding("Value", dr, "adrDateTime"));
+            this.numericUpDown7.DataBindings.Add(new Binding("Text", dvAddress, "idaddress"));
+            this.numericUpDown8.DataBindings.Add(new Binding("Text", dvAddress, "csno"));
+            this.numericUpDown9.DataBindings.Add(new Binding("Text", dvAddress, "iRlen"));
+            this.numericUpDown10.DataBindings.Add(new Binding("Text", dvAddress, "iWlen"));
+            this.numericUpDown17.DataBindings.Add(new Binding("Value", dvAddress, "adrDateTime"));
 
-            this.comboBox1.DataBindings.Add(new Binding("Text", dr, "cmodbus"));
-            this.comboBox2.DataBindings.Add(new Binding("Text", dr, "cDtFormat"));
+            this.comboBox1.DataBindings.Add(new Binding("Text", dvAddress, "cmodbus"));
+            this.comboBox2.DataBindings.Add(new Binding("Text", dvAddress, "cDtFormat"));
 			
 			// An empty table leaves the position at -1, so a first row is added at once and the
 			// bound controls always have a current row to show.
@@ -591,7 +591,7 @@ namespace Meter
 		}
 		private void doerror()
 		{
-			foreach (DataRowView drRow in dr)
+			foreach (DataRowView drRow in dvAddress)
 			{
 				if(drRow["adrJks"]== System.DBNull.Value)
 					drRow["adrJks"] = 0;
@@ -781,13 +781,13 @@ namespace Meter
 			myBindingBase.EndCurrentEdit();
 			dsSys1.data_address.AcceptChanges();
 
-			drNew = dr.AddNew();
+			drNew = dvAddress.AddNew();
 			
 			// Finds the smallest whole number not yet used as a controller_type, so new keys stay
 			// unique. With types "1", "2" and "4", it picks "3". Find matches the sort key as
 			// text, so a type such as "01" does not block 1.
 			int i = 1;
-			while (dr.Find(i.ToString())>=0)
+			while (dvAddress.Find(i.ToString())>=0)
 			{
 				i = i +1;
 			}
@@ -837,7 +837,7 @@ namespace Meter
 			makeedit(false);
 			// The view is sorted, so the new row's index is looked up by its key instead of being
 			// taken as the last position.
-			myBindingBase.Position = dr.Find(drNew["controller_type"]);
+			myBindingBase.Position = dvAddress.Find(drNew["controller_type"]);
 		}
 		private void btnsave()
 		{

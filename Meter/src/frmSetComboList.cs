@@ -52,8 +52,8 @@ namespace Meter
         public bool bEN;
 
 		BindingManagerBase myBindingBase; 
-        DataView dr;
-        DataView dr1;
+        DataView dvList;
+        DataView dvComboData;
 
 		public frmSetComboList()
 		{
@@ -210,40 +210,40 @@ namespace Meter
 		}
 
         /// <summary>
-        /// dr is sorted by iComboDataId then iListCode because btnnew calls Find with a two-value
+        /// dvList is sorted by iComboDataId then iListCode because btnnew calls Find with a two-value
         /// key in that order.
         /// </summary>
         private void frmSetComboList_Load(object sender, System.EventArgs e)
         {
-            dr1 = new DataView(dsSys1.dtComboData, "", "iComboDataId", DataViewRowState.CurrentRows);
-            dr = dsSys1.dtList.DefaultView;
-            dr.Sort = "iComboDataId,iListCode";
-            dr.RowStateFilter = DataViewRowState.CurrentRows;
+            dvComboData = new DataView(dsSys1.dtComboData, "", "iComboDataId", DataViewRowState.CurrentRows);
+            dvList = dsSys1.dtList.DefaultView;
+            dvList.Sort = "iComboDataId,iListCode";
+            dvList.RowStateFilter = DataViewRowState.CurrentRows;
 
-            dataGrid1.DataSource = dr;
+            dataGrid1.DataSource = dvList;
             // This manager is shared with the bound controls, so setting Position moves every
             // bound box to that row.
-            myBindingBase = this.BindingContext[dr];
-            this.numericUpDown1.DataBindings.Add(new System.Windows.Forms.Binding("Text", dr, "iListCode"));
-            this.textBox1.DataBindings.Add(new System.Windows.Forms.Binding("Text", dr, "cText"));
-            this.textBox2.DataBindings.Add(new System.Windows.Forms.Binding("Text", dr, "cTextEn"));
-            this.textBox3.DataBindings.Add(new System.Windows.Forms.Binding("Text", dr, "cTextBig"));
+            myBindingBase = this.BindingContext[dvList];
+            this.numericUpDown1.DataBindings.Add(new System.Windows.Forms.Binding("Text", dvList, "iListCode"));
+            this.textBox1.DataBindings.Add(new System.Windows.Forms.Binding("Text", dvList, "cText"));
+            this.textBox2.DataBindings.Add(new System.Windows.Forms.Binding("Text", dvList, "cTextEn"));
+            this.textBox3.DataBindings.Add(new System.Windows.Forms.Binding("Text", dvList, "cTextBig"));
 
             // The box shows the current entry's group but never writes it: it picks the group for New.
-            this.comboBox1.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue",dr, "iComboDataId", false, DataSourceUpdateMode.Never));
-            this.comboBox1.DataSource = dr1;
+            this.comboBox1.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue",dvList, "iComboDataId", false, DataSourceUpdateMode.Never));
+            this.comboBox1.DataSource = dvComboData;
             this.comboBox1.ValueMember = "iComboDataId";
             this.comboBox1.DisplayMember = "cText";
 
             this.numericUpDown1.Leave += new System.EventHandler(this.nud_Leave);
-            dr.ListChanged += new ListChangedEventHandler(this.dr_ListChanged);
+            dvList.ListChanged += new ListChangedEventHandler(this.dvList_ListChanged);
 
             makeedit(true);
             // With no rows, Position is -1 and the bound controls have no current row, so a blank
             // row with list code 1 is added.
             if (this.myBindingBase.Position == -1)
             {
-                System.Data.DataRowView newRow = dr.AddNew();
+                System.Data.DataRowView newRow = dvList.AddNew();
                 newRow["iComboDataId"] = 0;
                 newRow["iListCode"] = 1;
                 newRow["cTextBig"] = "";
@@ -263,7 +263,7 @@ namespace Meter
         /// Mono commits a typed iListCode at once and the row moves in the sorted view; the
         /// position follows it, so the fields typed next go into that entry and not its neighbour.
         /// </summary>
-        private void dr_ListChanged(object sender, ListChangedEventArgs e)
+        private void dvList_ListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemMoved && e.OldIndex == this.myBindingBase.Position)
                 this.myBindingBase.Position = e.NewIndex;
@@ -358,18 +358,18 @@ namespace Meter
             key[0] = this.comboBox1.SelectedValue;
             this.dsSys1.dtList.AcceptChanges();
 			key[1]=i;
-            while ((this.dr.Find(key)) >= 0)
+            while ((this.dvList.Find(key)) >= 0)
             {
 				i=i+1;key[1]=i;
 			}
-            System.Data.DataRowView newrow = this.dr.AddNew();
+            System.Data.DataRowView newrow = this.dvList.AddNew();
             newrow["iComboDataId"] = key[0];
             newrow["iListCode"] = key[1];
 			newrow["cText"]="";newrow["cTextEn"]="";newrow["cTextBig"]="";
             newrow.EndEdit();
             this.makeedit(false);
             // Find returns the row's index in the sorted view, which is also its binding position.
-            this.myBindingBase.Position = this.dr.Find(key);
+            this.myBindingBase.Position = this.dvList.Find(key);
 
 		}
 		/// <summary>

@@ -108,7 +108,7 @@ namespace Meter
         public bool bEN;
         public string controller_type;
         BindingManagerBase myBindingBase;
-        DataView dr;
+        DataView dvDynamic;
 
         public frmSetDynamic()
         {
@@ -120,31 +120,31 @@ namespace Meter
             string lcfilter = "controller_type='" + controller_type + "'";
             string lcname = bEN ? "cNameEn" : "cNameCn";
             // btnnew's two-key Find needs the Sort on code then minimum value.
-            dr = new DataView(dsSys1.dtDynamic, lcfilter, "cCodeS,dValueMin", DataViewRowState.CurrentRows);
-            dataGrid1.DataSource = dr;
-            myBindingBase = BindingContext[dr];
-            textBox7.DataBindings.Add(new Binding("Text", dr, "controller_type"));
-            textBox1.DataBindings.Add(new Binding("Text", dr, "cUnit"));
+            dvDynamic = new DataView(dsSys1.dtDynamic, lcfilter, "cCodeS,dValueMin", DataViewRowState.CurrentRows);
+            dataGrid1.DataSource = dvDynamic;
+            myBindingBase = BindingContext[dvDynamic];
+            textBox7.DataBindings.Add(new Binding("Text", dvDynamic, "controller_type"));
+            textBox1.DataBindings.Add(new Binding("Text", dvDynamic, "cUnit"));
             // Cells a new or shipped rule may leave empty are bound on Text, or shown unchecked.
-            numericUpDown1.DataBindings.Add(new Binding("Text", dr, "dMax"));
-            numericUpDown2.DataBindings.Add(new Binding("Value", dr, "iPoint"));
-            numericUpDown3.DataBindings.Add(new Binding("Value", dr, "dDispRate"));
-            numericUpDown4.DataBindings.Add(new Binding("Text", dr, "dMaxLc"));
-            numericUpDown5.DataBindings.Add(new Binding("Text", dr, "dMinLc"));
-            numericUpDown6.DataBindings.Add(new Binding("Value", dr, "dValueMin"));
-            numericUpDown7.DataBindings.Add(new Binding("Value", dr, "dValueMax"));
-            numericUpDown8.DataBindings.Add(new Binding("Text", dr, "dMin"));
-            numericUpDown9.DataBindings.Add(new Binding("Text", dr, "dInvalidation"));
-            checkBox1.DataBindings.Add(new Binding("Checked", dr, "bSetUnit"));
-            checkBox2.DataBindings.Add(new Binding("Checked", dr, "bSetDispRate"));
-            checkBox3.DataBindings.Add(new Binding("Checked", dr, "bSetMeterType"));
-            checkBox4.DataBindings.Add(new Binding("Checked", dr, "bSetDisplay"));
-            checkBox5.DataBindings.Add(new Binding("Checked", dr, "bDisplay", true, DataSourceUpdateMode.OnValidation, false));
-            checkBox6.DataBindings.Add(new Binding("Checked", dr, "bControlValue", true, DataSourceUpdateMode.OnValidation, false));
-            checkBox7.DataBindings.Add(new Binding("Checked", dr, "bSetLc"));
-            checkBox8.DataBindings.Add(new Binding("Checked", dr, "bControlUnit", true, DataSourceUpdateMode.OnValidation, false));
-            checkBox9.DataBindings.Add(new Binding("Checked", dr, "bControlLc", true, DataSourceUpdateMode.OnValidation, false));
-            comboBox7.DataBindings.Add(new Binding("Text", dr, "cMeterType"));
+            numericUpDown1.DataBindings.Add(new Binding("Text", dvDynamic, "dMax"));
+            numericUpDown2.DataBindings.Add(new Binding("Value", dvDynamic, "iPoint"));
+            numericUpDown3.DataBindings.Add(new Binding("Value", dvDynamic, "dDispRate"));
+            numericUpDown4.DataBindings.Add(new Binding("Text", dvDynamic, "dMaxLc"));
+            numericUpDown5.DataBindings.Add(new Binding("Text", dvDynamic, "dMinLc"));
+            numericUpDown6.DataBindings.Add(new Binding("Value", dvDynamic, "dValueMin"));
+            numericUpDown7.DataBindings.Add(new Binding("Value", dvDynamic, "dValueMax"));
+            numericUpDown8.DataBindings.Add(new Binding("Text", dvDynamic, "dMin"));
+            numericUpDown9.DataBindings.Add(new Binding("Text", dvDynamic, "dInvalidation"));
+            checkBox1.DataBindings.Add(new Binding("Checked", dvDynamic, "bSetUnit"));
+            checkBox2.DataBindings.Add(new Binding("Checked", dvDynamic, "bSetDispRate"));
+            checkBox3.DataBindings.Add(new Binding("Checked", dvDynamic, "bSetMeterType"));
+            checkBox4.DataBindings.Add(new Binding("Checked", dvDynamic, "bSetDisplay"));
+            checkBox5.DataBindings.Add(new Binding("Checked", dvDynamic, "bDisplay", true, DataSourceUpdateMode.OnValidation, false));
+            checkBox6.DataBindings.Add(new Binding("Checked", dvDynamic, "bControlValue", true, DataSourceUpdateMode.OnValidation, false));
+            checkBox7.DataBindings.Add(new Binding("Checked", dvDynamic, "bSetLc"));
+            checkBox8.DataBindings.Add(new Binding("Checked", dvDynamic, "bControlUnit", true, DataSourceUpdateMode.OnValidation, false));
+            checkBox9.DataBindings.Add(new Binding("Checked", dvDynamic, "bControlLc", true, DataSourceUpdateMode.OnValidation, false));
+            comboBox7.DataBindings.Add(new Binding("Text", dvDynamic, "cMeterType"));
             ComboBox[] acb = { comboBox1, comboBox2, comboBox3, comboBox4 };
             string[] acolumn = { "cCodeS", "cLcControl", "cDynamicUnit", "cDynamicValue" };
             for (int i = 0; i < acb.Length; i++)
@@ -153,7 +153,7 @@ namespace Meter
                 acb[i].DataSource = new DataView(dsSys1.dtAdr, lcfilter, "cCode", DataViewRowState.CurrentRows);
                 acb[i].DisplayMember = lcname;
                 acb[i].ValueMember = "cCode";
-                acb[i].DataBindings.Add(new Binding("SelectedValue", dr, acolumn[i]));
+                acb[i].DataBindings.Add(new Binding("SelectedValue", dvDynamic, acolumn[i]));
             }
             if (myBindingBase.Position < 0)
                 btnnew();
@@ -322,14 +322,14 @@ namespace Meter
             DataRowView drv = null;
             myBindingBase.EndCurrentEdit();
             dsSys1.dtDynamic.AcceptChanges();
-            drv = dr.AddNew();
+            drv = dvDynamic.AddNew();
             int i = 1;
             object[] s = new object[2];
             s[1] = i;
             s[0] = "new";
             // Find with two values needs the view sorted on two columns, code then minimum value.
             // Example: with ("new",1) and ("new",2) present, i ends at 3.
-            while (dr.Find(s) >= 0)
+            while (dvDynamic.Find(s) >= 0)
             {
                 i = i + 1;
                 s[1] = i;
@@ -369,7 +369,7 @@ namespace Meter
             // rather than assumed to be last.
             s[0] = drv["cCodeS"];
             s[1] = drv["dValueMin"];
-            myBindingBase.Position = dr.Find(s);
+            myBindingBase.Position = dvDynamic.Find(s);
         }
         void endedit()
         {

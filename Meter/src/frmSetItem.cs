@@ -210,70 +210,70 @@ namespace Meter
 		/// Holds the current record for all bound controls; its Position drives navigation.
 		/// </summary>
 		BindingManagerBase myBindingBase;
-        DataView dr = null;
-        DataView dr3 = null;
-        DataView dr9 = null;
+        DataView dvAdr = null;
+        DataView dvGroup = null;
+        DataView dvComboData = null;
         bool bedit = false;
 
         private void frmSetItem_Load(object sender, System.EventArgs e)
         {
             string lcname = bEN ? "cNameEn" : "cNameCn";
             cFilter = "controller_type='" + controller_type + "'";
-            // btnnew's Find needs the Sort on cCode; dr3 lists the groups for comboBox11 and dr9 the
+            // btnnew's Find needs the Sort on cCode; dvGroup lists the groups for comboBox11 and dvComboData the
             // combo groups for comboBox9.
-            dr = new DataView(dsSys1.dtAdr, cFilter, "cCode", DataViewRowState.CurrentRows);
-            dr3 = new DataView(dsSys1.dtAdr, cFilter + " AND cJkType='GROUP'", "cCode", DataViewRowState.CurrentRows);
-            dr9 = new DataView(dsSys1.dtComboData, "", "iComboDataId", DataViewRowState.CurrentRows);
-            dataGrid1.DataSource = dr;
-            myBindingBase = this.BindingContext[dr];
+            dvAdr = new DataView(dsSys1.dtAdr, cFilter, "cCode", DataViewRowState.CurrentRows);
+            dvGroup = new DataView(dsSys1.dtAdr, cFilter + " AND cJkType='GROUP'", "cCode", DataViewRowState.CurrentRows);
+            dvComboData = new DataView(dsSys1.dtComboData, "", "iComboDataId", DataViewRowState.CurrentRows);
+            dataGrid1.DataSource = dvAdr;
+            myBindingBase = this.BindingContext[dvAdr];
             // Empty cells are filled first, since a NumericUpDown bound on Value cannot show DBNull;
             // iLenght and iMarkValue, which a new row leaves empty, are bound on Text.
             checkAdrdata();
-            textBox7.DataBindings.Add(new Binding("Text", dr, "controller_type"));
-            textBox1.DataBindings.Add(new Binding("Text", dr, "cCode"));
-            textBox2.DataBindings.Add(new Binding("Text", dr, "cNameCn"));
-            textBox3.DataBindings.Add(new Binding("Text", dr, "cNameEn"));
-            textBox4.DataBindings.Add(new Binding("Text", dr, "cNameBig"));
-            textBox5.DataBindings.Add(new Binding("Text", dr, "cUnit"));
-            textBox6.DataBindings.Add(new Binding("Text", dr, "cRange"));
-            textBox8.DataBindings.Add(new Binding("Text", dr, "cNoteCn"));
-            textBox10.DataBindings.Add(new Binding("Text", dr, "cNoteEn"));
-            textBox11.DataBindings.Add(new Binding("Text", dr, "cNoteBig"));
-            numericUpDown1.DataBindings.Add(new Binding("Value", dr, "iAdress"));
-            numericUpDown2.DataBindings.Add(new Binding("Text", dr, "iLenght"));
-            numericUpDown3.DataBindings.Add(new Binding("Value", dr, "iPoint"));
-            numericUpDown4.DataBindings.Add(new Binding("Value", dr, "dDispRate"));
-            numericUpDown5.DataBindings.Add(new Binding("Value", dr, "iDispNumber"));
-            numericUpDown6.DataBindings.Add(new Binding("Value", dr, "dMax"));
-            numericUpDown7.DataBindings.Add(new Binding("Value", dr, "dMin"));
-            numericUpDown8.DataBindings.Add(new Binding("Value", dr, "dInvalidation"));
-            numericUpDown9.DataBindings.Add(new Binding("Value", dr, "dPreValue"));
-            numericUpDown10.DataBindings.Add(new Binding("Value", dr, "dValue"));
-            numericUpDown11.DataBindings.Add(new Binding("Value", dr, "iDispNumber1"));
-            numericUpDown12.DataBindings.Add(new Binding("Text", dr, "iMarkValue"));
-            checkBox1.DataBindings.Add(new Binding("Checked", dr, "bControlUnit"));
-            checkBox2.DataBindings.Add(new Binding("Checked", dr, "bControlValue"));
-            checkBox3.DataBindings.Add(new Binding("Checked", dr, "bMarkValue"));
-            comboBox1.DataBindings.Add(new Binding("Text", dr, "cJkType"));
-            comboBox5.DataBindings.Add(new Binding("Text", dr, "cType1"));
-            comboBox6.DataBindings.Add(new Binding("Text", dr, "cReadonly"));
-            comboBox7.DataBindings.Add(new Binding("Text", dr, "cBfb"));
-            comboBox10.DataBindings.Add(new Binding("Text", dr, "cSubItem"));
+            textBox7.DataBindings.Add(new Binding("Text", dvAdr, "controller_type"));
+            textBox1.DataBindings.Add(new Binding("Text", dvAdr, "cCode"));
+            textBox2.DataBindings.Add(new Binding("Text", dvAdr, "cNameCn"));
+            textBox3.DataBindings.Add(new Binding("Text", dvAdr, "cNameEn"));
+            textBox4.DataBindings.Add(new Binding("Text", dvAdr, "cNameBig"));
+            textBox5.DataBindings.Add(new Binding("Text", dvAdr, "cUnit"));
+            textBox6.DataBindings.Add(new Binding("Text", dvAdr, "cRange"));
+            textBox8.DataBindings.Add(new Binding("Text", dvAdr, "cNoteCn"));
+            textBox10.DataBindings.Add(new Binding("Text", dvAdr, "cNoteEn"));
+            textBox11.DataBindings.Add(new Binding("Text", dvAdr, "cNoteBig"));
+            numericUpDown1.DataBindings.Add(new Binding("Value", dvAdr, "iAdress"));
+            numericUpDown2.DataBindings.Add(new Binding("Text", dvAdr, "iLenght"));
+            numericUpDown3.DataBindings.Add(new Binding("Value", dvAdr, "iPoint"));
+            numericUpDown4.DataBindings.Add(new Binding("Value", dvAdr, "dDispRate"));
+            numericUpDown5.DataBindings.Add(new Binding("Value", dvAdr, "iDispNumber"));
+            numericUpDown6.DataBindings.Add(new Binding("Value", dvAdr, "dMax"));
+            numericUpDown7.DataBindings.Add(new Binding("Value", dvAdr, "dMin"));
+            numericUpDown8.DataBindings.Add(new Binding("Value", dvAdr, "dInvalidation"));
+            numericUpDown9.DataBindings.Add(new Binding("Value", dvAdr, "dPreValue"));
+            numericUpDown10.DataBindings.Add(new Binding("Value", dvAdr, "dValue"));
+            numericUpDown11.DataBindings.Add(new Binding("Value", dvAdr, "iDispNumber1"));
+            numericUpDown12.DataBindings.Add(new Binding("Text", dvAdr, "iMarkValue"));
+            checkBox1.DataBindings.Add(new Binding("Checked", dvAdr, "bControlUnit"));
+            checkBox2.DataBindings.Add(new Binding("Checked", dvAdr, "bControlValue"));
+            checkBox3.DataBindings.Add(new Binding("Checked", dvAdr, "bMarkValue"));
+            comboBox1.DataBindings.Add(new Binding("Text", dvAdr, "cJkType"));
+            comboBox5.DataBindings.Add(new Binding("Text", dvAdr, "cType1"));
+            comboBox6.DataBindings.Add(new Binding("Text", dvAdr, "cReadonly"));
+            comboBox7.DataBindings.Add(new Binding("Text", dvAdr, "cBfb"));
+            comboBox10.DataBindings.Add(new Binding("Text", dvAdr, "cSubItem"));
             comboBox2.DataSource = new DataView(dsSys1.dtType, cFilter, "cType", DataViewRowState.CurrentRows);
             comboBox2.DisplayMember = bEN ? "cTypenameEn" : "cTypeNameCn";
             comboBox2.ValueMember = "cType";
-            comboBox2.DataBindings.Add(new Binding("SelectedValue", dr, "cType"));
+            comboBox2.DataBindings.Add(new Binding("SelectedValue", dvAdr, "cType"));
             setitemlist(comboBox3, lcname, "cDynamicUnit");
             setitemlist(comboBox4, lcname, "cDynamicValue");
             setitemlist(comboBox8, lcname, "cBfbBzItem");
-            comboBox9.DataSource = dr9;
+            comboBox9.DataSource = dvComboData;
             comboBox9.DisplayMember = bEN ? "cTextEn" : "cText";
             comboBox9.ValueMember = "iComboDataId";
-            comboBox9.DataBindings.Add(new Binding("SelectedValue", dr, "iComboDataId"));
-            comboBox11.DataSource = dr3;
+            comboBox9.DataBindings.Add(new Binding("SelectedValue", dvAdr, "iComboDataId"));
+            comboBox11.DataSource = dvGroup;
             comboBox11.DisplayMember = "cCode";
             comboBox11.ValueMember = "cCode";
-            comboBox11.DataBindings.Add(new Binding("SelectedValue", dr, "cGroup"));
+            comboBox11.DataBindings.Add(new Binding("SelectedValue", dvAdr, "cGroup"));
             if (myBindingBase.Position < 0)
                 btnnew();
             makeedit(true);
@@ -286,7 +286,7 @@ namespace Meter
             cb.DataSource = new DataView(dsSys1.dtAdr, cFilter, "cCode", DataViewRowState.CurrentRows);
             cb.DisplayMember = lcname;
             cb.ValueMember = "cCode";
-            cb.DataBindings.Add(new Binding("SelectedValue", dr, column));
+            cb.DataBindings.Add(new Binding("SelectedValue", dvAdr, column));
         }
         private void numericudChecktext()
         {
@@ -483,11 +483,11 @@ namespace Meter
             // Undo can revert.
             myBindingBase.EndCurrentEdit();
             dsSys1.dtAdr.AcceptChanges();
-            DataRowView dr1 = dr.AddNew();
+            DataRowView dr1 = dvAdr.AddNew();
             int i = 1;
-            // DataView.Find searches the view's sort key, so dr must have a Sort set or Find
+            // DataView.Find searches the view's sort key, so dvAdr must have a Sort set or Find
             // throws. The loop stops at the first number not found, padded as it is stored.
-            while(dr.Find(i.ToString().PadLeft(2,'0') )>=0  )
+            while(dvAdr.Find(i.ToString().PadLeft(2,'0') )>=0  )
                 i=i+1;
             dr1["controller_type"] = controller_type;
             // PadLeft(2,'0') turns 3 into "03"; from 10 up the number is left as it is.
@@ -514,7 +514,7 @@ namespace Meter
             makeedit(false);
             // After EndEdit the sorted view places the row by its key, so its position is looked
             // up again by its code.
-            myBindingBase.Position=dr.Find(dr1["cCode"]);
+            myBindingBase.Position=dvAdr.Find(dr1["cCode"]);
         }
         private void endedit()
         {
@@ -718,7 +718,7 @@ namespace Meter
         }
 
         /// <summary>
-        /// dr3.Find needs dr3 to have a Sort set. A found group copies its iDispNumber into
+        /// dvGroup.Find needs dvGroup to have a Sort set. A found group copies its iDispNumber into
         /// numericUpDown5, and a value outside that control's range throws
         /// ArgumentOutOfRangeException. A blank or unknown group sets numericUpDown11 to 0.
         /// </summary>
@@ -728,13 +728,13 @@ namespace Meter
             string cGroup = this.comboBox11.Text.Trim();
             if (cGroup.Length > 0)
             {
-                i = dr3.Find(cGroup);
+                i = dvGroup.Find(cGroup);
                 if (i > -1)
                 {
                     panel33.Visible =  true;
                     panel12.Visible = false;
-                    if (dr3[i]["iDispNumber"] != System.DBNull.Value)
-                        this.numericUpDown5.Value = Convert.ToInt32(dr3[i]["iDispNumber"]);
+                    if (dvGroup[i]["iDispNumber"] != System.DBNull.Value)
+                        this.numericUpDown5.Value = Convert.ToInt32(dvGroup[i]["iDispNumber"]);
                     if (numericUpDown11.Value == 0)
                     {
                         numericUpDown11.Value = 1;
@@ -994,32 +994,32 @@ namespace Meter
             dv1 = null;
             dr2 = null;
             
-            // Copies go first into an empty clone of the table, so rows added to dr do not shift
+            // Copies go first into an empty clone of the table, so rows added to dvAdr do not shift
             // the indexes the loop is still checking with dataGrid1.IsSelected. Grid row i is read
-            // as dr[i], which assumes the grid shows dr in the same order.
-            dt2 = dr.Table.Clone();
+            // as dvAdr[i], which assumes the grid shows dvAdr in the same order.
+            dt2 = dvAdr.Table.Clone();
             dv1 = dt2.DefaultView;
-            iColumns = dr.Table.Columns.Count;
-            for(i=0;i<dr.Count;i++)
+            iColumns = dvAdr.Table.Columns.Count;
+            for(i=0;i<dvAdr.Count;i++)
             {
                 if(dataGrid1.IsSelected(i))
                 {
                     dr2 = dv1.AddNew();
                     for(j=0;j<iColumns ;j++)
                     {
-                        dr2[j] = dr[i][j];
+                        dr2[j] = dvAdr[i][j];
                     }
                     // The copy keeps every column and appends "New" to the code, so "05" becomes
                     // "05New".
-                    dr2["cCode"] = Convert.ToString(dr[i]["cCode"])+"New";
+                    dr2["cCode"] = Convert.ToString(dvAdr[i]["cCode"])+"New";
                     dr2.EndEdit();
                 }
             }
-            // Values are copied by column ordinal, which lines up because dt2 was cloned from dr's
+            // Values are copied by column ordinal, which lines up because dt2 was cloned from dvAdr's
             // table.
             for(i=0;i<dv1.Count;i++)
             {
-                dr2 = dr.AddNew();
+                dr2 = dvAdr.AddNew();
                 for(j=0;j<iColumns ;j++)
                 {
                     dr2[j] = dv1[i][j];

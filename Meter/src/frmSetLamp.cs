@@ -482,10 +482,10 @@ public partial class frmSetLamp : System.Windows.Forms.Form
 	/// </summary>
 	private void frmSetLamp_Load(object sender, System.EventArgs e)
 	{
-		dr = new DataView(dsSys1.dtLamp, "controller_type = '" + controller_type + "'", "cLampId", DataViewRowState.CurrentRows);
-		dataGrid1.DataSource = dr;
-		myBindingBase = this.BindingContext[dr];
-		foreach (DataRowView drRow in dr)
+		dvLamp = new DataView(dsSys1.dtLamp, "controller_type = '" + controller_type + "'", "cLampId", DataViewRowState.CurrentRows);
+		dataGrid1.DataSource = dvLamp;
+		myBindingBase = this.BindingContext[dvLamp];
+		foreach (DataRowView drRow in dvLamp)
 		{
 			foreach (string col in new string[] {"iAdress", "iBit", "iAdress1", "iBit1", "iAdress2", "iBit2", "iButtonAdress", "iButtonCode"})
 			{
@@ -501,32 +501,32 @@ public partial class frmSetLamp : System.Windows.Forms.Form
 			if (drRow["bButton"] == System.DBNull.Value)
 				drRow["bButton"] = 0;
 		}
-		this.textBox7.DataBindings.Add(new Binding("Text", dr, "controller_type"));
-		this.textBox1.DataBindings.Add(new Binding("Text", dr, "cLampId"));
-		this.textBox2.DataBindings.Add(new Binding("Text", dr, "cTxtCn"));
-		this.textBox3.DataBindings.Add(new Binding("Text", dr, "cTxtEn"));
-		this.textBox5.DataBindings.Add(new Binding("Text", dr, "cTxtBig"));
-		this.textBox8.DataBindings.Add(new Binding("Text", dr, "cMemo"));
-		this.textBox4.DataBindings.Add(new Binding("Text", dr, "cImageLight"));
-		this.textBox6.DataBindings.Add(new Binding("Text", dr, "cBackgroundImage"));
-		this.numericUpDown1.DataBindings.Add(new Binding("Value", dr, "iAdress"));
-		this.numericUpDown2.DataBindings.Add(new Binding("Value", dr, "iBit"));
-		this.numericUpDown3.DataBindings.Add(new Binding("Value", dr, "iHeight"));
-		this.numericUpDown4.DataBindings.Add(new Binding("Text", dr, "iButtonAdress"));
-		this.numericUpDown5.DataBindings.Add(new Binding("Text", dr, "iButtonCode"));
-		this.numericUpDown6.DataBindings.Add(new Binding("Value", dr, "iAdress1"));
-		this.numericUpDown7.DataBindings.Add(new Binding("Value", dr, "iBit1"));
-		this.numericUpDown8.DataBindings.Add(new Binding("Value", dr, "iAdress2"));
-		this.numericUpDown9.DataBindings.Add(new Binding("Value", dr, "iBit2"));
-		this.checkBox1.DataBindings.Add(new Binding("Checked", dr, "bH"));
-		this.checkBox2.DataBindings.Add(new Binding("Checked", dr, "bDisp"));
-		this.checkBox3.DataBindings.Add(new Binding("Checked", dr, "bButton"));
-		this.comboBox1.DataBindings.Add(new Binding("Text", dr, "cBackColor"));
+		this.textBox7.DataBindings.Add(new Binding("Text", dvLamp, "controller_type"));
+		this.textBox1.DataBindings.Add(new Binding("Text", dvLamp, "cLampId"));
+		this.textBox2.DataBindings.Add(new Binding("Text", dvLamp, "cTxtCn"));
+		this.textBox3.DataBindings.Add(new Binding("Text", dvLamp, "cTxtEn"));
+		this.textBox5.DataBindings.Add(new Binding("Text", dvLamp, "cTxtBig"));
+		this.textBox8.DataBindings.Add(new Binding("Text", dvLamp, "cMemo"));
+		this.textBox4.DataBindings.Add(new Binding("Text", dvLamp, "cImageLight"));
+		this.textBox6.DataBindings.Add(new Binding("Text", dvLamp, "cBackgroundImage"));
+		this.numericUpDown1.DataBindings.Add(new Binding("Value", dvLamp, "iAdress"));
+		this.numericUpDown2.DataBindings.Add(new Binding("Value", dvLamp, "iBit"));
+		this.numericUpDown3.DataBindings.Add(new Binding("Value", dvLamp, "iHeight"));
+		this.numericUpDown4.DataBindings.Add(new Binding("Text", dvLamp, "iButtonAdress"));
+		this.numericUpDown5.DataBindings.Add(new Binding("Text", dvLamp, "iButtonCode"));
+		this.numericUpDown6.DataBindings.Add(new Binding("Value", dvLamp, "iAdress1"));
+		this.numericUpDown7.DataBindings.Add(new Binding("Value", dvLamp, "iBit1"));
+		this.numericUpDown8.DataBindings.Add(new Binding("Value", dvLamp, "iAdress2"));
+		this.numericUpDown9.DataBindings.Add(new Binding("Value", dvLamp, "iBit2"));
+		this.checkBox1.DataBindings.Add(new Binding("Checked", dvLamp, "bH"));
+		this.checkBox2.DataBindings.Add(new Binding("Checked", dvLamp, "bDisp"));
+		this.checkBox3.DataBindings.Add(new Binding("Checked", dvLamp, "bButton"));
+		this.comboBox1.DataBindings.Add(new Binding("Text", dvLamp, "cBackColor"));
 		if (myBindingBase.Position < 0)
 			btnnew();
 		makeedit(true);
 		myBindingBase.CurrentChanged += new EventHandler(Current_Changed);
-		dr.ListChanged += new ListChangedEventHandler(dr_ListChanged);
+		dvLamp.ListChanged += new ListChangedEventHandler(dvLamp_ListChanged);
 	}
 
 	private void Current_Changed(object sender, System.EventArgs e)
@@ -536,7 +536,7 @@ public partial class frmSetLamp : System.Windows.Forms.Form
 
 	// Mono commits a typed cLampId at once and the row moves in the sorted view; the position
 	// follows it, so the fields typed next go into that lamp and not into its neighbour.
-	private void dr_ListChanged(object sender, ListChangedEventArgs e)
+	private void dvLamp_ListChanged(object sender, ListChangedEventArgs e)
 	{
 		if (e.ListChangedType == ListChangedType.ItemMoved && e.OldIndex == myBindingBase.Position)
 			myBindingBase.Position = e.NewIndex;
@@ -544,7 +544,7 @@ public partial class frmSetLamp : System.Windows.Forms.Form
 
 	public bool bEN = false;
 	private System.Windows.Forms.BindingManagerBase myBindingBase;
-	private System.Data.DataView dr;
+	private System.Data.DataView dvLamp;
 	private void toolBar1_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)
 	{
         
@@ -683,13 +683,13 @@ public partial class frmSetLamp : System.Windows.Forms.Form
 		dsSys1.dtLamp.AcceptChanges();   
 		// A new row goes into the view through AddNew; its fields are filled below and committed
 		// by EndEdit, and only after that can it be located by key.
-		drNew=dr.AddNew();
+		drNew=dvLamp.AddNew();
 		int i=1;
 		// This picks the lowest free two-digit id: if ids 01, 02 and 04 already exist, the loop
 		// stops at 3 and the new lamp gets "03". Find searches on the view's sort key, so this
 		// only works while the view is sorted on cLampId. Past 99 the padding adds nothing and ids
 		// grow to three digits.
-		while(dr.Find(i.ToString().PadLeft(2,'0'))>=0)
+		while(dvLamp.Find(i.ToString().PadLeft(2,'0'))>=0)
 		{
 			i=i+1;
 		}
@@ -718,7 +718,7 @@ public partial class frmSetLamp : System.Windows.Forms.Form
 
 		// The binding position moves to wherever the new row sits in the sorted view, so the
 		// editors show the lamp just added rather than the one that was current before.
-		myBindingBase.Position=dr.Find(drNew["cLampId"]);
+		myBindingBase.Position=dvLamp.Find(drNew["cLampId"]);
 	}
 	private void endedit()
 	{

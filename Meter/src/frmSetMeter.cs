@@ -84,7 +84,7 @@ namespace Meter
 		private System.Windows.Forms.Label label24;
 
 		private System.Windows.Forms.BindingManagerBase myBindingBase;
-		private DataView dr;
+		private DataView dvMeter;
 
 		public frmSetMeter()
 		{
@@ -440,10 +440,10 @@ namespace Meter
 		/// </summary>
 		private void frmSetMeter_Load(object sender, System.EventArgs e)
 		{
-			dr = new DataView(dsSys1.dtMeter, "controller_type = '" + controller_type + "'", "cMeterId", DataViewRowState.CurrentRows);
-			dataGrid1.DataSource = dr;
-			myBindingBase = this.BindingContext[dr];
-			foreach (DataRowView drRow in dr)
+			dvMeter = new DataView(dsSys1.dtMeter, "controller_type = '" + controller_type + "'", "cMeterId", DataViewRowState.CurrentRows);
+			dataGrid1.DataSource = dvMeter;
+			myBindingBase = this.BindingContext[dvMeter];
+			foreach (DataRowView drRow in dvMeter)
 			{
 				if (drRow["iDispNumber"] == System.DBNull.Value)
 					drRow["iDispNumber"] = 0;
@@ -452,42 +452,42 @@ namespace Meter
 				if (drRow["bWave"] == System.DBNull.Value)
 					drRow["bWave"] = false;
 			}
-			this.textBox0.DataBindings.Add(new Binding("Text", dr, "controller_type"));
-			this.textBox1.DataBindings.Add(new Binding("Text", dr, "cMeterId"));
-			this.textBox2.DataBindings.Add(new Binding("Text", dr, "cNameCn"));
-			this.textBox3.DataBindings.Add(new Binding("Text", dr, "cNameEn"));
-			this.textBox4.DataBindings.Add(new Binding("Text", dr, "cNameBig"));
-			this.comboBox1.DataBindings.Add(new Binding("Text", dr, "cMeterType"));
-			this.numericUpDown1.DataBindings.Add(new Binding("Value", dr, "iDispNumber"));
-			this.checkBox1.DataBindings.Add(new Binding("Checked", dr, "bDisplay"));
-			this.checkBox2.DataBindings.Add(new Binding("Checked", dr, "bWave"));
-			this.textBox5.DataBindings.Add(new Binding("Text", dr, "cValue"));
-			this.textBox6.DataBindings.Add(new Binding("Text", dr, "cAlarm1"));
-			this.textBox7.DataBindings.Add(new Binding("Text", dr, "cAlarm2"));
-			this.textBox8.DataBindings.Add(new Binding("Text", dr, "cAlarm3"));
-			this.textBox9.DataBindings.Add(new Binding("Text", dr, "cAlarm4"));
-			this.textBox10.DataBindings.Add(new Binding("Text", dr, "cPhaseAItem"));
-			this.textBox11.DataBindings.Add(new Binding("Text", dr, "cPhaseBItem"));
-			this.textBox12.DataBindings.Add(new Binding("Text", dr, "cPhaseCItem"));
-			this.textBox13.DataBindings.Add(new Binding("Text", dr, "cItem1"));
-			this.textBox14.DataBindings.Add(new Binding("Text", dr, "cItem2"));
-			this.textBox15.DataBindings.Add(new Binding("Text", dr, "cItem3"));
-			this.textBox16.DataBindings.Add(new Binding("Text", dr, "cItem4"));
-			this.textBox17.DataBindings.Add(new Binding("Text", dr, "cItem5"));
-			this.textBox18.DataBindings.Add(new Binding("Text", dr, "cItem6"));
-			this.textBox19.DataBindings.Add(new Binding("Text", dr, "cItem7"));
-			this.textBox20.DataBindings.Add(new Binding("Text", dr, "cItem8"));
+			this.textBox0.DataBindings.Add(new Binding("Text", dvMeter, "controller_type"));
+			this.textBox1.DataBindings.Add(new Binding("Text", dvMeter, "cMeterId"));
+			this.textBox2.DataBindings.Add(new Binding("Text", dvMeter, "cNameCn"));
+			this.textBox3.DataBindings.Add(new Binding("Text", dvMeter, "cNameEn"));
+			this.textBox4.DataBindings.Add(new Binding("Text", dvMeter, "cNameBig"));
+			this.comboBox1.DataBindings.Add(new Binding("Text", dvMeter, "cMeterType"));
+			this.numericUpDown1.DataBindings.Add(new Binding("Value", dvMeter, "iDispNumber"));
+			this.checkBox1.DataBindings.Add(new Binding("Checked", dvMeter, "bDisplay"));
+			this.checkBox2.DataBindings.Add(new Binding("Checked", dvMeter, "bWave"));
+			this.textBox5.DataBindings.Add(new Binding("Text", dvMeter, "cValue"));
+			this.textBox6.DataBindings.Add(new Binding("Text", dvMeter, "cAlarm1"));
+			this.textBox7.DataBindings.Add(new Binding("Text", dvMeter, "cAlarm2"));
+			this.textBox8.DataBindings.Add(new Binding("Text", dvMeter, "cAlarm3"));
+			this.textBox9.DataBindings.Add(new Binding("Text", dvMeter, "cAlarm4"));
+			this.textBox10.DataBindings.Add(new Binding("Text", dvMeter, "cPhaseAItem"));
+			this.textBox11.DataBindings.Add(new Binding("Text", dvMeter, "cPhaseBItem"));
+			this.textBox12.DataBindings.Add(new Binding("Text", dvMeter, "cPhaseCItem"));
+			this.textBox13.DataBindings.Add(new Binding("Text", dvMeter, "cItem1"));
+			this.textBox14.DataBindings.Add(new Binding("Text", dvMeter, "cItem2"));
+			this.textBox15.DataBindings.Add(new Binding("Text", dvMeter, "cItem3"));
+			this.textBox16.DataBindings.Add(new Binding("Text", dvMeter, "cItem4"));
+			this.textBox17.DataBindings.Add(new Binding("Text", dvMeter, "cItem5"));
+			this.textBox18.DataBindings.Add(new Binding("Text", dvMeter, "cItem6"));
+			this.textBox19.DataBindings.Add(new Binding("Text", dvMeter, "cItem7"));
+			this.textBox20.DataBindings.Add(new Binding("Text", dvMeter, "cItem8"));
 			if (myBindingBase.Position < 0)
 				btnnew();
 			makeedit(true);
-			dr.ListChanged += new System.ComponentModel.ListChangedEventHandler(dr_ListChanged);
+			dvMeter.ListChanged += new System.ComponentModel.ListChangedEventHandler(dvMeter_ListChanged);
 		}
 
 		/// <summary>
 		/// Mono commits a typed cMeterId at once and the row moves in the sorted view; the
 		/// position follows it, so the fields typed next go into that meter and not its neighbour.
 		/// </summary>
-		private void dr_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+		private void dvMeter_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
 		{
 			if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemMoved && e.OldIndex == myBindingBase.Position)
 				myBindingBase.Position = e.NewIndex;
@@ -575,9 +575,9 @@ namespace Meter
 			DataRowView drNew = null;
 			myBindingBase.EndCurrentEdit();
 			dsSys1.dtMeter.AcceptChanges();
-			drNew = dr.AddNew();
+			drNew = dvMeter.AddNew();
 			int i = 1;
-			while (dr.Find(i.ToString().PadLeft(2, '0')) >= 0)
+			while (dvMeter.Find(i.ToString().PadLeft(2, '0')) >= 0)
 			{
 				i = i + 1;
 			}
@@ -591,7 +591,7 @@ namespace Meter
 			drNew["bWave"] = false;
 			drNew.EndEdit();
 			makeedit(false);
-			myBindingBase.Position = dr.Find(drNew["cMeterId"]);
+			myBindingBase.Position = dvMeter.Find(drNew["cMeterId"]);
 		}
 
 		/// <summary>

@@ -180,7 +180,7 @@ namespace Meter
 		/// View used to add rows and to look them up by key with Find, so its Sort must be on
 		/// cSensorId for Find to work.
 		/// </summary>
-		private DataView dr;
+		private DataView dvSensor;
 
 
 		/// <summary>
@@ -205,34 +205,34 @@ namespace Meter
 		{
 			string lcfilter="controller_type='"+controller_type+"'";
 			// btnnew's Find needs the Sort on cSensorId.
-			dr=new DataView(dsSys1.dtSensor,lcfilter,"cSensorId",DataViewRowState.CurrentRows);
-			dataGrid1.DataSource=dr;
-			myBindingBase=this.BindingContext[dr];
+			dvSensor=new DataView(dsSys1.dtSensor,lcfilter,"cSensorId",DataViewRowState.CurrentRows);
+			dataGrid1.DataSource=dvSensor;
+			myBindingBase=this.BindingContext[dvSensor];
 			doerror();
-			textBox1.DataBindings.Add(new Binding("Text",dr,"controller_type"));
-			textBox2.DataBindings.Add(new Binding("Text",dr,"cSensorId"));
-			textBox3.DataBindings.Add(new Binding("Text",dr,"cNameCn"));
-			textBox4.DataBindings.Add(new Binding("Text",dr,"cNameEn"));
-			textBox5.DataBindings.Add(new Binding("Text",dr,"cNameBig"));
-			numericUpDown1.DataBindings.Add(new Binding("Value",dr,"iAdress"));
-			numericUpDown2.DataBindings.Add(new Binding("Value",dr,"iLenght"));
-			numericUpDown3.DataBindings.Add(new Binding("Value",dr,"iDispNumber"));
-			numericUpDown4.DataBindings.Add(new Binding("Value",dr,"dVMax"));
-			numericUpDown5.DataBindings.Add(new Binding("Value",dr,"iVPoint"));
-			numericUpDown6.DataBindings.Add(new Binding("Value",dr,"dVDispRate"));
-			numericUpDown7.DataBindings.Add(new Binding("Value",dr,"iRPoint"));
-			numericUpDown8.DataBindings.Add(new Binding("Value",dr,"dRDispRate"));
+			textBox1.DataBindings.Add(new Binding("Text",dvSensor,"controller_type"));
+			textBox2.DataBindings.Add(new Binding("Text",dvSensor,"cSensorId"));
+			textBox3.DataBindings.Add(new Binding("Text",dvSensor,"cNameCn"));
+			textBox4.DataBindings.Add(new Binding("Text",dvSensor,"cNameEn"));
+			textBox5.DataBindings.Add(new Binding("Text",dvSensor,"cNameBig"));
+			numericUpDown1.DataBindings.Add(new Binding("Value",dvSensor,"iAdress"));
+			numericUpDown2.DataBindings.Add(new Binding("Value",dvSensor,"iLenght"));
+			numericUpDown3.DataBindings.Add(new Binding("Value",dvSensor,"iDispNumber"));
+			numericUpDown4.DataBindings.Add(new Binding("Value",dvSensor,"dVMax"));
+			numericUpDown5.DataBindings.Add(new Binding("Value",dvSensor,"iVPoint"));
+			numericUpDown6.DataBindings.Add(new Binding("Value",dvSensor,"dVDispRate"));
+			numericUpDown7.DataBindings.Add(new Binding("Value",dvSensor,"iRPoint"));
+			numericUpDown8.DataBindings.Add(new Binding("Value",dvSensor,"dRDispRate"));
 			NumericUpDown[] anud={numericUpDown9,numericUpDown10,numericUpDown11,numericUpDown12,numericUpDown13,numericUpDown14,numericUpDown15,numericUpDown16,numericUpDown17,numericUpDown18,
 				numericUpDown19,numericUpDown20,numericUpDown21,numericUpDown22,numericUpDown23,numericUpDown24,numericUpDown25,numericUpDown26,numericUpDown27,numericUpDown28};
 			// The V/R pairs may be empty in a shipped row, so they are bound on Text.
 			for(int i=0;i<10;i++)
 			{
-				anud[i].DataBindings.Add(new Binding("Text",dr,"dV_V"+(i+1)));
-				anud[i+10].DataBindings.Add(new Binding("Text",dr,"dV_R"+(i+1)));
+				anud[i].DataBindings.Add(new Binding("Text",dvSensor,"dV_V"+(i+1)));
+				anud[i+10].DataBindings.Add(new Binding("Text",dvSensor,"dV_R"+(i+1)));
 			}
-			checkBox1.DataBindings.Add(new Binding("Checked",dr,"bControlVUnit"));
-			checkBox2.DataBindings.Add(new Binding("Checked",dr,"bControlRValue"));
-			checkBox3.DataBindings.Add(new Binding("Checked",dr,"bControlVValue"));
+			checkBox1.DataBindings.Add(new Binding("Checked",dvSensor,"bControlVUnit"));
+			checkBox2.DataBindings.Add(new Binding("Checked",dvSensor,"bControlRValue"));
+			checkBox3.DataBindings.Add(new Binding("Checked",dvSensor,"bControlVValue"));
 			ComboBox[] acb={comboBox1,comboBox2,comboBox3};
 			string[] acolumn={"cDynamicVUnit","cDynamicRValue","cDynamicVValue"};
 			for(int i=0;i<acb.Length;i++)
@@ -241,7 +241,7 @@ namespace Meter
 				acb[i].DataSource=new DataView(dsSys1.dtAdr,lcfilter,"cCode",DataViewRowState.CurrentRows);
 				acb[i].DisplayMember="English".Equals(cLanguage)?"cNameEn":"cNameCn";
 				acb[i].ValueMember="cCode";
-				acb[i].DataBindings.Add(new Binding("SelectedValue",dr,acolumn[i]));
+				acb[i].DataBindings.Add(new Binding("SelectedValue",dvSensor,acolumn[i]));
 			}
 			if(myBindingBase.Position<0)
 				btnnew();
@@ -455,11 +455,11 @@ namespace Meter
 			// Accepting here makes the new row the only pending change, so Undo would remove just
 			// it.
 			dsSys1.dtSensor.AcceptChanges();
-			drowview=dr.AddNew();
+			drowview=dvSensor.AddNew();
 			int i=1;
 			
 			// Takes the lowest number whose key, padded as it is stored below ("03"), is not used yet.
-			while(dr.Find(i.ToString().PadLeft(2,'0'))>=0)
+			while(dvSensor.Find(i.ToString().PadLeft(2,'0'))>=0)
 			{
 				i=i+1;
 			}
@@ -511,7 +511,7 @@ namespace Meter
 			makeedit(false);
 			// Moves the binding to the new row by its padded key. Find returns -1 if the key is
 			// not found.
-			this.myBindingBase.Position=dr.Find(drowview["cSensorId"]);
+			this.myBindingBase.Position=dvSensor.Find(drowview["cSensorId"]);
 		
 		}
 		#endregion
