@@ -4,7 +4,6 @@ namespace Meter
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Data;
-	using System.Runtime.InteropServices;
 	
 	/// <summary>
 	/// Summary description for frmComboData.
@@ -62,11 +61,11 @@ namespace Meter
 	//
 			InitializeComponent();
 		}
-	    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	    protected override void Dispose(bool disposing)
 	    {
-	       if ((disposing))
+	       if (disposing)
 	       {
-	           if ((components != null))
+	           if (components != null)
 			   {
 				   components.Dispose();
 
@@ -220,9 +219,9 @@ namespace Meter
 	        this.makeedit( true );
 	        // A negative position means the view is empty. A blank row is added so the bound text
 	        // boxes have a current row.
-	        if ((this.myBindingBase.Position < 0))
+	        if (this.myBindingBase.Position < 0)
 	        {
-	            nRow = ((System.Data.DataRowView)(dvComboData.AddNew()));
+	            nRow = dvComboData.AddNew();
 	            // Empty strings keep the text columns from being null in the new row.
 	            nRow[ "cTextBig" ] = "";
 	            nRow[ "cText" ] = "";
@@ -255,7 +254,7 @@ namespace Meter
 	                {//prev
 	                    // This stops at the first row, and nothing is committed when there is no
 	                    // move.
-	                    if ((myBindingBase.Position >= 1))
+	                    if (myBindingBase.Position >= 1)
 	                    {
 	                        myBindingBase.EndCurrentEdit();
 	                        this.dsSys1.dtComboData.AcceptChanges();
@@ -268,7 +267,7 @@ namespace Meter
 	                {//next
 	                    // This stops at the last row, so Count - 1 is the highest position set
 	                    // here.
-	                    if ((myBindingBase.Position < (myBindingBase.Count - 1)))
+	                    if (myBindingBase.Position < (myBindingBase.Count - 1))
 	                    {
 	                        myBindingBase.EndCurrentEdit();
 	                        this.dsSys1.dtComboData.AcceptChanges();
@@ -346,7 +345,7 @@ namespace Meter
 	    /// <summary>
 	    /// True locks the text fields. textBox0, which shows the id, is never unlocked.
 	    /// </summary>
-	    private void makeedit([MarshalAs(UnmanagedType.U1)] bool boolread)
+	    private void makeedit(bool boolread)
 	    {
 	        this.textBox1.ReadOnly = boolread;
 	        this.textBox2.ReadOnly = boolread;
@@ -359,7 +358,7 @@ namespace Meter
 	        System.Data.DataRowView nRow = null;
 	        myBindingBase.EndCurrentEdit();
 	        this.dsSys1.dtComboData.AcceptChanges();
-			nRow = ((System.Data.DataRowView)(dvComboData.AddNew()));
+			nRow = dvComboData.AddNew();
 	        nRow[ "cText" ] = "";
 	        nRow[ "cTextEn" ] = "";
 	        nRow[ "cTextBig" ] = "";
@@ -389,7 +388,6 @@ namespace Meter
 	        string sMsg = null;
 	        string sTitle = null;
 	        
-	        sTitle = null;
 	        sMsg = "Are You Sure?";
 	        sTitle = "Becareful! ";
 	        System.Windows.Forms.DialogResult result;

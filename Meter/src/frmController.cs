@@ -857,7 +857,6 @@ namespace Meter
 			string sBlatant;
 			DialogResult resdial;
 			MessageBoxButtons buttons;
-			DataRowCollection drc = dsSys1.data_address.Rows;
 			sHead = "Are You Sure?";
 			sBlatant = "Becareful! ";
 			buttons = MessageBoxButtons.OKCancel;
@@ -872,8 +871,7 @@ namespace Meter
 	
 		private void nud_Leave(object sender, System.EventArgs e)
 		{
-			decimal dec;
-			dec = ((NumericUpDown)sender).Value; 
+			decimal dec = ((NumericUpDown)sender).Value; 
 		}
 
 		private void frmController_Paint(object sender, System.Windows.Forms.PaintEventArgs e)

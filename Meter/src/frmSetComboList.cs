@@ -358,7 +358,7 @@ namespace Meter
             key[0] = this.comboBox1.SelectedValue;
             this.dsSys1.dtList.AcceptChanges();
 			key[1]=i;
-            while ((this.dvList.Find(key)) >= 0)
+            while (this.dvList.Find(key) >= 0)
             {
 				i=i+1;key[1]=i;
 			}
@@ -421,8 +421,7 @@ namespace Meter
 
 		private void nud_Leave(object sender, System.EventArgs e)
 		{
-            System.Decimal d;
-            System.Decimal d1 = ((System.Windows.Forms.NumericUpDown)sender).Value; d = d1;
+            System.Decimal d = ((System.Windows.Forms.NumericUpDown)sender).Value;
         }
 
 		private void dataGrid1_Navigate(object sender, System.Windows.Forms.NavigateEventArgs ne)

@@ -213,25 +213,25 @@ namespace Meter
                 case 1: //Back
                     // This guard keeps Position within 0..Count-1. On the first record Back does
                     // nothing and commits no edit.
-                    if ((myBindingBase.Position) >= 1)
+                    if (myBindingBase.Position >= 1)
                     {
                         myBindingBase.EndCurrentEdit();
                         dsSys1.dtDynamic.AcceptChanges();
-                        myBindingBase.Position = (myBindingBase.Position) - 1;
+                        myBindingBase.Position = myBindingBase.Position - 1;
                     }
                     break;
                 case 2: //Next
-                    if ((myBindingBase.Position) < (myBindingBase.Count - 1))
+                    if (myBindingBase.Position < (myBindingBase.Count - 1))
                     {
                         myBindingBase.EndCurrentEdit();
                         dsSys1.dtDynamic.AcceptChanges();
-                        myBindingBase.Position = (myBindingBase.Position) + 1;
+                        myBindingBase.Position = myBindingBase.Position + 1;
                     }
                     break;
                 case 3: //Last
                     myBindingBase.EndCurrentEdit();
                     dsSys1.dtDynamic.AcceptChanges();
-                    myBindingBase.Position = (myBindingBase.Count) - 1;
+                    myBindingBase.Position = myBindingBase.Count - 1;
                     break;
                 case 4: //sep
                     break;
@@ -340,28 +340,18 @@ namespace Meter
             drv["dValueMin"] = i;
             drv["dValueMax"] = i;
             drv["cUnit"] = "";
-            int n = 0;
-            drv["iPoint"] = n;
-            int n1 = 1;
-            drv["dDispRate"] = n1;
+            drv["iPoint"] = 0;
+            drv["dDispRate"] = 1;
             drv["controller_type"] = controller_type;
-            byte r1 = 1;
             // Only bDisplay starts true. Every other option flag starts false.
-            drv["bDisplay"] = !(r1 == 0);
-            byte r2 = 0;
-            drv["bSetUnit"] = !(r2 == 0);
-            byte r3 = 0;
-            drv["bSetDispRate"] = !(r3 == 0);
-            byte r4 = 0;
-            drv["bSetMeterType"] = !(r4 == 0);
-            byte r5 = 0;
-            drv["bSetDisplay"] = !(r5 == 0);
-            byte r6 = 0;
-            drv["bSetLc"] = !(r6 == 0);
-            byte r7 = 0;
-            drv["bControlUnit"] = !(r7 == 0);
-            byte r8 = 0;
-            drv["bControlValue"] = !(r8 == 0);
+            drv["bDisplay"] = true;
+            drv["bSetUnit"] = false;
+            drv["bSetDispRate"] = false;
+            drv["bSetMeterType"] = false;
+            drv["bSetDisplay"] = false;
+            drv["bSetLc"] = false;
+            drv["bControlUnit"] = false;
+            drv["bControlValue"] = false;
             drv.EndEdit();
 
             makeedit(false);
@@ -391,12 +381,10 @@ namespace Meter
 
         void btndelete()
         {
-            System.Windows.Forms.MessageBoxButtons messageboxbuttons = new System.Windows.Forms.MessageBoxButtons();
-            System.Windows.Forms.DialogResult dlgr = new System.Windows.Forms.DialogResult();
-            System.Data.DataRowCollection drc = null;
-            string sMsg = null;
-            string sCap = null;
-            drc = dsSys1.dtDynamic.Rows;
+            System.Windows.Forms.MessageBoxButtons messageboxbuttons;
+            System.Windows.Forms.DialogResult dlgr;
+            string sMsg;
+            string sCap;
             sMsg = "Are You Sure?";
             sCap = "Becareful! ";
             messageboxbuttons = System.Windows.Forms.MessageBoxButtons.OKCancel;
@@ -415,10 +403,7 @@ namespace Meter
 
         private void nud_Leave(object sender, EventArgs e)
         {
-            decimal nNW;
             decimal n = (sender as NumericUpDown).Value;
-            nNW = n;
-            decimal nSum = nNW;
         }
 
         /// <summary>

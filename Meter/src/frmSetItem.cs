@@ -537,7 +537,6 @@ namespace Meter
             MessageBoxButtons m_ButtonType;
             DialogResult m_DialogResult;
 
-            DataRowCollection drc = dsSys1.dtAdr.Rows;
             m_MessageBoxText = "Are You Sure?";
             m_MessageBoxTitle = "Becareful! ";
             m_ButtonType = MessageBoxButtons.YesNo;
@@ -561,7 +560,6 @@ namespace Meter
         private void nud_Leave(object sender, System.EventArgs e)
         {
             decimal dd = ((NumericUpDown)sender).Value ;
-            dd = dd;
         }
 
         private void comboBox2_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -822,39 +820,32 @@ namespace Meter
                 dr1 = (DataRow)myEnumerator1.Current;
                 if (dr1["iAdress"] == System.DBNull.Value)
                 {
-                    int iAddress1 = 0;
-                    dr1["iAdress"] = iAddress1;
+                    dr1["iAdress"] = 0;
                 }
 
                 if (dr1["dPreValue"] == System.DBNull.Value)
                 {
-                    int dPreValue = 0;
-                    dr1["dPreValue"] = dPreValue;
+                    dr1["dPreValue"] = 0;
                 }
                 if (dr1["iPoint"] == System.DBNull.Value)
                 {
-                    int iPoint = 0;
-                    dr1["iPoint"] = iPoint;
+                    dr1["iPoint"] = 0;
                 }
                 if (dr1["iDispNumber"] == System.DBNull.Value)
                 {
-                    int iDispNumber = 0;
-                    dr1["iDispNumber"] =  iDispNumber;
+                    dr1["iDispNumber"] =  0;
                 }
                   if (dr1["iDispNumber1"] == System.DBNull.Value)
                 {
-                    int iDispNumber1 = 0;
-                    dr1["iDispNumber1"] = iDispNumber1;
+                    dr1["iDispNumber1"] = 0;
                 }
                    if (dr1["dValue"] == System.DBNull.Value)
                 {
-                    int dValue = 0;
-                    dr1["dValue"] = dValue;
+                    dr1["dValue"] = 0;
                 }
                   if (dr1["dDispRate"] == System.DBNull.Value)
                 {
-                    int dDispRate = 1;
-                    dr1["dDispRate"] = dDispRate;
+                    dr1["dDispRate"] = 1;
                 }
                  if (dr1["cDynamicUnit"] == System.DBNull.Value)
                 {
@@ -869,38 +860,31 @@ namespace Meter
           
                 if (dr1["dMax"]== System.DBNull.Value)
                 {
-                    int dMax = 9999;
-                     dr1["dMax"] =  dMax;
+                     dr1["dMax"] =  9999;
                 }
                 if (dr1["dMin"]== System.DBNull.Value)
                 {
-                    int dMin = 0;
-                    dr1["dMin"] =  dMin;
+                    dr1["dMin"] =  0;
                 }
                 if (dr1["dInvalidation"]== System.DBNull.Value)
                 {
-                    int dInvalidation = 99999;
-                    dr1["dInvalidation"] =  dInvalidation;
+                    dr1["dInvalidation"] =  99999;
                 }
                 if (dr1["bControlUnit"]== System.DBNull.Value)
                 {
-                    int bControlUnit = 0;
-                    dr1["bControlUnit"] =  bControlUnit;
+                    dr1["bControlUnit"] =  0;
                 }
                 if (dr1["bControlValue"]== System.DBNull.Value)
                 {
-                    int bControlValue = 0;
-                    dr1["bControlValue"] =  bControlValue;
+                    dr1["bControlValue"] =  0;
                 }
                 if (dr1["bMarkValue"]== System.DBNull.Value)
                 {
-                    int bMarkValue = 0;
-                    dr1["bMarkValue"] =  bMarkValue;
+                    dr1["bMarkValue"] =  0;
                 }
                 if (dr1["iMarkValue"]== System.DBNull.Value)
                 {
-                    int iMarkValue = 0;
-                    dr1["iMarkValue"] =  iMarkValue;
+                    dr1["iMarkValue"] =  0;
                 }
             }
         }
@@ -991,8 +975,6 @@ namespace Meter
             DataRowView dr2 = null ;
             DataView dv1  = null;
             DataTable dt2 = null;
-            dv1 = null;
-            dr2 = null;
             
             // Copies go first into an empty clone of the table, so rows added to dvAdr do not shift
             // the indexes the loop is still checking with dataGrid1.IsSelected. Grid row i is read

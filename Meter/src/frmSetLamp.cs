@@ -739,17 +739,12 @@ public partial class frmSetLamp : System.Windows.Forms.Form
 	}
 	private void btndelete()
 	{
-		System.Data.DataRowCollection myRows;
-
 		String mstrDelete;
 		String mstrCaption;
 		MessageBoxButtons myButtons;
 
 		DialogResult myDialogResult;
 
-		myRows = dsSys1.dtLamp.Rows;
-		mstrDelete = null;
-	
 		mstrDelete = "Are You Sure?";
 		mstrCaption = "Becareful! ";
 		myButtons= MessageBoxButtons.OKCancel;
@@ -763,14 +758,7 @@ public partial class frmSetLamp : System.Windows.Forms.Form
 
 	private void nud_Leave(object sender, System.EventArgs e)
 	{
-		decimal irncode1;
 		decimal nudvalue = ((System.Windows.Forms.NumericUpDown)sender).Value;
-
-	  
-		decimal tempvalue = nudvalue;
-		irncode1 = tempvalue;
-      
-   
 	}
 
 	private void checkBox3_CheckedChanged(object sender, System.EventArgs e)

@@ -538,12 +538,7 @@ namespace Meter
 		private void btndelete()
 		{
 			string cMsgError, cMsg ;
-			DataRowCollection drc=null;
-			cMsg = null;
-			cMsgError = null;
 
-			drc=dsSys1.dtSensor.Rows;
-								
 			cMsg = "Are You Sure?" ;			
 			cMsgError="Becareful! ";
 	
@@ -561,12 +556,7 @@ namespace Meter
 		#region Numericupdown Propertys
 		private void nud_Leave(object sender, EventArgs e)
 		{
-			decimal d;
-			decimal x=((NumericUpDown)sender).Value;
-			d=x;
-
-			decimal a=d;
-			
+			decimal d=((NumericUpDown)sender).Value;
 		}
 		#endregion
 

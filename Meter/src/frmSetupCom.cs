@@ -143,7 +143,6 @@ namespace Meter
 		private void frmSetupCom_Load(object sender, System.EventArgs e)
 		{
 			string cFile;
-			cFile=null;
 			// The Text binding writes the chosen controller type back into
 			// data_address.controller_type, while the DataSource fills the list from the same
 			// table.
