@@ -853,16 +853,16 @@ namespace Meter
 		}
 		private void btndelete()
 		{
-			string sHead;
-			string sBlatant;
+			string sMsg;
+			string sTitle;
 			DialogResult resdial;
 			MessageBoxButtons buttons;
-			sHead = "Are You Sure?";
-			sBlatant = "Becareful! ";
+			sMsg = "Are You Sure?";
+			sTitle = "Becareful! ";
 			buttons = MessageBoxButtons.OKCancel;
 			// OKCancel with Button2 as default, so pressing Enter cancels and only a click on OK
 			// deletes.
-			resdial = MessageBox.Show(this,sHead , sBlatant, buttons,MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2,MessageBoxOptions.RightAlign);
+			resdial = MessageBox.Show(this,sMsg , sTitle, buttons,MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2,MessageBoxOptions.RightAlign);
 			if (resdial == DialogResult.OK && myBindingBase.Position >= 0)
 			{
 				(myBindingBase.Current as DataRowView).Delete();

@@ -324,15 +324,15 @@ namespace Meter
             dsSys1.dtDynamic.AcceptChanges();
             drv = dvDynamic.AddNew();
             int i = 1;
-            object[] s = new object[2];
-            s[1] = i;
-            s[0] = "new";
+            object[] key = new object[2];
+            key[1] = i;
+            key[0] = "new";
             // Find with two values needs the view sorted on two columns, code then minimum value.
             // Example: with ("new",1) and ("new",2) present, i ends at 3.
-            while (dvDynamic.Find(s) >= 0)
+            while (dvDynamic.Find(key) >= 0)
             {
                 i = i + 1;
-                s[1] = i;
+                key[1] = i;
             }
             drv["controller_type"] = controller_type;
             drv["cCodeS"] = "new";
@@ -357,9 +357,9 @@ namespace Meter
             makeedit(false);
             // The view sorts the new row among the others, so its position is looked up by key
             // rather than assumed to be last.
-            s[0] = drv["cCodeS"];
-            s[1] = drv["dValueMin"];
-            myBindingBase.Position = dvDynamic.Find(s);
+            key[0] = drv["cCodeS"];
+            key[1] = drv["dValueMin"];
+            myBindingBase.Position = dvDynamic.Find(key);
         }
         void endedit()
         {

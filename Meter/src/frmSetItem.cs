@@ -532,21 +532,21 @@ namespace Meter
         private void btndelete()
         {
 		
-            string m_MessageBoxText;
-            string m_MessageBoxTitle;
-            MessageBoxButtons m_ButtonType;
-            DialogResult m_DialogResult;
+            string sMsg;
+            string sTitle;
+            MessageBoxButtons buttons;
+            DialogResult result;
 
-            m_MessageBoxText = "Are You Sure?";
-            m_MessageBoxTitle = "Becareful! ";
-            m_ButtonType = MessageBoxButtons.YesNo;
+            sMsg = "Are You Sure?";
+            sTitle = "Becareful! ";
+            buttons = MessageBoxButtons.YesNo;
             // The default button is No (Button2), so pressing Enter cancels.
-            m_DialogResult = MessageBox.Show(this, m_MessageBoxText, m_MessageBoxTitle,m_ButtonType, MessageBoxIcon.Warning, 
+            result = MessageBox.Show(this, sMsg, sTitle,buttons, MessageBoxIcon.Warning, 
                 MessageBoxDefaultButton.Button2,MessageBoxOptions.RightAlign);
 
             // Delete only marks the row deleted. Undo can restore it until the next AcceptChanges,
             // which every navigation, new record and save performs.
-            if (m_DialogResult == DialogResult.Yes && myBindingBase.Position >= 0) 
+            if (result == DialogResult.Yes && myBindingBase.Position >= 0) 
              {
                 (myBindingBase.Current as DataRowView).Delete(); 
 			 }
@@ -566,62 +566,62 @@ namespace Meter
         {
         }
 
-        private void definedrid()
+        private void definegrid()
         {
-            DataGridTableStyle dataTable1 = new DataGridTableStyle();
-            DataGridTextBoxColumn dataCol_id = new DataGridTextBoxColumn();
+            DataGridTableStyle tableStyle = new DataGridTableStyle();
+            DataGridTextBoxColumn dataCol = new DataGridTextBoxColumn();
 
-            dataTable1.DataGrid = this.dataGrid1;
-            dataTable1.HeaderForeColor = System.Drawing.SystemColors.ControlText;
+            tableStyle.DataGrid = this.dataGrid1;
+            tableStyle.HeaderForeColor = System.Drawing.SystemColors.ControlText;
             // The style applies only if MappingName equals the name of the table the grid is bound
             // to.
-            dataTable1.MappingName = "dtSetItem";
+            tableStyle.MappingName = "dtSetItem";
 
-            dataCol_id = new DataGridTextBoxColumn();
-            dataCol_id.Format = "";
-            dataCol_id.FormatInfo = null;
-            dataCol_id.HeaderText = "Code";
-            dataCol_id.MappingName = "cCode";
-            dataCol_id.Width = 75;
-            dataTable1.GridColumnStyles.Add(dataCol_id);
-            dataCol_id = new DataGridTextBoxColumn();
-            dataCol_id.Format = "";
-            dataCol_id.FormatInfo = null;
-            dataCol_id.HeaderText = "Name_Chinese";
-            dataCol_id.MappingName = "cNameCn";
-            dataCol_id.Width = 100;
-            dataTable1.GridColumnStyles.Add(dataCol_id);
-            dataCol_id = new DataGridTextBoxColumn();
-            dataCol_id.Format = "";
-            dataCol_id.FormatInfo = null;
-            dataCol_id.HeaderText = "Name_English";
-            dataCol_id.MappingName = "cNameEn";
-            dataCol_id.Width = 100;
-            dataTable1.GridColumnStyles.Add(dataCol_id);
-            dataCol_id = new DataGridTextBoxColumn();
-            dataCol_id.Format = "";
-            dataCol_id.FormatInfo = null;
-            dataCol_id.HeaderText = "Type";
-            dataCol_id.MappingName = "cType";
-            dataCol_id.Width = 100;
-            dataTable1.GridColumnStyles.Add(dataCol_id);
-            dataCol_id = new DataGridTextBoxColumn();
-            dataCol_id.Format = "";
-            dataCol_id.FormatInfo = null;
-            dataCol_id.HeaderText = "Read Mode";
-            dataCol_id.MappingName = "cJkType";
-            dataCol_id.Width = 100;
-            dataTable1.GridColumnStyles.Add(dataCol_id);
-            dataCol_id = new DataGridTextBoxColumn();
+            dataCol = new DataGridTextBoxColumn();
+            dataCol.Format = "";
+            dataCol.FormatInfo = null;
+            dataCol.HeaderText = "Code";
+            dataCol.MappingName = "cCode";
+            dataCol.Width = 75;
+            tableStyle.GridColumnStyles.Add(dataCol);
+            dataCol = new DataGridTextBoxColumn();
+            dataCol.Format = "";
+            dataCol.FormatInfo = null;
+            dataCol.HeaderText = "Name_Chinese";
+            dataCol.MappingName = "cNameCn";
+            dataCol.Width = 100;
+            tableStyle.GridColumnStyles.Add(dataCol);
+            dataCol = new DataGridTextBoxColumn();
+            dataCol.Format = "";
+            dataCol.FormatInfo = null;
+            dataCol.HeaderText = "Name_English";
+            dataCol.MappingName = "cNameEn";
+            dataCol.Width = 100;
+            tableStyle.GridColumnStyles.Add(dataCol);
+            dataCol = new DataGridTextBoxColumn();
+            dataCol.Format = "";
+            dataCol.FormatInfo = null;
+            dataCol.HeaderText = "Type";
+            dataCol.MappingName = "cType";
+            dataCol.Width = 100;
+            tableStyle.GridColumnStyles.Add(dataCol);
+            dataCol = new DataGridTextBoxColumn();
+            dataCol.Format = "";
+            dataCol.FormatInfo = null;
+            dataCol.HeaderText = "Read Mode";
+            dataCol.MappingName = "cJkType";
+            dataCol.Width = 100;
+            tableStyle.GridColumnStyles.Add(dataCol);
+            dataCol = new DataGridTextBoxColumn();
             // "X" shows the address in hexadecimal, so 255 appears as "FF". This format works only
             // for integer column types.
-            dataCol_id.Format = "X";
-            dataCol_id.FormatInfo = null;
-            dataCol_id.HeaderText = "Address";
-            dataCol_id.MappingName = "iAddress";
-            dataCol_id.Width = 75;
-            dataTable1.GridColumnStyles.Add(dataCol_id);
-            this.dataGrid1.TableStyles.Add(dataTable1);
+            dataCol.Format = "X";
+            dataCol.FormatInfo = null;
+            dataCol.HeaderText = "Address";
+            dataCol.MappingName = "iAddress";
+            dataCol.Width = 75;
+            tableStyle.GridColumnStyles.Add(dataCol);
+            this.dataGrid1.TableStyles.Add(tableStyle);
         }
 
         /// <summary>
@@ -972,41 +972,41 @@ namespace Meter
             int i=0;
             int j=0;
             int iColumns=0;
-            DataRowView dr2 = null ;
-            DataView dv1  = null;
-            DataTable dt2 = null;
+            DataRowView drNew = null ;
+            DataView dvCopy  = null;
+            DataTable dtCopy = null;
             
             // Copies go first into an empty clone of the table, so rows added to dvAdr do not shift
             // the indexes the loop is still checking with dataGrid1.IsSelected. Grid row i is read
             // as dvAdr[i], which assumes the grid shows dvAdr in the same order.
-            dt2 = dvAdr.Table.Clone();
-            dv1 = dt2.DefaultView;
+            dtCopy = dvAdr.Table.Clone();
+            dvCopy = dtCopy.DefaultView;
             iColumns = dvAdr.Table.Columns.Count;
             for(i=0;i<dvAdr.Count;i++)
             {
                 if(dataGrid1.IsSelected(i))
                 {
-                    dr2 = dv1.AddNew();
+                    drNew = dvCopy.AddNew();
                     for(j=0;j<iColumns ;j++)
                     {
-                        dr2[j] = dvAdr[i][j];
+                        drNew[j] = dvAdr[i][j];
                     }
                     // The copy keeps every column and appends "New" to the code, so "05" becomes
                     // "05New".
-                    dr2["cCode"] = Convert.ToString(dvAdr[i]["cCode"])+"New";
-                    dr2.EndEdit();
+                    drNew["cCode"] = Convert.ToString(dvAdr[i]["cCode"])+"New";
+                    drNew.EndEdit();
                 }
             }
-            // Values are copied by column ordinal, which lines up because dt2 was cloned from dvAdr's
+            // Values are copied by column ordinal, which lines up because dtCopy was cloned from dvAdr's
             // table.
-            for(i=0;i<dv1.Count;i++)
+            for(i=0;i<dvCopy.Count;i++)
             {
-                dr2 = dvAdr.AddNew();
+                drNew = dvAdr.AddNew();
                 for(j=0;j<iColumns ;j++)
                 {
-                    dr2[j] = dv1[i][j];
+                    drNew[j] = dvCopy[i][j];
                 }
-                dr2.EndEdit();
+                drNew.EndEdit();
             }
         }
 

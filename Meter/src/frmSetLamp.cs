@@ -739,17 +739,17 @@ public partial class frmSetLamp : System.Windows.Forms.Form
 	}
 	private void btndelete()
 	{
-		String mstrDelete;
-		String mstrCaption;
+		String sMsg;
+		String sTitle;
 		MessageBoxButtons myButtons;
 
 		DialogResult myDialogResult;
 
-		mstrDelete = "Are You Sure?";
-		mstrCaption = "Becareful! ";
+		sMsg = "Are You Sure?";
+		sTitle = "Becareful! ";
 		myButtons= MessageBoxButtons.OKCancel;
 		// Cancel is the default button, so pressing Enter does not delete.
-		myDialogResult = MessageBox.Show(this, mstrDelete,mstrCaption,	myButtons,MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button2,MessageBoxOptions.RightAlign);
+		myDialogResult = MessageBox.Show(this, sMsg,sTitle,	myButtons,MessageBoxIcon.Exclamation,MessageBoxDefaultButton.Button2,MessageBoxOptions.RightAlign);
 		if (myDialogResult == DialogResult.OK && myBindingBase.Position >= 0) 
 		{
 			(myBindingBase.Current as DataRowView).Delete(); 

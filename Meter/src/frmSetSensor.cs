@@ -537,13 +537,13 @@ namespace Meter
 		/// </summary>
 		private void btndelete()
 		{
-			string cMsgError, cMsg ;
+			string cTitle, cMsg ;
 
 			cMsg = "Are You Sure?" ;			
-			cMsgError="Becareful! ";
+			cTitle="Becareful! ";
 	
 			// Confirm user wants to delete.
-			DialogResult msgboxresult = MessageBox.Show(this, cMsg, cMsgError ,MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2,MessageBoxOptions.RightAlign);
+			DialogResult msgboxresult = MessageBox.Show(this, cMsg, cTitle ,MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2,MessageBoxOptions.RightAlign);
 			// Process answer.
 			if  (msgboxresult == DialogResult.OK && myBindingBase.Position>=0) 
 			{
