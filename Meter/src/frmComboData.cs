@@ -4,7 +4,6 @@ namespace Meter
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Data;
-	using System.Runtime.InteropServices;
 	
 	/// <summary>
 	/// Summary description for frmComboData.
@@ -52,7 +51,7 @@ namespace Meter
 
 	    public bool bEN;
 	    private System.Windows.Forms.BindingManagerBase myBindingBase;
-		private System.Data.DataView dr;
+		private System.Data.DataView dvComboData;
 		
 	    public frmComboData()
 		{
@@ -62,11 +61,11 @@ namespace Meter
 	//
 			InitializeComponent();
 		}
-	    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	    protected override void Dispose(bool disposing)
 	    {
-	       if ((disposing))
+	       if (disposing)
 	       {
-	           if ((components != null))
+	           if (components != null)
 			   {
 				   components.Dispose();
 
@@ -203,26 +202,26 @@ namespace Meter
 	    {
 	    
 	        System.Data.DataRowView nRow = null;
-	        this.dr = dsSys1.dtComboData.DefaultView;
+	        this.dvComboData = dsSys1.dtComboData.DefaultView;
 	        // Find in btnnew searches on the sort key, so this sort must stay on iComboDataId.
-	        dr.Sort = "iComboDataId";
+	        dvComboData.Sort = "iComboDataId";
 	        // Deleted rows are left out of this filter, so a row vanishes from the grid as soon as
 	        // it is deleted, while Undo can still bring it back until the next AcceptChanges.
-	        dr.RowStateFilter = System.Data.DataViewRowState.Unchanged  |  System.Data.DataViewRowState.ModifiedCurrent  |  System.Data.DataViewRowState.Added;
-	        this.dataGrid1.DataSource = dr ;
+	        dvComboData.RowStateFilter = System.Data.DataViewRowState.Unchanged  |  System.Data.DataViewRowState.ModifiedCurrent  |  System.Data.DataViewRowState.Added;
+	        this.dataGrid1.DataSource = dvComboData ;
 	        
-	        this.myBindingBase = this.BindingContext[dr];
-	        this.textBox0.DataBindings.Add( new System.Windows.Forms.Binding("Text", dr, "iComboDataId") );
-	        this.textBox1.DataBindings.Add( new System.Windows.Forms.Binding("Text", dr, "cText") );
-	        this.textBox2.DataBindings.Add( new System.Windows.Forms.Binding("Text", dr, "cTextEn") );
-	        this.textBox3.DataBindings.Add( new System.Windows.Forms.Binding("Text", dr, "cTextBig") );
+	        this.myBindingBase = this.BindingContext[dvComboData];
+	        this.textBox0.DataBindings.Add( new System.Windows.Forms.Binding("Text", dvComboData, "iComboDataId") );
+	        this.textBox1.DataBindings.Add( new System.Windows.Forms.Binding("Text", dvComboData, "cText") );
+	        this.textBox2.DataBindings.Add( new System.Windows.Forms.Binding("Text", dvComboData, "cTextEn") );
+	        this.textBox3.DataBindings.Add( new System.Windows.Forms.Binding("Text", dvComboData, "cTextBig") );
 	        // The form opens read-only. Edit or New unlocks it, and Save locks it again.
 	        this.makeedit( true );
 	        // A negative position means the view is empty. A blank row is added so the bound text
 	        // boxes have a current row.
-	        if ((this.myBindingBase.Position < 0))
+	        if (this.myBindingBase.Position < 0)
 	        {
-	            nRow = ((System.Data.DataRowView)(dr.AddNew()));
+	            nRow = dvComboData.AddNew();
 	            // Empty strings keep the text columns from being null in the new row.
 	            nRow[ "cTextBig" ] = "";
 	            nRow[ "cText" ] = "";
@@ -255,7 +254,7 @@ namespace Meter
 	                {//prev
 	                    // This stops at the first row, and nothing is committed when there is no
 	                    // move.
-	                    if ((myBindingBase.Position >= 1))
+	                    if (myBindingBase.Position >= 1)
 	                    {
 	                        myBindingBase.EndCurrentEdit();
 	                        this.dsSys1.dtComboData.AcceptChanges();
@@ -268,7 +267,7 @@ namespace Meter
 	                {//next
 	                    // This stops at the last row, so Count - 1 is the highest position set
 	                    // here.
-	                    if ((myBindingBase.Position < (myBindingBase.Count - 1)))
+	                    if (myBindingBase.Position < (myBindingBase.Count - 1))
 	                    {
 	                        myBindingBase.EndCurrentEdit();
 	                        this.dsSys1.dtComboData.AcceptChanges();
@@ -346,7 +345,7 @@ namespace Meter
 	    /// <summary>
 	    /// True locks the text fields. textBox0, which shows the id, is never unlocked.
 	    /// </summary>
-	    private void makeedit([MarshalAs(UnmanagedType.U1)] bool boolread)
+	    private void makeedit(bool boolread)
 	    {
 	        this.textBox1.ReadOnly = boolread;
 	        this.textBox2.ReadOnly = boolread;
@@ -359,7 +358,7 @@ namespace Meter
 	        System.Data.DataRowView nRow = null;
 	        myBindingBase.EndCurrentEdit();
 	        this.dsSys1.dtComboData.AcceptChanges();
-			nRow = ((System.Data.DataRowView)(dr.AddNew()));
+			nRow = dvComboData.AddNew();
 	        nRow[ "cText" ] = "";
 	        nRow[ "cTextEn" ] = "";
 	        nRow[ "cTextBig" ] = "";
@@ -367,7 +366,7 @@ namespace Meter
 	        this.makeedit( false );
 	        // Find returns -1 if the id is not in the view. This depends on the new row already
 	        // having an iComboDataId.
-	        myBindingBase.Position = dr.Find(nRow["iComboDataId"]);
+	        myBindingBase.Position = dvComboData.Find(nRow["iComboDataId"]);
 	    }
 	    
 
@@ -389,7 +388,6 @@ namespace Meter
 	        string sMsg = null;
 	        string sTitle = null;
 	        
-	        sTitle = null;
 	        sMsg = "Are You Sure?";
 	        sTitle = "Becareful! ";
 	        System.Windows.Forms.DialogResult result;

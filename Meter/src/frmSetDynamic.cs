@@ -108,7 +108,7 @@ namespace Meter
         public bool bEN;
         public string controller_type;
         BindingManagerBase myBindingBase;
-        DataView dr;
+        DataView dvDynamic;
 
         public frmSetDynamic()
         {
@@ -120,31 +120,31 @@ namespace Meter
             string lcfilter = "controller_type='" + controller_type + "'";
             string lcname = bEN ? "cNameEn" : "cNameCn";
             // btnnew's two-key Find needs the Sort on code then minimum value.
-            dr = new DataView(dsSys1.dtDynamic, lcfilter, "cCodeS,dValueMin", DataViewRowState.CurrentRows);
-            dataGrid1.DataSource = dr;
-            myBindingBase = BindingContext[dr];
-            textBox7.DataBindings.Add(new Binding("Text", dr, "controller_type"));
-            textBox1.DataBindings.Add(new Binding("Text", dr, "cUnit"));
+            dvDynamic = new DataView(dsSys1.dtDynamic, lcfilter, "cCodeS,dValueMin", DataViewRowState.CurrentRows);
+            dataGrid1.DataSource = dvDynamic;
+            myBindingBase = BindingContext[dvDynamic];
+            textBox7.DataBindings.Add(new Binding("Text", dvDynamic, "controller_type"));
+            textBox1.DataBindings.Add(new Binding("Text", dvDynamic, "cUnit"));
             // Cells a new or shipped rule may leave empty are bound on Text, or shown unchecked.
-            numericUpDown1.DataBindings.Add(new Binding("Text", dr, "dMax"));
-            numericUpDown2.DataBindings.Add(new Binding("Value", dr, "iPoint"));
-            numericUpDown3.DataBindings.Add(new Binding("Value", dr, "dDispRate"));
-            numericUpDown4.DataBindings.Add(new Binding("Text", dr, "dMaxLc"));
-            numericUpDown5.DataBindings.Add(new Binding("Text", dr, "dMinLc"));
-            numericUpDown6.DataBindings.Add(new Binding("Value", dr, "dValueMin"));
-            numericUpDown7.DataBindings.Add(new Binding("Value", dr, "dValueMax"));
-            numericUpDown8.DataBindings.Add(new Binding("Text", dr, "dMin"));
-            numericUpDown9.DataBindings.Add(new Binding("Text", dr, "dInvalidation"));
-            checkBox1.DataBindings.Add(new Binding("Checked", dr, "bSetUnit"));
-            checkBox2.DataBindings.Add(new Binding("Checked", dr, "bSetDispRate"));
-            checkBox3.DataBindings.Add(new Binding("Checked", dr, "bSetMeterType"));
-            checkBox4.DataBindings.Add(new Binding("Checked", dr, "bSetDisplay"));
-            checkBox5.DataBindings.Add(new Binding("Checked", dr, "bDisplay", true, DataSourceUpdateMode.OnValidation, false));
-            checkBox6.DataBindings.Add(new Binding("Checked", dr, "bControlValue", true, DataSourceUpdateMode.OnValidation, false));
-            checkBox7.DataBindings.Add(new Binding("Checked", dr, "bSetLc"));
-            checkBox8.DataBindings.Add(new Binding("Checked", dr, "bControlUnit", true, DataSourceUpdateMode.OnValidation, false));
-            checkBox9.DataBindings.Add(new Binding("Checked", dr, "bControlLc", true, DataSourceUpdateMode.OnValidation, false));
-            comboBox7.DataBindings.Add(new Binding("Text", dr, "cMeterType"));
+            numericUpDown1.DataBindings.Add(new Binding("Text", dvDynamic, "dMax"));
+            numericUpDown2.DataBindings.Add(new Binding("Value", dvDynamic, "iPoint"));
+            numericUpDown3.DataBindings.Add(new Binding("Value", dvDynamic, "dDispRate"));
+            numericUpDown4.DataBindings.Add(new Binding("Text", dvDynamic, "dMaxLc"));
+            numericUpDown5.DataBindings.Add(new Binding("Text", dvDynamic, "dMinLc"));
+            numericUpDown6.DataBindings.Add(new Binding("Value", dvDynamic, "dValueMin"));
+            numericUpDown7.DataBindings.Add(new Binding("Value", dvDynamic, "dValueMax"));
+            numericUpDown8.DataBindings.Add(new Binding("Text", dvDynamic, "dMin"));
+            numericUpDown9.DataBindings.Add(new Binding("Text", dvDynamic, "dInvalidation"));
+            checkBox1.DataBindings.Add(new Binding("Checked", dvDynamic, "bSetUnit"));
+            checkBox2.DataBindings.Add(new Binding("Checked", dvDynamic, "bSetDispRate"));
+            checkBox3.DataBindings.Add(new Binding("Checked", dvDynamic, "bSetMeterType"));
+            checkBox4.DataBindings.Add(new Binding("Checked", dvDynamic, "bSetDisplay"));
+            checkBox5.DataBindings.Add(new Binding("Checked", dvDynamic, "bDisplay", true, DataSourceUpdateMode.OnValidation, false));
+            checkBox6.DataBindings.Add(new Binding("Checked", dvDynamic, "bControlValue", true, DataSourceUpdateMode.OnValidation, false));
+            checkBox7.DataBindings.Add(new Binding("Checked", dvDynamic, "bSetLc"));
+            checkBox8.DataBindings.Add(new Binding("Checked", dvDynamic, "bControlUnit", true, DataSourceUpdateMode.OnValidation, false));
+            checkBox9.DataBindings.Add(new Binding("Checked", dvDynamic, "bControlLc", true, DataSourceUpdateMode.OnValidation, false));
+            comboBox7.DataBindings.Add(new Binding("Text", dvDynamic, "cMeterType"));
             ComboBox[] acb = { comboBox1, comboBox2, comboBox3, comboBox4 };
             string[] acolumn = { "cCodeS", "cLcControl", "cDynamicUnit", "cDynamicValue" };
             for (int i = 0; i < acb.Length; i++)
@@ -153,7 +153,7 @@ namespace Meter
                 acb[i].DataSource = new DataView(dsSys1.dtAdr, lcfilter, "cCode", DataViewRowState.CurrentRows);
                 acb[i].DisplayMember = lcname;
                 acb[i].ValueMember = "cCode";
-                acb[i].DataBindings.Add(new Binding("SelectedValue", dr, acolumn[i]));
+                acb[i].DataBindings.Add(new Binding("SelectedValue", dvDynamic, acolumn[i]));
             }
             if (myBindingBase.Position < 0)
                 btnnew();
@@ -213,25 +213,25 @@ namespace Meter
                 case 1: //Back
                     // This guard keeps Position within 0..Count-1. On the first record Back does
                     // nothing and commits no edit.
-                    if ((myBindingBase.Position) >= 1)
+                    if (myBindingBase.Position >= 1)
                     {
                         myBindingBase.EndCurrentEdit();
                         dsSys1.dtDynamic.AcceptChanges();
-                        myBindingBase.Position = (myBindingBase.Position) - 1;
+                        myBindingBase.Position = myBindingBase.Position - 1;
                     }
                     break;
                 case 2: //Next
-                    if ((myBindingBase.Position) < (myBindingBase.Count - 1))
+                    if (myBindingBase.Position < (myBindingBase.Count - 1))
                     {
                         myBindingBase.EndCurrentEdit();
                         dsSys1.dtDynamic.AcceptChanges();
-                        myBindingBase.Position = (myBindingBase.Position) + 1;
+                        myBindingBase.Position = myBindingBase.Position + 1;
                     }
                     break;
                 case 3: //Last
                     myBindingBase.EndCurrentEdit();
                     dsSys1.dtDynamic.AcceptChanges();
-                    myBindingBase.Position = (myBindingBase.Count) - 1;
+                    myBindingBase.Position = myBindingBase.Count - 1;
                     break;
                 case 4: //sep
                     break;
@@ -322,17 +322,17 @@ namespace Meter
             DataRowView drv = null;
             myBindingBase.EndCurrentEdit();
             dsSys1.dtDynamic.AcceptChanges();
-            drv = dr.AddNew();
+            drv = dvDynamic.AddNew();
             int i = 1;
-            object[] s = new object[2];
-            s[1] = i;
-            s[0] = "new";
+            object[] key = new object[2];
+            key[1] = i;
+            key[0] = "new";
             // Find with two values needs the view sorted on two columns, code then minimum value.
             // Example: with ("new",1) and ("new",2) present, i ends at 3.
-            while (dr.Find(s) >= 0)
+            while (dvDynamic.Find(key) >= 0)
             {
                 i = i + 1;
-                s[1] = i;
+                key[1] = i;
             }
             drv["controller_type"] = controller_type;
             drv["cCodeS"] = "new";
@@ -340,36 +340,26 @@ namespace Meter
             drv["dValueMin"] = i;
             drv["dValueMax"] = i;
             drv["cUnit"] = "";
-            int n = 0;
-            drv["iPoint"] = n;
-            int n1 = 1;
-            drv["dDispRate"] = n1;
+            drv["iPoint"] = 0;
+            drv["dDispRate"] = 1;
             drv["controller_type"] = controller_type;
-            byte r1 = 1;
             // Only bDisplay starts true. Every other option flag starts false.
-            drv["bDisplay"] = !(r1 == 0);
-            byte r2 = 0;
-            drv["bSetUnit"] = !(r2 == 0);
-            byte r3 = 0;
-            drv["bSetDispRate"] = !(r3 == 0);
-            byte r4 = 0;
-            drv["bSetMeterType"] = !(r4 == 0);
-            byte r5 = 0;
-            drv["bSetDisplay"] = !(r5 == 0);
-            byte r6 = 0;
-            drv["bSetLc"] = !(r6 == 0);
-            byte r7 = 0;
-            drv["bControlUnit"] = !(r7 == 0);
-            byte r8 = 0;
-            drv["bControlValue"] = !(r8 == 0);
+            drv["bDisplay"] = true;
+            drv["bSetUnit"] = false;
+            drv["bSetDispRate"] = false;
+            drv["bSetMeterType"] = false;
+            drv["bSetDisplay"] = false;
+            drv["bSetLc"] = false;
+            drv["bControlUnit"] = false;
+            drv["bControlValue"] = false;
             drv.EndEdit();
 
             makeedit(false);
             // The view sorts the new row among the others, so its position is looked up by key
             // rather than assumed to be last.
-            s[0] = drv["cCodeS"];
-            s[1] = drv["dValueMin"];
-            myBindingBase.Position = dr.Find(s);
+            key[0] = drv["cCodeS"];
+            key[1] = drv["dValueMin"];
+            myBindingBase.Position = dvDynamic.Find(key);
         }
         void endedit()
         {
@@ -391,12 +381,10 @@ namespace Meter
 
         void btndelete()
         {
-            System.Windows.Forms.MessageBoxButtons messageboxbuttons = new System.Windows.Forms.MessageBoxButtons();
-            System.Windows.Forms.DialogResult dlgr = new System.Windows.Forms.DialogResult();
-            System.Data.DataRowCollection drc = null;
-            string sMsg = null;
-            string sCap = null;
-            drc = dsSys1.dtDynamic.Rows;
+            System.Windows.Forms.MessageBoxButtons messageboxbuttons;
+            System.Windows.Forms.DialogResult dlgr;
+            string sMsg;
+            string sCap;
             sMsg = "Are You Sure?";
             sCap = "Becareful! ";
             messageboxbuttons = System.Windows.Forms.MessageBoxButtons.OKCancel;
@@ -415,10 +403,7 @@ namespace Meter
 
         private void nud_Leave(object sender, EventArgs e)
         {
-            decimal nNW;
             decimal n = (sender as NumericUpDown).Value;
-            nNW = n;
-            decimal nSum = nNW;
         }
 
         /// <summary>
