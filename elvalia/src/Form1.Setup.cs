@@ -465,9 +465,9 @@ namespace elvalia
 			setsarray(cAddress,cLen,cValue);
 			startsend();
 		}
-		private void writeonedata(Meter.parameter parameter2)
+		private void writeonedata(Meter.parameter param)
 		{
-			writeadr(parameter2.cAddress,parameter2.cLen,Convert.ToString(parameter2.iValue));
+			writeadr(param.cAddress,param.cLen,Convert.ToString(param.iValue));
 		}
 		private void frmsetparam_wp(string cCode)
 		{
@@ -481,23 +481,23 @@ namespace elvalia
 		/// The notebook's parameter rows whose kind starts with cJk (all, or those of the page or
 		/// group cCode) go into htSenddata by address; they are written, then all ranges read back.
 		/// </summary>
-		private void sendtab(TabControl tabControl1,string cCode,string cJk)
+		private void sendtab(TabControl tabControl,string cCode,string cJk)
 		{
-			Meter.parameter parameter1=null;
+			Meter.parameter param=null;
 			resetsend("Write");
 			htSenddata.Clear();
 			iminsendadr=65535;
 			imaxsendadr=0;
-			foreach (TabPage tabPage1 in tabControl1.TabPages)
+			foreach (TabPage tabPage in tabControl.TabPages)
 			{
-				foreach (Control control1 in tabPage1.Controls)
+				foreach (Control control in tabPage.Controls)
 				{
-					parameter1=control1 as Meter.parameter;
-					if (parameter1!=null&&(parameter1.cJk+"").StartsWith(cJk)&&(cCode.Length==0||tabPage1.Name.Equals("tabPage"+cCode)||cCode.Equals(parameter1.cGroup)))
+					param=control as Meter.parameter;
+					if (param!=null&&(param.cJk+"").StartsWith(cJk)&&(cCode.Length==0||tabPage.Name.Equals("tabPage"+cCode)||cCode.Equals(param.cGroup)))
 					{
-						htSenddata[parameter1.iAddress.ToString()]=parameter1.iValue;
-						iminsendadr=Math.Min(iminsendadr,parameter1.iAddress);
-						imaxsendadr=Math.Max(imaxsendadr,parameter1.iAddress);
+						htSenddata[param.iAddress.ToString()]=param.iValue;
+						iminsendadr=Math.Min(iminsendadr,param.iAddress);
+						imaxsendadr=Math.Max(imaxsendadr,param.iAddress);
 					}
 				}
 			}
@@ -511,9 +511,9 @@ namespace elvalia
 		/// <summary>
 		/// The date-time row's three registers.
 		/// </summary>
-		private void itemTabControl1_LineButtonClicked2(Meter.itemDatetime parameter2)
+		private void itemTabControl1_LineButtonClicked2(Meter.itemDatetime item)
 		{
-			writeadr(Convert.ToString(parameter2.iAddress,16),"6",parameter2.cValue);
+			writeadr(Convert.ToString(item.iAddress,16),"6",item.cValue);
 		}
 		/// <summary>
 		/// The register test: nudTestLen bytes read from nudTestAdr, or nudTestData1 written there.

@@ -332,7 +332,7 @@ namespace elvalia
 		bool bNetSentOver=false;
 
 		private frmSetParam frmsetparam;
-		private Meter.parameter gparameter2=new Meter.parameter();
+		private Meter.parameter gparameter=new Meter.parameter();
 
 		Hashtable htSenddata=new System.Collections.Hashtable();
 
@@ -743,7 +743,6 @@ namespace elvalia
 			string sComs;    
 			string[] sCOMArray=null;
 			int iComstart;
-			System.Exception excep=null;
 			sComs=null;
 			// Entry 0 of the list holds the number of ports, and the entries after it hold the
 			// port names. A parse failure leaves the count 0 and the combo empty.
@@ -753,7 +752,7 @@ namespace elvalia
 			{	 
 				iComs=Convert.ToInt32(sCOMArray[0]);
 			}
-			catch(System.Exception ex){	excep=ex;dispexception(excep);}
+			catch(System.Exception ex){	dispexception(ex);}
 			cmbComPort.Items.Clear();
 			for(int i=1;i<iComs+1;i++)
 			{
@@ -834,24 +833,24 @@ namespace elvalia
 		}
 		private void btnHelp_Click(object sender, System.EventArgs e)
 		{			
-			String hlpF;
-			String hlpFsp2;
-			 hlpFsp2=null;
-			hlpF=null; 
-			hlpF="gu.chm";
-			hlpFsp2="gue.chm";
+			String cHelpFile;
+			String cHelpFileEn;
+			 cHelpFileEn=null;
+			cHelpFile=null; 
+			cHelpFile="gu.chm";
+			cHelpFileEn="gue.chm";
 			if (!frmdata.bDispLogo)
 			{
-				hlpF="gu1.chm";
-				hlpFsp2="gue1.chm";
+				cHelpFile="gu1.chm";
+				cHelpFileEn="gue1.chm";
 			}
 			if (cLanguage.Equals("English"))
 			{
-				Help.ShowHelp(this,hlpFsp2);
+				Help.ShowHelp(this,cHelpFileEn);
 			}
 			else
 			{
-				Help.ShowHelp(this,hlpF);
+				Help.ShowHelp(this,cHelpFile);
 			}
 					
 
@@ -1514,79 +1513,79 @@ namespace elvalia
 		}
 		private void rece_read_asc()
 		{
-			int n4,n4j;
+			int n,iDigit;
 			object[] objvalues;
 			System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
 			char[] charReceived = new char[2];
-			char[] charReceivedTemp3 = new char[2];
-			char[] charReceivedTemp1 = new char[4];
-			char[] charReceivedTemp = new char[2];
-			char[] charReceivedTemp2;
+			char[] charFunction = new char[2];
+			char[] charAddress = new char[4];
+			char[] charStation = new char[2];
+			char[] charData;
+			string cStation;
+			string cFunction;
 			string cAddress;
-			string cControl;
-			string cBuffer;
-			string csendData;
+			string cData;
 			DataRow rw=null; 
 			string cFile=null;
-			cBuffer=null;
-			cControl=null;
-			charReceivedTemp2=null;
-			cAddress=null; 
-			csendData=null;
+			cAddress=null;
+			cFunction=null;
+			charData=null;
+			cStation=null; 
+			cData=null;
 			rw=null; 
 			cFile=null;
 			// The ASCII frame is read by fixed offsets. Byte 0 is the start character, bytes 1-2
 			// the station, 3-4 the function, 5-8 the buffer address and 9-10 the byte count as two
 			// hex digits.
-			asciiEncoding.GetChars(breceive,1,2,charReceivedTemp,0);
-			cAddress=new string(charReceivedTemp);
-			asciiEncoding.GetChars(breceive,3,2,charReceivedTemp3,0);
-			cControl=new string(charReceivedTemp3);
-			asciiEncoding.GetChars(breceive,5,4,charReceivedTemp1,0);
-			cBuffer=new string(charReceivedTemp1);
+			asciiEncoding.GetChars(breceive,1,2,charStation,0);
+			cStation=new string(charStation);
+			asciiEncoding.GetChars(breceive,3,2,charFunction,0);
+			cFunction=new string(charFunction);
+			asciiEncoding.GetChars(breceive,5,4,charAddress,0);
+			cAddress=new string(charAddress);
 			// Hex digit to value: '0'..'9' minus 48 gives 0..9, and 'A'..'F' minus 48 then minus 7
 			// gives 10..15. For example, "1A" gives 1*16+10=26.
-			n4=breceive[9]-48;
-			if (n4 >9)
+			n=breceive[9]-48;
+			if (n >9)
 			{
-				n4 =n4 -7;
+				n =n -7;
 			}
-			int iCharsReceived=n4*16;
-			n4=breceive[10]-48;
-			if (n4 >9)
+			int iByteCount=n*16;
+			n=breceive[10]-48;
+			if (n >9)
 			{
-				n4 =n4 -7;
+				n =n -7;
 			}
-			iCharsReceived+=n4 ;
+			iByteCount+=n ;
 
-			if (cControl.Equals("03")&&cBuffer.Length>1)
+			if (cFunction.Equals("03")&&cAddress.Length>1)
 			{
 				// The data section holds two hex characters per byte, so it is twice the byte
 				// count long, starting at offset 11.
-				charReceivedTemp2 = new char[iCharsReceived*2];
-				charReceivedTemp2.Initialize();
-				asciiEncoding.GetChars(breceive,11,iCharsReceived*2,charReceivedTemp2,0);
-				csendData=new string(charReceivedTemp2);
+				charData = new char[iByteCount*2];
+				charData.Initialize();
+				asciiEncoding.GetChars(breceive,11,iByteCount*2,charData,0);
+				cData=new string(charData);
 				// The array holds three header fields (address, count, raw text) plus one slot per
 				// data byte. The row's 19 columns take the first 16 data bytes, the record all.
-				objvalues=new object[Math.Max(19,iCharsReceived+3)];
-				objvalues[0]=cBuffer;
-				objvalues[1]=Math.Min(iCharsReceived,16);
-				objvalues[2]=csendData;
-				for(n4=0;n4 <iCharsReceived;n4++)
+				objvalues=new object[Math.Max(19,iByteCount+3)];
+				objvalues[0]=cAddress;
+				objvalues[1]=Math.Min(iByteCount,16);
+				objvalues[2]=cData;
+				for(n=0;n <iByteCount;n++)
 				{
-					n4j=breceive[11+n4*2] - 48;
-					if (n4j >9)
+					iDigit=breceive[11+n*2] - 48;
+					if (iDigit >9)
 					{
-						n4j =n4j -7;
+						iDigit =iDigit -7;
 					}
-					int itemp=n4j*16;
-					n4j=breceive[12+n4*2] - 48;
-					if (n4j >9)
+					int iHigh=iDigit*16;
+					iDigit=breceive[12+n*2] - 48;
+					if (iDigit >9)
 					{
-						n4j =n4j -7;
+						iDigit =iDigit -7;
 					}
-					objvalues[n4+3]=itemp+n4j;
+					objvalues[n+3]=iHigh+iDigit;
 				}
 				frmdata.dssys.readdata.BeginLoadData();
 				// LoadDataRow with the address as key replaces an existing row for that address
@@ -1596,7 +1595,7 @@ namespace elvalia
 				rw=frmdata.dssys.readdata.LoadDataRow(rowvalues, true);
 				frmdata.dssys.readdata.EndLoadData();
 				frmdata.dssys.readdata.AcceptChanges();
-				recadd(Convert.ToInt32(cBuffer,16),iCharsReceived,objvalues,3);
+				recadd(Convert.ToInt32(cAddress,16),iByteCount,objvalues,3);
 				cFile=gcurrentpath+"\\contdata.xml";
 			}
 			// 0x88 flags that a reply was taken in. sendarray checks this flag to move on to the
@@ -1680,7 +1679,6 @@ namespace elvalia
 			byte[] baData=null;
 			string[] sValues=null;
 			char[] separator=null;
-			System.Exception excep=null;
 			iLen=1;
 			try
 			{
@@ -1690,9 +1688,8 @@ namespace elvalia
 			}
 			catch(System.Exception ex)
 			{
-				excep=ex;
 				iLen=1;
-				dispexception(excep);
+				dispexception(ex);
 			}
 			// The address is parsed as hex, while the length above is parsed as decimal.
 			iadr=Convert.ToInt32(conadd,16);
@@ -2933,7 +2930,7 @@ namespace elvalia
 				// the reply can be mapped back to addresses. saverecedata relies on Radr for this.
 				sender.Radr=(short)(bdata[2]*256+bdata[3]);
 				sender.Rnum=(short)(bdata[4]*256+bdata[5]);
-				sender.Fc=(short)bdata[1];
+				sender.Fc=bdata[1];
 				sender.SendByteData(bdata,ilen);
 			}
 		}
@@ -2945,20 +2942,20 @@ namespace elvalia
 			// placeholders that SendtoRtu replaces with the CRC.
 			bdata[0]=1;
 			bdata[1]=3;
-			bdata[2]=Convert.ToByte(16);
-			bdata[3]=Convert.ToByte(34);
+			bdata[2]=16;
+			bdata[3]=34;
 			bdata[4]=0;
 			bdata[5]=1;
 			bdata[6]=255;
 			bdata[7]=255;
-			sender.Rtuadr=(short)bdata[0];
-			sender.Fc=(short)bdata[1];
+			sender.Rtuadr=bdata[0];
+			sender.Fc=bdata[1];
 			sender.Radr=(short)(bdata[2]*256+bdata[3]);
 			sender.Rnum=(short)(bdata[4]*256+bdata[5]);
 			// bOnLined is cleared and the reconnect count is raised before sending. The reply
 			// tagged Why 200 is what marks the unit as answering again.
-			sender.Sentnum=(short)1;
-			sender.Why=(short)200;
+			sender.Sentnum=1;
+			sender.Why=200;
 			sender.bOnLined=false;
 			sender.iRconnectSum=(short)(sender.iRconnectSum+1);
 			SendtoRtu(sender,bdata);
@@ -2974,7 +2971,7 @@ namespace elvalia
 				cExceptionMsg=e.Message+"\r\n  ";
 				cExceptionMsg=cExceptionMsg+e.InnerException+"\r\n  ";
 				cExceptionMsg=cExceptionMsg+e.TargetSite.ToString()+"\r\n  ";
-				System.Windows.Forms.MessageBoxButtons ms=0;
+				System.Windows.Forms.MessageBoxButtons ms=MessageBoxButtons.OK;
 				DateTime dst=DateTime.Now;
 				cExceptionMsg=cExceptionMsg+e.StackTrace+"\r\n    __Time:"+System.Convert.ToString(dst);
 				
@@ -3243,17 +3240,17 @@ namespace elvalia
 				{
 					concommand=" ";
 					ivalue=0;
-					cAddress=this.gparameter2.cAddress;
-					cLen=this.gparameter2.cLen;
+					cAddress=this.gparameter.cAddress;
+					cLen=this.gparameter.cLen;
 					rw=frmdata.dssys.readdata.Rows.Find(cAddress);
 					if (rw!=null&&rw["r0"]!=System.DBNull.Value)
 					{
 						if(rw["dalen"]!=System.DBNull.Value)
 						{
-							short a=System.Convert.ToInt16(rw["dalen"]);
+							short iBytes=System.Convert.ToInt16(rw["dalen"]);
 							// The stored bytes r0..r(dalen-1) are combined big-endian into the old
 							// value. For example, r0=1 and r1=44 give 300.
-							for(i=0;i<a;i++)
+							for(i=0;i<iBytes;i++)
 							{
 								cBuffer="r"+System.Convert.ToString(i);
 								if(rw[cBuffer]!=System.DBNull.Value)
@@ -3263,8 +3260,8 @@ namespace elvalia
 								}
 							}
 						}			
-						this.gparameter2.iValueOld=ivalue;
-						this.Invoke(new MethodInvoker(delegate { this.writeonedata(this.gparameter2); }));
+						this.gparameter.iValueOld=ivalue;
+						this.Invoke(new MethodInvoker(delegate { this.writeonedata(this.gparameter); }));
 					}
 					break;
 				}
@@ -3279,7 +3276,7 @@ namespace elvalia
 				frmmessagebox.ShowDialog();
 			}
 		}
-		private void itemTabControl1_LineButtonClicked(Meter.parameter parameter2)
+		private void itemTabControl1_LineButtonClicked(Meter.parameter param)
 		{
 			string	concommand,conadd,clen;
 			System.Threading.Thread tdsetonedata;
@@ -3290,16 +3287,16 @@ namespace elvalia
 			// When the parameter has a mark flag set and a mark value, its current value is read
 			// first and the worker has the write done once that read finishes. Otherwise the
 			// value is written at once.
-			if(!(parameter2.obMarkValue==System.DBNull.Value || parameter2.oiMarkValue==System.DBNull.Value)&&System.Convert.ToBoolean(parameter2.obMarkValue))
+			if(!(param.obMarkValue==System.DBNull.Value || param.oiMarkValue==System.DBNull.Value)&&System.Convert.ToBoolean(param.obMarkValue))
 			{
 				
 				concommand=" ";
-				conadd=parameter2.cAddress;
-				clen=parameter2.cLen;
+				conadd=param.cAddress;
+				clen=param.cLen;
 				// breadok is set to "sending" before the read starts, so the worker cannot act on
 				// a "true" left over from an earlier read.
 				frmdata.breadok="sending";
-				gparameter2=parameter2;
+				gparameter=param;
 				ReadOneAdr(conadd, clen);	
 				tdsetonedata=new System.Threading.Thread(new System.Threading.ThreadStart(this.setonedata));
 				tdsetonedata.Start();
@@ -3307,12 +3304,12 @@ namespace elvalia
 			}
 			else
 			{
-				this.writeonedata(parameter2);
+				this.writeonedata(param);
 			}
 		}
-		private void itemTabControl1_LineButtonClicked3(Meter.itemButton parameter2)
+		private void itemTabControl1_LineButtonClicked3(Meter.itemButton item)
 		{
-			this.frmsetparam_wp(parameter2.cCode);
+			this.frmsetparam_wp(item.cCode);
 		}
 		private void  setpsw1(string conadd, string clen, string concommand)
 		{
@@ -3467,9 +3464,9 @@ namespace elvalia
 			frmadjust.itemTabSensor1.LineSensorClicked +=new Meter.itemTabSensor.__Delegate_LineSensorClicked(this.itemTabSensor1_LineSensorClicked);
 
 		}
-		private void itemTabSensor1_LineSensorClicked(Meter.itemButton parameter2)
+		private void itemTabSensor1_LineSensorClicked(Meter.itemButton item)
 		{
-			this.sensorset(parameter2.cCode);
+			this.sensorset(item.cCode);
 		}
 		private void dispAdjustValue()
 		{
