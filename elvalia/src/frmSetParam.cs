@@ -318,44 +318,42 @@ namespace elvalia
 /// </summary>
 private void btnSave_Click(object sender, System.EventArgs e)
 		{
-			SaveFileDialog openFileDialog1 = new SaveFileDialog();
-			openFileDialog1.InitialDirectory = (string)frmdata.gcurrentpath ;
-			openFileDialog1.Filter = "set file (*.set)|*.set|xml file (*.xml)|*.xml|hsn file (*.hsn)|*.hsn|All files (*.*)|*.*" ;
-			openFileDialog1.FilterIndex = 1 ;
-			openFileDialog1.RestoreDirectory = true ;
-			openFileDialog1.DefaultExt="set"; 
-			if(openFileDialog1.ShowDialog() == DialogResult.OK) 		// ok
+			SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+			saveFileDialog1.InitialDirectory = frmdata.gcurrentpath ;
+			saveFileDialog1.Filter = "set file (*.set)|*.set|xml file (*.xml)|*.xml|hsn file (*.hsn)|*.hsn|All files (*.*)|*.*" ;
+			saveFileDialog1.FilterIndex = 1 ;
+			saveFileDialog1.RestoreDirectory = true ;
+			saveFileDialog1.DefaultExt="set"; 
+			if(saveFileDialog1.ShowDialog() == DialogResult.OK) 		// ok
 			{
 				Stream myStream;
-				myStream = openFileDialog1.OpenFile();
+				myStream = saveFileDialog1.OpenFile();
 				if(myStream != null) 
 				{
 					// The stream is only a check that the chosen file can be opened. It is closed
 					// right away so that the StreamWriter below can reopen the file by name.
 					myStream.Close();
-					string fileName = openFileDialog1.FileName;
+					string fileName = saveFileDialog1.FileName;
 					Meter.dsSaveData dsSave = new Meter.dsSaveData();
 					
 					DataTable table = dsSave.Tables["dtAdr"];
-					foreach ( System.Windows.Forms.Control tabControl1 in itemTabControl1.tabControl1.Controls )
-					{	if (tabControl1.Name.IndexOf("tabPage")>=0)
+					foreach ( System.Windows.Forms.Control ctlPage in itemTabControl1.tabControl1.Controls )
+					{	if (ctlPage.Name.IndexOf("tabPage")>=0)
 						{
-							TabPage tp=(TabPage) tabControl1;
-							foreach (System.Windows.Forms.Control parameter1 in tp.Controls)
+							TabPage tp=(TabPage) ctlPage;
+							foreach (System.Windows.Forms.Control ctlItem in tp.Controls)
 							{	
-								if (parameter1.Name.IndexOf("parameter")>=0)
+								if (ctlItem.Name.IndexOf("parameter")>=0)
 								{
-									Meter.parameter parameter2=(Meter.parameter) parameter1;
-									if (parameter2.cJk!=null)
+									Meter.parameter param=(Meter.parameter) ctlItem;
+									if (param.cJk!=null)
 									{
-										if (parameter2.cJk=="SETUP"||parameter2.cJk=="SETUP-ComboBox")
+										if (param.cJk=="SETUP"||param.cJk=="SETUP-ComboBox")
 										{
 											DataRow row = table.NewRow();
-											row["cCode"]=parameter2.cCode;
-											decimal  db ;
-											db=(decimal) parameter2.dValue;
-											row["dValue"]=db;
-											row["Name"]=parameter2.label2.Text;
+											row["cCode"]=param.cCode;
+											row["dValue"]=param.dValue;
+											row["Name"]=param.label2.Text;
 											row["Type"]="SETUP";
 											// Page holds the tab caption, so it follows the
 											// current language. Load matches on cCode only, so a
@@ -387,7 +385,7 @@ private void btnSave_Click(object sender, System.EventArgs e)
 		private void btnLoad_Click(object sender, System.EventArgs e)
 		{
 			OpenFileDialog openFileDialog1 = new OpenFileDialog();
-			openFileDialog1.InitialDirectory = (string)frmdata.gcurrentpath ;
+			openFileDialog1.InitialDirectory = frmdata.gcurrentpath ;
 			openFileDialog1.DefaultExt="set"; 
 			openFileDialog1.Filter = "set file (*.set)|*.set|xml file (*.xml)|*.xml|hsn file (*.hsn)|*.hsn|All files (*.*)|*.*" ;
 			openFileDialog1.FilterIndex = 1 ;
@@ -405,29 +403,28 @@ private void btnSave_Click(object sender, System.EventArgs e)
 					DataTable table = dsSave.Tables["dtAdr"];
 					using (StreamReader myxmlfile=new StreamReader(fileName))
 						dsSave.ReadXml(myxmlfile);
-					foreach ( System.Windows.Forms.Control tabControl1 in itemTabControl1.tabControl1.Controls )
+					foreach ( System.Windows.Forms.Control ctlPage in itemTabControl1.tabControl1.Controls )
 					{	
-						if (tabControl1.Name.IndexOf("tabPage")>=0)
+						if (ctlPage.Name.IndexOf("tabPage")>=0)
 						{
-							TabPage tp=(TabPage) tabControl1;
-							foreach (System.Windows.Forms.Control parameter1 in tp.Controls)
+							TabPage tp=(TabPage) ctlPage;
+							foreach (System.Windows.Forms.Control ctlItem in tp.Controls)
 							{	
-								if (parameter1.Name.IndexOf("parameter")>=0)
+								if (ctlItem.Name.IndexOf("parameter")>=0)
 								{
-									Meter.parameter parameter2=(Meter.parameter) parameter1;
-									if (parameter2.cJk!=null)
+									Meter.parameter param=(Meter.parameter) ctlItem;
+									if (param.cJk!=null)
 									{
-										if (parameter2.cJk=="SETUP"||parameter2.cJk=="SETUP-ComboBox")
+										if (param.cJk=="SETUP"||param.cJk=="SETUP-ComboBox")
 										{
-											DataRow row=table.Rows.Find(parameter2.cCode);
+											DataRow row=table.Rows.Find(param.cCode);
 											// A code missing from the file, or a null dValue,
 											// leaves the control's current value as it is. Rows
 											// whose code matches no control are ignored.
 											if (row!=null)
 												if (row["dValue"]!=System.DBNull.Value) 
 												{
-													decimal  cv=Convert.ToDecimal(row["dValue"]);
-													parameter2.dValue=cv;
+													param.dValue=Convert.ToDecimal(row["dValue"]);
 												}
 										}
 									}
@@ -491,9 +488,9 @@ private void btnSave_Click(object sender, System.EventArgs e)
 		private void btnRead_Click(object sender, System.EventArgs e)
 		{
 		}
-		private void OnSetParamBC(Meter.parameter parameter2)
+		private void OnSetParamBC(Meter.parameter param)
 		{
-			MessageBox.Show("Show button1_click:"+parameter2.Text2);
+			MessageBox.Show("Show button1_click:"+param.Text2);
 		}
 		
 
@@ -533,7 +530,7 @@ private void btnSave_Click(object sender, System.EventArgs e)
 
 		}
 
-		private void itemTabControl1_LineButtonClicked(Meter.parameter parameter2)
+		private void itemTabControl1_LineButtonClicked(Meter.parameter param)
 		{
 		}
 		/// <summary>
