@@ -81,7 +81,7 @@ namespace Meter
 		public StreamReader datatmpr;
 		public string cBaudRate;
 		public string cDataBits;
-		public string cParily;
+		public string cParity;
 		public string cStopBits;
 		public int intComPort ;
 		public string cFlowControl ;
@@ -231,7 +231,7 @@ namespace Meter
 			intComPort=Convert.ToInt32(cComPort.Substring(3));
 			cBaudRate=inivalue(ht,"BaudRate","9600");
 			cDataBits=inivalue(ht,"DataBits","8");
-			cParily=inivalue(ht,"Parity","n");
+			cParity=inivalue(ht,"Parity","n");
 			cStopBits=inivalue(ht,"StopBits","1");
 			cFlowControl=inivalue(ht,"FlowControl","none");
 			cSetting=inivalue(ht,"Setting","9600,n,8,1");
@@ -256,7 +256,7 @@ namespace Meter
 			setradio(gbxComPort,Convert.ToString(intComPort));
 			setradio(gbxBaudRate,cBaudRate);
 			setradio(gbxDataBits,cDataBits);
-			setradio(gbxParity,cParily);
+			setradio(gbxParity,cParity);
 			setradio(gbxStopBit,cStopBits);
 			setradio(gbxFlowControl,cFlowControl);
 			setradio(gbxLineType,cLineType);
@@ -297,10 +297,10 @@ namespace Meter
 			cComPort="COM"+intComPort;
 			cBaudRate=getradio(gbxBaudRate,cBaudRate);
 			cDataBits=getradio(gbxDataBits,cDataBits);
-			cParily=getradio(gbxParity,cParily);
+			cParity=getradio(gbxParity,cParity);
 			cStopBits=getradio(gbxStopBit,cStopBits);
 			cFlowControl=getradio(gbxFlowControl,cFlowControl);
-			cSetting=cBaudRate+","+cParily+","+cDataBits+","+cStopBits;
+			cSetting=cBaudRate+","+cParity+","+cDataBits+","+cStopBits;
 			cLineType=getradio(gbxLineType,cLineType);
 			cType=cmbcontroller.Text;
 			cID=Convert.ToString(nudID.Value);
@@ -324,7 +324,7 @@ namespace Meter
 			datatmpw.WriteLine("ComPort="+cComPort);
 			datatmpw.WriteLine("BaudRate="+cBaudRate);
 			datatmpw.WriteLine("DataBits="+cDataBits);
-			datatmpw.WriteLine("Parity="+cParily);
+			datatmpw.WriteLine("Parity="+cParity);
 			datatmpw.WriteLine("StopBits="+cStopBits);
 			datatmpw.WriteLine("FlowControl="+cFlowControl);
 			datatmpw.WriteLine("Setting="+cSetting);

@@ -62,7 +62,7 @@ namespace elvalia
 			cSetting=frmsetupcom.cSetting;
 			cBaudRate=frmsetupcom.cBaudRate;
 			cDataBits=frmsetupcom.cDataBits;
-			cParily=frmsetupcom.cParily;
+			cParity=frmsetupcom.cParity;
 			cStopBits=frmsetupcom.cStopBits;
 			cFlowControl=frmsetupcom.cFlowControl;
 			cComPort=frmsetupcom.cComPort;

@@ -202,7 +202,7 @@ namespace elvalia
 		string cSetting=""; 
 		string cBaudRate="";
 		string cDataBits="";
-		string cParily="";
+		string cParity="";
 		string cStopBits="";
 		string cFlowControl="";
 		string cComPort="";
