@@ -150,22 +150,22 @@ namespace Meter
             // Map a setpoint to a y offset on the meter: a setpoint of 30 gives 100, and 0 gives
             // 130. Values below 0 would give more than 130, so the offset is capped at 130 to keep
             // the handle from running below the meter.
-            int num = 130 - Convert.ToInt32((decimal)(this.numericUpDown1.Value));
-            int num2 = 130 - Convert.ToInt32((decimal)(this.numericUpDown2.Value));
-            if (num > 130)
+            int iOffset1 = 130 - Convert.ToInt32(this.numericUpDown1.Value);
+            int iOffset2 = 130 - Convert.ToInt32(this.numericUpDown2.Value);
+            if (iOffset1 > 130)
             {
-                num = 130;
+                iOffset1 = 130;
             }
-            if (num2 > 130)
+            if (iOffset2 > 130)
             {
-                num2 = 130;
+                iOffset2 = 130;
             }
             // Centre the drag handle on the computed offset by subtracting half its height. Only Y
             // moves; X keeps the layout position.
-            Point location = new Point(((Control) this.button1).Location.X, ((Control) this.oMeter1).Location.Y + (num - (((Control) this.button1).Height / 2)));
-            ((Control) this.button1).Location = location;
-            Point point2 = new Point(((Control) this.button2).Location.X, ((Control) this.oMeter1).Location.Y + (num2 - (((Control) this.button2).Height / 2)));
-            ((Control) this.button2).Location = point2;
+            Point location1 = new Point(this.button1.Location.X, this.oMeter1.Location.Y + (iOffset1 - (this.button1.Height / 2)));
+            this.button1.Location = location1;
+            Point location2 = new Point(this.button2.Location.X, this.oMeter1.Location.Y + (iOffset2 - (this.button2.Height / 2)));
+            this.button2.Location = location2;
         }
 
         private void gbT_Resize(object sender, EventArgs e)
@@ -174,13 +174,13 @@ namespace Meter
             // taller than 190.
             if (base.Height > 190)
             {
-                ((Control) this.textBox1).Location = new Point(66, 0x9b);
-                ((Control) this.lblUnit).Location = new Point(0x66, 0x9d);
+                this.textBox1.Location = new Point(66, 0x9b);
+                this.lblUnit.Location = new Point(0x66, 0x9d);
             }
             else
             {
-                ((Control) this.textBox1).Location = new Point(66, 0x91);
-                ((Control) this.lblUnit).Location = new Point(0x66, 0x93);
+                this.textBox1.Location = new Point(66, 0x91);
+                this.lblUnit.Location = new Point(0x66, 0x93);
             }
         }
 
@@ -223,9 +223,9 @@ namespace Meter
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                ((Control) this.numericUpDown1).Enabled = value;
+                this.numericUpDown1.Enabled = value;
                 this.numericUpDown1.ReadOnly = !value;
-                ((Control) this.numericUpDown2).Enabled = value;
+                this.numericUpDown2.Enabled = value;
                 this.numericUpDown2.ReadOnly = !value;
             }
         }
@@ -244,21 +244,21 @@ namespace Meter
                 // The text box colours are also overwritten by readdata on each valid reading.
                 if (value)
                 {
-                    ((TextBoxBase) this.textBox1).BackColor = Color.Blue;
-                    ((TextBoxBase) this.textBox1).ForeColor = Color.White;
-                    ((UpDownBase) this.numericUpDown1).BackColor = Color.White;
-                    ((UpDownBase) this.numericUpDown2).BackColor = Color.White;
-                    ((UpDownBase) this.numericUpDown1).ForeColor = Color.Magenta;
-                    ((UpDownBase) this.numericUpDown2).ForeColor = Color.FromArgb(0xc0, 0xc0, 0);
+                    this.textBox1.BackColor = Color.Blue;
+                    this.textBox1.ForeColor = Color.White;
+                    this.numericUpDown1.BackColor = Color.White;
+                    this.numericUpDown2.BackColor = Color.White;
+                    this.numericUpDown1.ForeColor = Color.Magenta;
+                    this.numericUpDown2.ForeColor = Color.FromArgb(0xc0, 0xc0, 0);
                 }
                 else
                 {
-                    ((TextBoxBase) this.textBox1).BackColor = Color.Black;
-                    ((TextBoxBase) this.textBox1).ForeColor = Color.White;
-                    ((UpDownBase) this.numericUpDown1).BackColor = Color.Black;
-                    ((UpDownBase) this.numericUpDown2).BackColor = Color.Black;
-                    ((UpDownBase) this.numericUpDown1).ForeColor = Color.White;
-                    ((UpDownBase) this.numericUpDown2).ForeColor = Color.White;
+                    this.textBox1.BackColor = Color.Black;
+                    this.textBox1.ForeColor = Color.White;
+                    this.numericUpDown1.BackColor = Color.Black;
+                    this.numericUpDown2.BackColor = Color.Black;
+                    this.numericUpDown1.ForeColor = Color.White;
+                    this.numericUpDown2.ForeColor = Color.White;
                 }
             }
         }
@@ -274,8 +274,8 @@ namespace Meter
             string lcVal = null;
             bool lbRefresh = false;
             DataRow row = null;
-            DataRow row2 = null;
-            DataRow row3 = null;
+            DataRow rowAlarm1 = null;
+            DataRow rowAlarm2 = null;
             keyValues = new object[2];
             keyValues[0] = this.lccontroller_type;
             keyValues[1] = this.lcValue;
@@ -284,15 +284,15 @@ namespace Meter
             {
                 decimal d = Convert.ToDecimal(row["dValue"]);
                 lcVal = d.ToString("F" + this.liDecimalPlaces);
-                ((TextBoxBase) this.textBox1).BackColor = this.Highlight ? Color.Blue : Color.Black;
-                ((TextBoxBase) this.textBox1).ForeColor = Color.White;
+                this.textBox1.BackColor = this.Highlight ? Color.Blue : Color.Black;
+                this.textBox1.ForeColor = Color.White;
                 // A reading outside ldMin..ldMax shows "---" on grey. The invalid-sensor match is
                 // checked after the range check, so a reading that is both out of range and equal
                 // to ldInval shows "OPEN" on the grey background.
                 if ((d < this.ldMin) || (d > this.ldMax))
                 {
                     lcVal = "---";
-                    ((TextBoxBase) this.textBox1).BackColor = Color.Gray;
+                    this.textBox1.BackColor = Color.Gray;
                 }
                 if (d == this.ldInval)
                 {
@@ -308,27 +308,27 @@ namespace Meter
                 }
             }
             keyValues[1] = this.lcAlarm1;
-            row2 = this.dsSys1.dtAdr.Rows.Find(keyValues);
-            if ((row2 != null) && (row2["dValue"] != DBNull.Value))
+            rowAlarm1 = this.dsSys1.dtAdr.Rows.Find(keyValues);
+            if ((rowAlarm1 != null) && (rowAlarm1["dValue"] != DBNull.Value))
             {
-                decimal num2 = Convert.ToDecimal(row2["dValue"]);
+                decimal ldAlarm1 = Convert.ToDecimal(rowAlarm1["dValue"]);
                 // A table value outside the spinner limits is clamped, because NumericUpDown.Value
                 // throws when given a value out of range. The grey background marks that the shown
                 // value is not the real one.
-                if (num2 < this.numericUpDown1.Minimum)
+                if (ldAlarm1 < this.numericUpDown1.Minimum)
                 {
                     this.numericUpDown1.Value = this.numericUpDown1.Minimum;
-                    ((UpDownBase) this.numericUpDown1).BackColor = Color.Gray;
+                    this.numericUpDown1.BackColor = Color.Gray;
                 }
-                else if (num2 > this.numericUpDown1.Maximum)
+                else if (ldAlarm1 > this.numericUpDown1.Maximum)
                 {
                     this.numericUpDown1.Value = this.numericUpDown1.Maximum;
-                    ((UpDownBase) this.numericUpDown1).BackColor = Color.Gray;
+                    this.numericUpDown1.BackColor = Color.Gray;
                 }
                 else
                 {
-                    this.numericUpDown1.Value = num2;
-                    ((UpDownBase) this.numericUpDown1).BackColor = this.Highlight ? Color.White : Color.Black;
+                    this.numericUpDown1.Value = ldAlarm1;
+                    this.numericUpDown1.BackColor = this.Highlight ? Color.White : Color.Black;
                 }
                 // This mirrors the setpoint into the meter only on change, so that steady polling
                 // does not repaint.
@@ -339,24 +339,24 @@ namespace Meter
                 }
             }
             keyValues[1] = this.lcAlarm2;
-            row3 = this.dsSys1.dtAdr.Rows.Find(keyValues);
-            if ((row3 != null) && (row3["dValue"] != DBNull.Value))
+            rowAlarm2 = this.dsSys1.dtAdr.Rows.Find(keyValues);
+            if ((rowAlarm2 != null) && (rowAlarm2["dValue"] != DBNull.Value))
             {
-                decimal num3 = Convert.ToDecimal(row3["dValue"]);
-                if (num3 < this.numericUpDown2.Minimum)
+                decimal ldAlarm2 = Convert.ToDecimal(rowAlarm2["dValue"]);
+                if (ldAlarm2 < this.numericUpDown2.Minimum)
                 {
                     this.numericUpDown2.Value = this.numericUpDown2.Minimum;
-                    ((UpDownBase) this.numericUpDown2).BackColor = Color.Gray;
+                    this.numericUpDown2.BackColor = Color.Gray;
                 }
-                else if (num3 > this.numericUpDown2.Maximum)
+                else if (ldAlarm2 > this.numericUpDown2.Maximum)
                 {
                     this.numericUpDown2.Value = this.numericUpDown2.Maximum;
-                    ((UpDownBase) this.numericUpDown2).BackColor = Color.Gray;
+                    this.numericUpDown2.BackColor = Color.Gray;
                 }
                 else
                 {
-                    this.numericUpDown2.Value = num3;
-                    ((UpDownBase) this.numericUpDown2).BackColor = this.Highlight ? Color.White : Color.Black;
+                    this.numericUpDown2.Value = ldAlarm2;
+                    this.numericUpDown2.BackColor = this.Highlight ? Color.White : Color.Black;
                 }
                 if (this.oMeter1.pAlarmMax != this.numericUpDown2.Value)
                 {
@@ -471,16 +471,16 @@ namespace Meter
                     case 0:
                         if (row["cUnit"] != null)
                         {
-                            string text2 = Convert.ToString(row["cUnit"]);
-                            this.oMeter1.Unit = text2;
-                            this.lblUnit.Text = text2;
+                            string lcUnit = Convert.ToString(row["cUnit"]);
+                            this.oMeter1.Unit = lcUnit;
+                            this.lblUnit.Text = lcUnit;
                         }
                         // A dMax of 0 is treated as unset: like a null dMax it means no upper
                         // limit in practice, 99999.
                         if (row["dMax"] != DBNull.Value)
                         {
-                            decimal num2 = Convert.ToDecimal(row["dMax"]);
-                            if (num2 != 0M)
+                            decimal dMax = Convert.ToDecimal(row["dMax"]);
+                            if (dMax != 0M)
                             {
                                 this.ldMax = Convert.ToDecimal(row["dMax"]);
                             }
@@ -505,8 +505,8 @@ namespace Meter
                         // 99999 rarely matches a real reading.
                         if (row["dInvalidation"] != DBNull.Value)
                         {
-                            decimal num3 = Convert.ToDecimal(row["dInvalidation"]);
-                            if (num3 != 0M)
+                            decimal dInval = Convert.ToDecimal(row["dInvalidation"]);
+                            if (dInval != 0M)
                             {
                                 this.ldInval = Convert.ToDecimal(row["dInvalidation"]);
                             }
@@ -552,8 +552,8 @@ namespace Meter
                         }
                         if (row["dMax"] != DBNull.Value)
                         {
-                            decimal num4 = Convert.ToDecimal(row["dMax"]);
-                            if (num4 != 0M)
+                            decimal dMax = Convert.ToDecimal(row["dMax"]);
+                            if (dMax != 0M)
                             {
                                 // A dMax of 0 keeps the designer's maximum. Setting Maximum below
                                 // Minimum also lowers Minimum.
@@ -604,8 +604,8 @@ namespace Meter
                         }
                         if (row["dMax"] != DBNull.Value)
                         {
-                            decimal num5 = Convert.ToDecimal(row["dMax"]);
-                            if (num5 != 0M)
+                            decimal dMax = Convert.ToDecimal(row["dMax"]);
+                            if (dMax != 0M)
                             {
                                 this.numericUpDown2.Maximum = Convert.ToDecimal(row["dMax"]);
                             }
@@ -616,9 +616,9 @@ namespace Meter
                         }
                         if (row["iPoint"] != DBNull.Value)
                         {
-                            int num6 = Convert.ToInt32(row["iPoint"]);
-                            this.numericUpDown2.DecimalPlaces = num6;
-                            this.numericUpDown2.Increment = new decimal(1.0 / Math.Pow(10.0, (double) num6));
+                            int decimalPlaces = Convert.ToInt32(row["iPoint"]);
+                            this.numericUpDown2.DecimalPlaces = decimalPlaces;
+                            this.numericUpDown2.Increment = new decimal(1.0 / Math.Pow(10.0, (double) decimalPlaces));
                         }
                         break;
                 }
@@ -630,34 +630,34 @@ namespace Meter
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
                 decimal d;
-                int num;
+                int iY;
                 // Dragging only counts while the pointer, in groupBox1's coordinates (the handle's
                 // and the meter's), stays between 10 and 145 px below its top. Outside that band
                 // the move is ignored and the value stays put.
                 if (this.button1.Location.Y + e.Y < 10)
                 {
-                    num = 0;
+                    iY = 0;
                 }
                 else
                 {
-                    num = 1;
+                    iY = 1;
                 }
                 if (this.button1.Location.Y + e.Y <= 145)
                 {
-                    num &= 1;
+                    iY &= 1;
                 }
                 else
                 {
-                    num = 0;
+                    iY = 0;
                 }
-                if (num != 0)
+                if (iY != 0)
                 {
-                    num = this.button1.Location.Y + e.Y;
-                    d = new decimal((double) Convert.ToInt64((int) num));
+                    iY = this.button1.Location.Y + e.Y;
+                    d = new decimal((double) Convert.ToInt64(iY));
                     // 0x91 (145) is the same bound as the drag limit above, so a pointer 10 px
                     // below groupBox1's top gives 135 and one at 145 px gives 0. A result outside
                     // numericUpDown1's Minimum..Maximum is clamped to it, as readdata does.
-                    d = new decimal((double) Convert.ToInt64((int) (0x91 - Convert.ToInt32(d))));
+                    d = new decimal((double) Convert.ToInt64(0x91 - Convert.ToInt32(d)));
                     this.numericUpDown1.Value = Math.Min(Math.Max(d, this.numericUpDown1.Minimum), this.numericUpDown1.Maximum);
                     this.Refresh();
                 }
@@ -669,31 +669,31 @@ namespace Meter
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
                 decimal d;
-                int num;
+                int iY;
                 // This repeats the 10..145 px band check used for button1.
                 if (this.button2.Location.Y + e.Y < 10)
                 {
-                    num = 0;
+                    iY = 0;
                 }
                 else
                 {
-                    num = 1;
+                    iY = 1;
                 }
                 if (this.button2.Location.Y + e.Y <= 145)
                 {
-                    num &= 1;
+                    iY &= 1;
                 }
                 else
                 {
-                    num = 0;
+                    iY = 0;
                 }
-                if (num != 0)
+                if (iY != 0)
                 {
-                    num = this.button2.Location.Y + e.Y;
-                    d = new decimal((double) Convert.ToInt64((int) num));
+                    iY = this.button2.Location.Y + e.Y;
+                    d = new decimal((double) Convert.ToInt64(iY));
                     // 145 minus the pointer offset becomes the setpoint, for example an offset of
                     // 45 gives 100. An out-of-range result is clamped to the spinner's range.
-                    d = new decimal((double) Convert.ToInt64((int) (0x91 - Convert.ToInt32(d))));
+                    d = new decimal((double) Convert.ToInt64(0x91 - Convert.ToInt32(d)));
                     this.numericUpDown2.Value = Math.Min(Math.Max(d, this.numericUpDown2.Minimum), this.numericUpDown2.Maximum);
                     this.Refresh();
                 }
