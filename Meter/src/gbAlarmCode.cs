@@ -62,17 +62,17 @@ namespace Meter
         /// </summary>
         private void displamp(int n)
         {
-            string str;
-            string str2;
-            DataRow row;
+            string cCode;
+            string cText;
+            DataRow codeRow;
             object[] keyValues = null;
-            DataRow row2 = null;
-            object[] objArray2 = null;
-            row = null;
-            str2 = "";
+            DataRow adrRow = null;
+            object[] codeKeys = null;
+            codeRow = null;
+            cText = "";
             // "00" is shown when no dtAdr row or no dValue is found; the red test below compares
             // against "0", so this default is coloured red, not green.
-            str = "00";
+            cCode = "00";
             keyValues = new object[] { this.lccontroller_type, null };
             switch (n)
             {
@@ -84,41 +84,41 @@ namespace Meter
                     keyValues[1] = this.lcLampId2;
                     break;
             }
-            row2 = this.dsSys1.dtAdr.Rows.Find(keyValues);
+            adrRow = this.dsSys1.dtAdr.Rows.Find(keyValues);
             // A missing row or a DBNull dValue leaves the code at "00" and the description empty.
-            if ((row2 != null) && (row2["dValue"] != DBNull.Value))
+            if ((adrRow != null) && (adrRow["dValue"] != DBNull.Value))
             {
-                str = Convert.ToString(row2["dValue"]);
-                objArray2 = new object[] { this.lccontroller_type, row2["dValue"] };
-                row = this.dsSys1.dtErrorCode.Rows.Find(objArray2);
-                if (row != null)
+                cCode = Convert.ToString(adrRow["dValue"]);
+                codeKeys = new object[] { this.lccontroller_type, adrRow["dValue"] };
+                codeRow = this.dsSys1.dtErrorCode.Rows.Find(codeKeys);
+                if (codeRow != null)
                 {
                     // "English" and "Big5" pick their own columns; every other language value,
                     // including the default, falls back to cText. lcLanguage must already be set
                     // through cLanguage, or Equals throws on null.
                     if (this.lcLanguage.Equals("English"))
                     {
-                        str2 = Convert.ToString(row["cTextEn"]);
+                        cText = Convert.ToString(codeRow["cTextEn"]);
                     }
                     else if (this.lcLanguage.Equals("Big5"))
                     {
-                        str2 = Convert.ToString(row["cTextBig"]);
+                        cText = Convert.ToString(codeRow["cTextBig"]);
                     }
                     else
                     {
-                        str2 = Convert.ToString(row["cText"]);
+                        cText = Convert.ToString(codeRow["cText"]);
                     }
                 }
             }
             switch (n)
             {
                 case 1:
-                    this.txtPcode.Text = str;
-                    this.txtPcode1.Text = str2;
+                    this.txtPcode.Text = cCode;
+                    this.txtPcode1.Text = cText;
                     this.txtPcode1.ForeColor = Color.White;
                     // Only the exact string "0" counts as clear (green); any other text, "00"
                     // included, is shown red.
-                    if (!str.Equals("0"))
+                    if (!cCode.Equals("0"))
                     {
                         this.txtPcode1.BackColor = Color.Red;
                         break;
@@ -127,10 +127,10 @@ namespace Meter
                     break;
 
                 case 2:
-                    this.txtCode.Text = str;
-                    this.txtCode1.Text = str2;
+                    this.txtCode.Text = cCode;
+                    this.txtCode1.Text = cText;
                     this.txtCode1.ForeColor = Color.White;
-                    if (!str.Equals("0"))
+                    if (!cCode.Equals("0"))
                     {
                         this.txtCode1.BackColor = Color.Red;
                         break;
@@ -301,20 +301,18 @@ namespace Meter
         /// Caches the lamp id and its three language names for slot n. If no dtAdr row matches, the
         /// names become empty strings while the id is still stored.
         /// </summary>
-        private void setlamp(string Value, int n)
+        private void setlamp(string cLampId, int n)
         {
             DataRow row;
-            string str;
-            string str2;
-            string str3 = null;
-            str2 = null;
-            str = null;
+            string cNameBig;
+            string cNameEn;
+            string cNameCn;
             object[] keyValues = null;
             row = null;
-            str3 = "";
-            str2 = "";
-            str = "";
-            keyValues = new object[] { this.lccontroller_type, Value };
+            cNameCn = "";
+            cNameEn = "";
+            cNameBig = "";
+            keyValues = new object[] { this.lccontroller_type, cLampId };
             row = this.dsSys1.dtAdr.Rows.Find(keyValues);
             if (row != null)
             {
@@ -323,43 +321,43 @@ namespace Meter
                 // either way.
                 if (row["cNameCn"] != null)
                 {
-                    str3 = Convert.ToString(row["cNameCn"]);
+                    cNameCn = Convert.ToString(row["cNameCn"]);
                 }
                 else
                 {
-                    str3 = "";
+                    cNameCn = "";
                 }
                 if (row["cNameBig"] != null)
                 {
-                    str = Convert.ToString(row["cNameBig"]);
+                    cNameBig = Convert.ToString(row["cNameBig"]);
                 }
                 else
                 {
-                    str = "";
+                    cNameBig = "";
                 }
                 if (row["cNameEn"] != null)
                 {
-                    str2 = Convert.ToString(row["cNameEn"]);
+                    cNameEn = Convert.ToString(row["cNameEn"]);
                 }
                 else
                 {
-                    str2 = "";
+                    cNameEn = "";
                 }
             }
             switch (n)
             {
                 case 1:
-                    this.lcLampId1 = Value;
-                    this.lcTxtCn1 = str3;
-                    this.lcTxtEn1 = str2;
-                    this.lcTxtBig1 = str;
+                    this.lcLampId1 = cLampId;
+                    this.lcTxtCn1 = cNameCn;
+                    this.lcTxtEn1 = cNameEn;
+                    this.lcTxtBig1 = cNameBig;
                     break;
 
                 case 2:
-                    this.lcLampId2 = Value;
-                    this.lcTxtCn2 = str3;
-                    this.lcTxtEn2 = str2;
-                    this.lcTxtBig2 = str;
+                    this.lcLampId2 = cLampId;
+                    this.lcTxtCn2 = cNameCn;
+                    this.lcTxtEn2 = cNameEn;
+                    this.lcTxtBig2 = cNameBig;
                     break;
             }
         }
@@ -371,10 +369,10 @@ namespace Meter
         private void setpb(string cmeterid)
         {
             DataRow row;
-            int num;
+            int iSlot;
             object[] keyValues = null;
             row = null;
-            string str = null;
+            string cColumn = null;
             keyValues = new object[] { this.lccontroller_type, cmeterid };
             row = this.dsSys1.dtMeter.Rows.Find(keyValues);
             if (row != null)
@@ -404,14 +402,14 @@ namespace Meter
                     this.lcTxtBig = "";
                 }
                 this.lcMeterType = Convert.ToString(row["cMeterType"]);
-                // num runs 1 and 2 only, matching the two slots; it builds the column names
+                // iSlot runs 1 and 2 only, matching the two slots; it builds the column names
                 // cAlarm1 and cAlarm2.
-                for (num = 1; num < 3; num++)
+                for (iSlot = 1; iSlot < 3; iSlot++)
                 {
-                    str = "cAlarm" + num.ToString();
-                    if (row[str] != null)
+                    cColumn = "cAlarm" + iSlot.ToString();
+                    if (row[cColumn] != null)
                     {
-                        this.setlamp(Convert.ToString(row[str]), num);
+                        this.setlamp(Convert.ToString(row[cColumn]), iSlot);
                     }
                 }
             }
