@@ -251,13 +251,9 @@ namespace Meter
 		}
 		private void gbOp_Load(object sender, System.EventArgs e)
 		{
-			decimal AlarmMin;
-			decimal pAlarmMin;
 			// Pushes the spinners' starting values into the gauge before readdata has run.
-			pAlarmMin = numericUpDown3.Value;
-			oMeter1.pAlarmMin = pAlarmMin;
-			AlarmMin = numericUpDown4.Value;
-			oMeter1.AlarmMin = AlarmMin;
+			oMeter1.pAlarmMin = numericUpDown3.Value;
+			oMeter1.AlarmMin = numericUpDown4.Value;
 
 			oMeter1.Company = cCompany;
 		}
@@ -279,15 +275,15 @@ namespace Meter
 		private void setpb(string cmeterid)
 		{
 			DataRow dr;
-			object[] val = null;
+			object[] keyValues = null;
 			dr = null;
 
-			val = new object[2];
-			val[0] = this.lccontroller_type;
-			val[1] = cmeterid;
+			keyValues = new object[2];
+			keyValues[0] = this.lccontroller_type;
+			keyValues[1] = cmeterid;
 			// The key is controller type plus meter id, in that order; no matching row leaves
 			// every cached name, code and limit at its previous value.
-			dr = this.dsSys1.dtMeter.Rows.Find(val);
+			dr = this.dsSys1.dtMeter.Rows.Find(keyValues);
 			if(dr != null)
 			{
 				if(dr["cNameCn"] != null)
@@ -383,13 +379,13 @@ namespace Meter
 		private void setmeter(string lcCode,int n)
 		{
 			DataRow dr;
-			object[] val = null;
+			object[] keyValues = null;
 			dr = null;
 
-			val = new object[2];
-			val[0] = this.lccontroller_type;
-			val[1] = lcCode;
-			dr = this.dsSys1.dtAdr.Rows.Find(val);
+			keyValues = new object[2];
+			keyValues[0] = this.lccontroller_type;
+			keyValues[1] = lcCode;
+			dr = this.dsSys1.dtAdr.Rows.Find(keyValues);
 			if(dr != null)
 			{
 				switch(n)
@@ -397,9 +393,9 @@ namespace Meter
 					case 0:
 						if(dr["cUnit"] != null)
 						{
-							string s = Convert.ToString(dr["cUnit"]);
-							oMeter1.Unit = s;
-							lblUnit.Text = s;
+							string lcUnit = Convert.ToString(dr["cUnit"]);
+							oMeter1.Unit = lcUnit;
+							lblUnit.Text = lcUnit;
 						}
 
 						if(dr["dMax"] != (System.DBNull.Value))
@@ -577,21 +573,20 @@ namespace Meter
 		/// </summary>
 		public void readdata()
 		{
-			object[] val = null;
+			object[] keyValues = null;
 			string sValue;
-			DataRow dr1,dr3,dr4;
+			DataRow dr3,dr4;
 			DataRow dr = null;
 
 			sValue = null;
 			dr3 = null;
 			dr4 = null;
-			dr1 = null;
 
-			val = new object[2];
+			keyValues = new object[2];
 
-			val[0] = this.lccontroller_type;
-			val[1] = lcValue;
-			dr = this.dsSys1.dtAdr.Rows.Find(val);
+			keyValues[0] = this.lccontroller_type;
+			keyValues[1] = lcValue;
+			dr = this.dsSys1.dtAdr.Rows.Find(keyValues);
 
 			if(dr != null)
 			{
@@ -624,9 +619,8 @@ namespace Meter
 
 			}
 
-			val[1] = lcAlarm3;
-			dr3 = null;
-			dr3 = this.dsSys1.dtAdr.Rows.Find(val);
+			keyValues[1] = lcAlarm3;
+			dr3 = this.dsSys1.dtAdr.Rows.Find(keyValues);
 
 			if(dr3 != null)
 			{
@@ -661,9 +655,8 @@ namespace Meter
 				}
 			}
 
-			val[1] = lcAlarm4;
-			dr4 = null;
-			dr4 = this.dsSys1.dtAdr.Rows.Find(val);
+			keyValues[1] = lcAlarm4;
+			dr4 = this.dsSys1.dtAdr.Rows.Find(keyValues);
 
 			if(dr4 != null)
 			{
