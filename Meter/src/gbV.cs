@@ -224,15 +224,11 @@ namespace Meter
 		//--------------------------------
 		private void gbV_Load(object sender, System.EventArgs e)
 		{
-			decimal ld;
-
 			// Pushes the designer's starting limits to the gauge so it has limits before the first
 			// readdata.
-			ld = this.numericUpDown1.Value;
-			this.oMeter1.Vh = ld;
+			this.oMeter1.Vh = this.numericUpDown1.Value;
 
-			ld = this.numericUpDown4.Value;
-			this.oMeter1.Vl = ld;
+			this.oMeter1.Vl = this.numericUpDown4.Value;
 		}
 
 		//--------------------------------
@@ -304,11 +300,9 @@ namespace Meter
 				//--------------------------------
 				if(dr["dMaxLc"] != System.DBNull.Value)
 				{
-					decimal ldTmp;
-					ldTmp = new decimal(0);
 					// A zero MaxLc is treated as "not set", so the gauge keeps the scale it
 					// already had.
-					if(Convert.ToDecimal(dr["dMaxLc"]) != ldTmp)
+					if(Convert.ToDecimal(dr["dMaxLc"]) != 0)
 					{
 						this.oMeter1.MaxLc = Convert.ToDecimal(dr["dMaxLc"]);
 					}
@@ -340,8 +334,7 @@ namespace Meter
 			System.Data.DataRow dr;
 			object[] objKey = null;
 			dr = null;
-			int idx;
-			String ut = null;
+			String lcUnit = null;
 			objKey = new object[2];
 			objKey[0] = lccontroller_type;
 			objKey[1] = lcCode;           	
@@ -352,16 +345,15 @@ namespace Meter
 			//=======================initial element
 			if(dr != null)
 			{
-				idx = n;
-				switch(idx)
+				switch(n)
 				{
 					case 0:
 						//--------------------------------
 						if(dr["cUnit"] != null)
 						{
-							ut = Convert.ToString(dr["cUnit"]);
-							this.oMeter1.Unit = ut;
-							this.lblUnit.Text = ut;
+							lcUnit = Convert.ToString(dr["cUnit"]);
+							this.oMeter1.Unit = lcUnit;
+							this.lblUnit.Text = lcUnit;
 						}
 						if(dr["iPoint"] != System.DBNull.Value)
 						{
@@ -369,11 +361,9 @@ namespace Meter
 						}
 						if(dr["dMax"] != System.DBNull.Value)
 						{
-							decimal ldTmp;
-							ldTmp = new decimal(0);
 							// A zero dMax is unset, 99999 as for a null dMax, instead of making
 							// every positive reading out of range.
-							if(Convert.ToDecimal(dr["dMax"]) != ldTmp)
+							if(Convert.ToDecimal(dr["dMax"]) != 0)
 							{
 								this.ldMax = Convert.ToDecimal(dr["dMax"]);
 							}
@@ -399,11 +389,9 @@ namespace Meter
 						//--------------------------------
 						if(dr["dInvalidation"] != System.DBNull.Value)
 						{
-							decimal ldTmp;
-							ldTmp = new decimal(0);
 							// A zero dInvalidation is unset, 99999 as for a null one, so a real
 							// reading of 0 is never shown as "OPEN".
-							if(Convert.ToDecimal(dr["dInvalidation"]) != ldTmp)
+							if(Convert.ToDecimal(dr["dInvalidation"]) != 0)
 							{
 								this.ldInval = Convert.ToDecimal(dr["dInvalidation"]);
 							}
@@ -449,9 +437,7 @@ namespace Meter
 						//--------------------------------
 						if(dr["dMax"] != System.DBNull.Value)
 						{
-							decimal ldTmp;
-							ldTmp = new decimal(0);
-							if(Convert.ToDecimal(dr["dMax"]) != ldTmp)
+							if(Convert.ToDecimal(dr["dMax"]) != 0)
 							{
 								// A stored maximum of zero is treated as "not set" and keeps the
 								// designer's maximum, while a minimum of zero is applied as it
@@ -467,13 +453,13 @@ namespace Meter
 						//--------------------------------
 						if(dr["iPoint"] != System.DBNull.Value)
 						{
-							int k;
-							k = Convert.ToInt32(dr["iPoint"]);
-							this.numericUpDown1.DecimalPlaces = k;
+							int iPoint;
+							iPoint = Convert.ToInt32(dr["iPoint"]);
+							this.numericUpDown1.DecimalPlaces = iPoint;
 							// Sets the step to one unit of the last shown digit, e.g. iPoint 2
 							// gives 1/10^2 = 0.01. It is built from a double, so it is exact only
 							// after rounding to decimal.
-							numericUpDown1.Increment = new decimal(1/Math.Pow(10,k));
+							numericUpDown1.Increment = new decimal(1/Math.Pow(10,iPoint));
 						}        	
 						break;
 					case 4:
@@ -507,9 +493,7 @@ namespace Meter
 						//--------------------------------
 						if(dr["dMax"] != System.DBNull.Value)
 						{
-							decimal ldTmp;
-							ldTmp = new decimal(0);
-							if(Convert.ToDecimal(dr["dMax"]) != ldTmp)
+							if(Convert.ToDecimal(dr["dMax"]) != 0)
 							{
 								numericUpDown4.Maximum = Convert.ToDecimal(dr["dMax"]);
 							}
@@ -522,11 +506,11 @@ namespace Meter
 						//--------------------------------
 						if(dr["iPoint"] != System.DBNull.Value)
 						{
-							int k;
-							k = Convert.ToInt32(dr["iPoint"]);
-							this.numericUpDown4.DecimalPlaces = k;
+							int iPoint;
+							iPoint = Convert.ToInt32(dr["iPoint"]);
+							this.numericUpDown4.DecimalPlaces = iPoint;
 							
-							numericUpDown4.Increment = new decimal(1/Math.Pow(10,k));
+							numericUpDown4.Increment = new decimal(1/Math.Pow(10,iPoint));
 						}
 						break;
 					default:
@@ -540,12 +524,12 @@ namespace Meter
 		{
 			object[] objKey = null;
 			System.Data.DataRow dr;
-			System.Data.DataRow dr1;
-			System.Data.DataRow dr2;
+			System.Data.DataRow drAlarm1;
+			System.Data.DataRow drAlarm4;
 			dr = null;
-			string lcValue;
-			dr1 = null;
-			dr2 = null;
+			string lcText;
+			drAlarm1 = null;
+			drAlarm4 = null;
 			bool lbRefresh;
 			lbRefresh = false;
 			objKey = new object[2];
@@ -555,22 +539,22 @@ namespace Meter
 			dr = dsSys1.dtAdr.Rows.Find(objKey);
 			if((dr != null) && (dr["dValue"] != System.DBNull.Value))
 			{
-				decimal ldTmp = Convert.ToDecimal(dr["dValue"]);
-				lcValue = ldTmp.ToString();
+				decimal ldValue = Convert.ToDecimal(dr["dValue"]);
+				lcText = ldValue.ToString();
 				if(liDecimalPlaces > 0)
 				{
-					int liIntTmp ;
-					decimal ldDevide= new decimal(Math.Pow(10,liDecimalPlaces));
-					decimal ldMul = ldTmp * ldDevide;
+					int liScaled ;
+					decimal ldScale= new decimal(Math.Pow(10,liDecimalPlaces));
+					decimal ldMul = ldValue * ldScale;
 					// Scales to an integer so the reading is cut to iPoint decimal places, e.g.
 					// 12.3456 with 2 places gives 1234.56, Convert.ToInt32 rounds it to 1235
 					// (banker's rounding on exact halves), and 1235 / 100 shows as 12.35. A scaled
 					// value beyond the Int32 range throws OverflowException.
-					liIntTmp = Convert.ToInt32(ldMul);
-					decimal ldInt = new decimal(liIntTmp);
-					decimal ldDev= new decimal(Math.Pow(10,liDecimalPlaces));
-					decimal ldRound = ldInt/ldDev;
-					lcValue = ldRound.ToString();
+					liScaled = Convert.ToInt32(ldMul);
+					decimal ldInt = new decimal(liScaled);
+					decimal ldDivisor= new decimal(Math.Pow(10,liDecimalPlaces));
+					decimal ldRound = ldInt/ldDivisor;
+					lcText = ldRound.ToString();
 
 				}
 				//--------------------------------
@@ -578,22 +562,22 @@ namespace Meter
 				this.textBox1.ForeColor=System.Drawing.Color.White;
 				// The range check and the invalid check below use the raw reading, not the rounded
 				// text, so a value that only rounds past a limit still counts as in range.
-				if((ldTmp < this.ldMin )||(ldTmp > this.ldMax))
+				if((ldValue < this.ldMin )||(ldValue > this.ldMax))
 				{
-					lcValue = "---";
+					lcText = "---";
 					this.textBox1.BackColor=System.Drawing.Color.Gray;
 				}
 				//--------------------------------
-				if(ldTmp == this.ldInval)
+				if(ldValue == this.ldInval)
 				{
-					lcValue = "OPEN";
+					lcText = "OPEN";
 				}
 				//--------------------------------
-				this.textBox1.Text = lcValue;
+				this.textBox1.Text = lcText;
 				//========================================
-				if(!this.oMeter1.Value.Equals(lcValue))
+				if(!this.oMeter1.Value.Equals(lcText))
 				{
-					this.oMeter1.Value = lcValue;
+					this.oMeter1.Value = lcText;
 					lbRefresh = true;
 				}
 			}
@@ -606,31 +590,31 @@ namespace Meter
 			}
 			//========================================       
 			objKey[1] = this.lcAlarm1;
-			dr1 = dsSys1.dtAdr.Rows.Find(objKey);
-			if(dr1 != null)
+			drAlarm1 = dsSys1.dtAdr.Rows.Find(objKey);
+			if(drAlarm1 != null)
 			{
-				if(dr1["dValue"] != System.DBNull.Value)
+				if(drAlarm1["dValue"] != System.DBNull.Value)
 				{
-					decimal ldTmp = Convert.ToDecimal(dr1["dValue"]);
+					decimal ldAlarm1 = Convert.ToDecimal(drAlarm1["dValue"]);
 					
 					// An alarm reading outside the spinner's range is clamped to the nearer bound
 					// and marked gray, because NumericUpDown.Value throws when given a value
 					// outside Minimum..Maximum.
-					if(ldTmp < this.numericUpDown1.Minimum)
+					if(ldAlarm1 < this.numericUpDown1.Minimum)
 					{
 						this.numericUpDown1.Value =this.numericUpDown1.Minimum;
 						this.numericUpDown1.BackColor=System.Drawing.Color.Gray;
 					}
 					else
 					{
-						if(ldTmp > this.numericUpDown1.Maximum)
+						if(ldAlarm1 > this.numericUpDown1.Maximum)
 						{
 							this.numericUpDown1.Value =this.numericUpDown1.Maximum;
 							this.numericUpDown1.BackColor=System.Drawing.Color.Gray;
 						}
 						else
 						{
-							this.numericUpDown1.Value =ldTmp;
+							this.numericUpDown1.Value =ldAlarm1;
 							this.numericUpDown1.BackColor=this.Highlight ? System.Drawing.Color.White : System.Drawing.Color.Black;
 						}
 					}
@@ -644,27 +628,27 @@ namespace Meter
 			}
 			//--------------------------------
 			objKey[1] = this.lcAlarm4;
-			dr2 = dsSys1.dtAdr.Rows.Find(objKey);
-			if(dr2 != null)
+			drAlarm4 = dsSys1.dtAdr.Rows.Find(objKey);
+			if(drAlarm4 != null)
 			{
-				if(dr2["dValue"] != System.DBNull.Value)
+				if(drAlarm4["dValue"] != System.DBNull.Value)
 				{
-					decimal ldTmp = Convert.ToDecimal(dr2["dValue"]);
-					if(ldTmp < this.numericUpDown4.Minimum)
+					decimal ldAlarm4 = Convert.ToDecimal(drAlarm4["dValue"]);
+					if(ldAlarm4 < this.numericUpDown4.Minimum)
 					{
 						this.numericUpDown4.Value =this.numericUpDown4.Minimum;
 						this.numericUpDown4.BackColor=System.Drawing.Color.Gray;
 					}
 					else
 					{
-						if(ldTmp > this.numericUpDown4.Maximum)
+						if(ldAlarm4 > this.numericUpDown4.Maximum)
 						{
 							this.numericUpDown4.Value =this.numericUpDown4.Maximum;
 							this.numericUpDown4.BackColor=System.Drawing.Color.Gray;
 						}
 						else
 						{
-							this.numericUpDown4.Value =ldTmp;
+							this.numericUpDown4.Value =ldAlarm4;
 							this.numericUpDown4.BackColor=this.Highlight ? System.Drawing.Color.White : System.Drawing.Color.Black;
 						}
 					}
