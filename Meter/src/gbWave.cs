@@ -302,17 +302,17 @@ namespace Meter
 
 		public void setwaveitem()
 		{
-			Object[] lstro = null;
+			Object[] aItems = null;
 
 			frmdata.getWaveItemArray();
 
 			comboBox1.Items.Clear();
 
-			lstro = new Object[frmdata.aceItemName.Count];
+			aItems = new Object[frmdata.aceItemName.Count];
 
-			frmdata.aceItemName.CopyTo(lstro);
+			frmdata.aceItemName.CopyTo(aItems);
 
-			comboBox1.Items.AddRange(lstro);
+			comboBox1.Items.AddRange(aItems);
 
 
 		}
@@ -342,8 +342,6 @@ namespace Meter
 			DataRow drmeter = null;
 
 			object[] key = null;
-
-			drmeter = null;
 
 			if (frmdata == null)
 			{
@@ -453,8 +451,6 @@ namespace Meter
 
 			object[] key = null;
 
-			dr = null;
-
 			key = new object[2];
 			key[0] = frmdata.controller_type;
 			key[1] = lcCode;
@@ -521,14 +517,11 @@ namespace Meter
 
 		public void readdata()
 		{
-			string lcValue = null;
+			string lcText = null;
 
 			DataRow dr = null;
 
 			object[] key = null;
-
-			dr = null;
-			lcValue = null;
 
 			key = new object[2];
 			key[0] = frmdata.controller_type;
@@ -542,14 +535,14 @@ namespace Meter
 				{
 					decimal dvalue = Convert.ToDecimal(dr["dValue"]);
 
-					lcValue = dvalue.ToString("F" + liDecimalPlaces);
+					lcText = dvalue.ToString("F" + liDecimalPlaces);
 
 					textBox1.BackColor = Color.Blue;
 					textBox1.ForeColor = Color.White;
 
 					if (dvalue < ldMin || dvalue > ldMax)
 					{
-						lcValue = "---";
+						lcText = "---";
 
 						textBox1.BackColor = Color.Gray;
 
@@ -563,13 +556,13 @@ namespace Meter
 					// The reading, not the value clamped above, is tested against ldInval.
 					if (Convert.ToDecimal(dr["dValue"]) == ldInval)
 					{
-						lcValue = "OPEN";
+						lcText = "OPEN";
 						dvalue = 0;
 					}
 
 					oMeter1.Value = dvalue;
 
-					this.textBox1.Text = lcValue;
+					this.textBox1.Text = lcText;
 				}
 			}
 
