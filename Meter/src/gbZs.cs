@@ -169,8 +169,7 @@ namespace Meter
         {
             get
             {
-                string lreturn= lcMeterId;
-                return lreturn;
+                return lcMeterId;
             }
             set
             {
@@ -261,16 +260,14 @@ namespace Meter
             }
             get
             {
-                bool lreturn = this.oMeter1.Highlight;
-                return lreturn;
+                return this.oMeter1.Highlight;
 
             }
         }
         public string cMeterType
         {
             get {
-                string lreturn= this.lcMeterType;
-                return lreturn;
+                return this.lcMeterType;
             }
             
         }
@@ -301,8 +298,7 @@ namespace Meter
         {
             get
             {
-                string lreturn = this.cCompany;
-                return lreturn;
+                return this.cCompany;
             }
             set
             {
@@ -319,14 +315,10 @@ namespace Meter
 		private void gbZs_Load(object sender, System.EventArgs e)
 		{
 
-            Decimal s1 = this.numericUpDown1.Value;
-            this.oMeter1.AlarmMax = s1;
-            Decimal s2 = this.numericUpDown2.Value;
-            this.oMeter1.pAlarmMax = s2;
-            Decimal s3 = this.numericUpDown3.Value;
-            this.oMeter1.pAlarmMin = s3;
-            Decimal s4 = this.numericUpDown4.Value;
-            this.oMeter1.AlarmMin = s4;
+            this.oMeter1.AlarmMax = this.numericUpDown1.Value;
+            this.oMeter1.pAlarmMax = this.numericUpDown2.Value;
+            this.oMeter1.pAlarmMin = this.numericUpDown3.Value;
+            this.oMeter1.AlarmMin = this.numericUpDown4.Value;
 
             this.oMeter1.Company = this.cCompany;
              
@@ -351,15 +343,14 @@ namespace Meter
         /// </summary>
         private void setpb(String cmeterid)
         {
-            object[] l = null ;
+            object[] keyValues = null ;
             DataRow daRow = null ;
-            daRow = null;
-            l = new object [2] ;
-            l[0] = lccontroller_type;
-            l[1] = cmeterid ;
+            keyValues = new object [2] ;
+            keyValues[0] = lccontroller_type;
+            keyValues[1] = cmeterid ;
             // Rows.Find needs dtMeter to have a two-column primary key in this order;
             // controller_type must be set before cMeterId or the key holds null.
-            daRow = this.dsSys1.dtMeter.Rows.Find(l);
+            daRow = this.dsSys1.dtMeter.Rows.Find(keyValues);
             if (daRow != null)
             {
                 if (daRow["cNameCn"] != null)
@@ -396,10 +387,9 @@ namespace Meter
                 }
                 if (daRow["dMaxLc"] != System.DBNull.Value)
                 {
-                    Decimal dMaxLc = new Decimal(0); 
                     // A zero gauge limit is treated as absent and leaves the meter's current
                     // MaxLc; likewise for MinLc below.
-                    if ( Convert.ToDecimal(daRow["dMaxLc"]) != dMaxLc)
+                    if ( Convert.ToDecimal(daRow["dMaxLc"]) != 0)
                     {
                            oMeter1.MaxLc = Convert.ToDecimal(daRow["dMaxLc"]);
                     }
@@ -407,9 +397,7 @@ namespace Meter
 
                 if (daRow["dMinLc"] != System.DBNull.Value)
                 {
-                    Decimal dMinLc = new Decimal(0);
-                    
-                    if (Convert.ToDecimal(daRow["dMinLc"]) != dMinLc)
+                    if (Convert.ToDecimal(daRow["dMinLc"]) != 0)
                         oMeter1.MinLc = Convert.ToDecimal(daRow["dMinLc"]); ;
                 }
 
@@ -452,15 +440,14 @@ namespace Meter
         /// </summary>
         private void setmeter(string lcCode, System.Int32 n)
         {
-            object[] l=null ;
+            object[] keyValues=null ;
             DataRow daRow=null ;
-            System.Int32 ix = 0;
+            System.Int32 iPoint = 0;
             string lcUnit = null;
-            daRow = null;
-            l = new object[2];
-            l[0] = lccontroller_type;
-            l[1] = lcCode;
-            daRow = this.dsSys1.dtAdr.Rows.Find(l);
+            keyValues = new object[2];
+            keyValues[0] = lccontroller_type;
+            keyValues[1] = lcCode;
+            daRow = this.dsSys1.dtAdr.Rows.Find(keyValues);
             if (daRow != null)
             {
                 switch (n)
@@ -479,10 +466,9 @@ namespace Meter
 
                             if (daRow["dMax" ] != System.DBNull.Value)
                             {
-                                Decimal dMax = new Decimal(0);
                                 // Zero here also means "not set" and gives 99999 as a null dMax
                                 // does; kept at 0 it would show every positive reading as "---".
-                                if (Convert.ToDecimal(daRow["dMax"]) != dMax)
+                                if (Convert.ToDecimal(daRow["dMax"]) != 0)
                                 {
                                     this.ldMax = Convert.ToDecimal(daRow["dMax"]);
                                 }
@@ -506,10 +492,9 @@ namespace Meter
 
                             if (daRow["dInvalidation" ] != System.DBNull.Value)
                             {
-                                Decimal dInvalidation = new Decimal(0);
                                 // As with dMax, a zero invalidation code is unset and, as a null,
                                 // gives 99999.
-                                if (Convert.ToDecimal(daRow["dInvalidation"]) != dInvalidation)
+                                if (Convert.ToDecimal(daRow["dInvalidation"]) != 0)
                                 {
                                     this.ldInval = Convert.ToDecimal(daRow["dInvalidation"]);
                                 }
@@ -559,8 +544,7 @@ namespace Meter
                             }
                             if (daRow["dMax" ] != System.DBNull.Value)
                             {
-                                Decimal dMax = new Decimal(0); 
-                                if (Convert.ToDecimal(daRow["dMax"]) != dMax)
+                                if (Convert.ToDecimal(daRow["dMax"]) != 0)
                                 {
                                     // A stored zero is treated as "not set" and leaves the
                                     // designer Maximum in place, so a real upper limit of 0 cannot
@@ -577,12 +561,12 @@ namespace Meter
 
                             if (daRow["iPoint" ] != System.DBNull.Value)
                             {
-                                ix = Convert.ToInt32(daRow["iPoint" ]);
-                                this.numericUpDown1.DecimalPlaces = ix;
+                                iPoint = Convert.ToInt32(daRow["iPoint" ]);
+                                this.numericUpDown1.DecimalPlaces = iPoint;
                                 // Increment is one step of the last shown digit, e.g. iPoint 2
                                 // gives 1/10^2 = 0.01. It goes through double, so a large iPoint
                                 // yields a value like 1E-05 built from a binary fraction.
-                                this.numericUpDown1.Increment = new Decimal(1 / Math.Pow(10, ix));
+                                this.numericUpDown1.Increment = new Decimal(1 / Math.Pow(10, iPoint));
                             }
                             break;
                         }
@@ -615,8 +599,7 @@ namespace Meter
                             }
                             if (daRow["dMax" ] != System.DBNull.Value)
                             {
-                                Decimal dMax = new Decimal(0); 
-                                if (Convert.ToDecimal(daRow["dMax"]) != dMax)
+                                if (Convert.ToDecimal(daRow["dMax"]) != 0)
                                 {
                                     this.numericUpDown2.Maximum = Convert.ToDecimal(daRow["dMax"]);
                                 }
@@ -629,9 +612,9 @@ namespace Meter
 
                             if (daRow["iPoint" ] != System.DBNull.Value)
                             {
-                                ix = Convert.ToInt32(daRow["iPoint" ]);
-                                this.numericUpDown2.DecimalPlaces = ix;
-                                this.numericUpDown2.Increment = new Decimal(1 / Math.Pow(10, ix));
+                                iPoint = Convert.ToInt32(daRow["iPoint" ]);
+                                this.numericUpDown2.DecimalPlaces = iPoint;
+                                this.numericUpDown2.Increment = new Decimal(1 / Math.Pow(10, iPoint));
                             }
                             break;
                         }
@@ -664,9 +647,7 @@ namespace Meter
                             }
                             if (daRow["dMax" ] != System.DBNull.Value)
                             {
-                                Decimal dMax = new Decimal(0);
-                                
-                                if (Convert.ToDecimal(daRow["dMax"]) != dMax)
+                                if (Convert.ToDecimal(daRow["dMax"]) != 0)
                                 {
                                     this.numericUpDown3.Maximum = Convert.ToDecimal(daRow["dMax"]);
                                 }
@@ -679,9 +660,9 @@ namespace Meter
 
                             if (daRow["iPoint" ] != System.DBNull.Value)
                             {
-                                ix = Convert.ToInt32(daRow["iPoint" ]);
-                                this.numericUpDown3.DecimalPlaces = ix;
-                                this.numericUpDown3.Increment = new Decimal(1 / Math.Pow(10, ix));
+                                iPoint = Convert.ToInt32(daRow["iPoint" ]);
+                                this.numericUpDown3.DecimalPlaces = iPoint;
+                                this.numericUpDown3.Increment = new Decimal(1 / Math.Pow(10, iPoint));
                             }
                             break;
                         }
@@ -714,9 +695,7 @@ namespace Meter
                             }
                             if (daRow["dMax" ] != System.DBNull.Value)
                             {
-                                Decimal dMax = new Decimal(0);
-                                
-                                if (Convert.ToDecimal(daRow["dMax"]) != dMax)
+                                if (Convert.ToDecimal(daRow["dMax"]) != 0)
                                 {
                                     this.numericUpDown4.Maximum = Convert.ToDecimal(daRow["dMax"]);
                                 }
@@ -729,9 +708,9 @@ namespace Meter
 
                             if (daRow["iPoint" ] != System.DBNull.Value)
                             {
-                                ix = Convert.ToInt32(daRow["iPoint" ]);
-                                this.numericUpDown4.DecimalPlaces = ix;
-                                this.numericUpDown4.Increment = new Decimal(1 / Math.Pow(10, ix));
+                                iPoint = Convert.ToInt32(daRow["iPoint" ]);
+                                this.numericUpDown4.DecimalPlaces = iPoint;
+                                this.numericUpDown4.Increment = new Decimal(1 / Math.Pow(10, iPoint));
                             }
                             break;
                         }
@@ -748,24 +727,24 @@ namespace Meter
         /// </summary>
         public void readdata()
         {
-            object[] l=null;
+            object[] keyValues=null;
             String lcBuffer;
-            DataRow daRow1;
-            DataRow dataRows;
-            DataRow daRow3;
-            DataRow daRows;
+            DataRow drAlarm1;
+            DataRow drAlarm2;
+            DataRow drAlarm3;
+            DataRow drAlarm4;
             DataRow dr = null;
             lcBuffer = null;
-            daRows = null;
-            daRow3 = null;
-            daRow1 = null;
-            dataRows = null;
+            drAlarm4 = null;
+            drAlarm3 = null;
+            drAlarm1 = null;
+            drAlarm2 = null;
             // The key is (controller type, address code). The same array is reused for each lookup
             // with only the code changed.
-            l = new object [2]  ;
-            l[0] = lccontroller_type;
-            l[1] = lcValue;
-            dr = this.dsSys1.dtAdr.Rows.Find(l);
+            keyValues = new object [2]  ;
+            keyValues[0] = lccontroller_type;
+            keyValues[1] = lcValue;
+            dr = this.dsSys1.dtAdr.Rows.Find(keyValues);
             if (dr != null && dr["dValue" ] != System.DBNull.Value)
             {
                 // Order matters: the range test runs first and may set "---", then the OPEN test
@@ -797,59 +776,59 @@ namespace Meter
                     this.oMeter1.Value = lcBuffer;
                     this.textBox1.Text = lcBuffer;
             }
-            l[1] = lcAlarm1;
-            daRow1 = this.dsSys1.dtAdr.Rows.Find(l);
-            if (daRow1 != null)
+            keyValues[1] = lcAlarm1;
+            drAlarm1 = this.dsSys1.dtAdr.Rows.Find(keyValues);
+            if (drAlarm1 != null)
             {
-                if (daRow1["dValue" ] != System.DBNull.Value)
+                if (drAlarm1["dValue" ] != System.DBNull.Value)
                 {
-                    Decimal lv1 = Convert.ToDecimal(daRow1["dValue"]);
+                    Decimal ldAlarm1 = Convert.ToDecimal(drAlarm1["dValue"]);
                     // NumericUpDown throws if Value is set outside Minimum..Maximum, so an
                     // out-of-range limit is clamped to the nearest bound and marked gray. The
                     // meter then gets the clamped value, not the raw one.
-                    if (lv1 < this.numericUpDown1.Minimum)
+                    if (ldAlarm1 < this.numericUpDown1.Minimum)
                     {
                         this.numericUpDown1.Value = this.numericUpDown1.Minimum;
                         this.numericUpDown1.BackColor = Color.Gray;
                     }
-                    else if (lv1 > this.numericUpDown1.Maximum)
+                    else if (ldAlarm1 > this.numericUpDown1.Maximum)
                     {
                         this.numericUpDown1.Value = this.numericUpDown1.Maximum;
                         this.numericUpDown1.BackColor = Color.Gray;
                     }
                     else
                     {
-                        this.numericUpDown1.Value = lv1;
+                        this.numericUpDown1.Value = ldAlarm1;
                         this.numericUpDown1.BackColor = this.Highlight ? Color.White : Color.Black;
                     }
 
-                    // The gauge is fed from the control, not from lv1, so it always shows the same
+                    // The gauge is fed from the control, not from ldAlarm1, so it always shows the same
                     // clamped limit the user sees.
                     this.oMeter1.AlarmMax = this.numericUpDown1.Value;
 
  
                 }
             }
-            l[1] = lcAlarm2;
-            dataRows = this.dsSys1.dtAdr.Rows.Find(l);
-            if (dataRows != null)
+            keyValues[1] = lcAlarm2;
+            drAlarm2 = this.dsSys1.dtAdr.Rows.Find(keyValues);
+            if (drAlarm2 != null)
             {
-                if (dataRows["dValue" ] != System.DBNull.Value)
+                if (drAlarm2["dValue" ] != System.DBNull.Value)
                 {
-                    Decimal lv2 = Convert.ToDecimal(dataRows["dValue" ]);
-                     if (lv2 < this.numericUpDown2.Minimum)
+                    Decimal ldAlarm2 = Convert.ToDecimal(drAlarm2["dValue" ]);
+                     if (ldAlarm2 < this.numericUpDown2.Minimum)
                      {
                          this.numericUpDown2.Value  = this.numericUpDown2.Minimum ;
                          this.numericUpDown2.BackColor = Color.Gray;
                      }
-                    else if (lv2 > this.numericUpDown2.Maximum)
+                    else if (ldAlarm2 > this.numericUpDown2.Maximum)
                      {
                          this.numericUpDown2.Value  = this.numericUpDown2.Maximum;
                          this.numericUpDown2.BackColor = Color.Gray;
                      }
                     else
                      {
-                         this.numericUpDown2.Value  =  lv2;
+                         this.numericUpDown2.Value  =  ldAlarm2;
                          this.numericUpDown2.BackColor = this.Highlight ? Color.White : Color.Black;
                      }
 
@@ -857,26 +836,26 @@ namespace Meter
 
                 }
             }
-            l[1] = lcAlarm3;
-            daRow3 = this.dsSys1.dtAdr.Rows.Find(l);
-            if (daRow3 != null)
+            keyValues[1] = lcAlarm3;
+            drAlarm3 = this.dsSys1.dtAdr.Rows.Find(keyValues);
+            if (drAlarm3 != null)
             {
-                if (daRow3["dValue" ] != System.DBNull.Value)
+                if (drAlarm3["dValue" ] != System.DBNull.Value)
                 {
-                    Decimal lv3 = Convert.ToDecimal(daRow3["dValue" ]);
-                    if (lv3 < this.numericUpDown3.Minimum)
+                    Decimal ldAlarm3 = Convert.ToDecimal(drAlarm3["dValue" ]);
+                    if (ldAlarm3 < this.numericUpDown3.Minimum)
                     {
                         this.numericUpDown3.Value = this.numericUpDown3.Minimum;
                         this.numericUpDown3.BackColor = Color.Gray;
                     }
-                    else if (lv3 > this.numericUpDown3.Maximum)
+                    else if (ldAlarm3 > this.numericUpDown3.Maximum)
                     {
                         this.numericUpDown3.Value = this.numericUpDown3.Maximum;
                         this.numericUpDown3.BackColor = Color.Gray;
                     }
                     else
                     {
-                        this.numericUpDown3.Value = lv3;
+                        this.numericUpDown3.Value = ldAlarm3;
                         this.numericUpDown3.BackColor = this.Highlight ? Color.White : Color.Black;
                     }
 
@@ -884,26 +863,26 @@ namespace Meter
 
                 }
             }
-            l[1] = lcAlarm4;
-            daRows = this.dsSys1.dtAdr.Rows.Find(l);
-            if (daRows != null)
+            keyValues[1] = lcAlarm4;
+            drAlarm4 = this.dsSys1.dtAdr.Rows.Find(keyValues);
+            if (drAlarm4 != null)
             {
-                if (daRows["dValue" ] != System.DBNull.Value)
+                if (drAlarm4["dValue" ] != System.DBNull.Value)
                 {
-                    Decimal lv4 = Convert.ToDecimal(daRows["dValue" ]);
-                    if (lv4 < this.numericUpDown4.Minimum)
+                    Decimal ldAlarm4 = Convert.ToDecimal(drAlarm4["dValue" ]);
+                    if (ldAlarm4 < this.numericUpDown4.Minimum)
                     {
                         this.numericUpDown4.Value = this.numericUpDown4.Minimum;
                         this.numericUpDown4.BackColor = Color.Gray;
                     }
-                    else  if (lv4 > this.numericUpDown4.Maximum)
+                    else  if (ldAlarm4 > this.numericUpDown4.Maximum)
                     {
                         this.numericUpDown4.Value = this.numericUpDown4.Maximum;
                         this.numericUpDown4.BackColor = Color.Gray;
                     }
                     else
                     { 
-                        this.numericUpDown4.Value = lv4;
+                        this.numericUpDown4.Value = ldAlarm4;
                         this.numericUpDown4.BackColor = this.Highlight ? Color.White : Color.Black;
                     }
 
