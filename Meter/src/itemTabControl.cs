@@ -31,7 +31,7 @@ namespace Meter
         private string lccontroller_type;
 		private string lcLanguage;
 
-		private DataView dr9;
+		private DataView dvType;
 		#region 页名称
 		Hashtable httabPage_Text_Gb=null;
 		Hashtable httabPage_Text_Big5=null;
@@ -43,11 +43,11 @@ namespace Meter
 			// 该调用是 Windows.Forms 窗体设计器所必需的。
 			InitializeComponent();
 		}
-		public delegate void __Delegate_LineButtonClicked(parameter parameter2);
-		public delegate void __Delegate_LineButtonClicked1(itemSetPsw parameter2);
-		public delegate void __Delegate_LineButtonClicked2(itemDatetime parameter2);
-		public delegate void __Delegate_LineButtonClicked3(itemButton parameter2);
-		public delegate void __Delegate_LineButtonClicked5(itemGroup parameter2);
+		public delegate void __Delegate_LineButtonClicked(parameter item);
+		public delegate void __Delegate_LineButtonClicked1(itemSetPsw item);
+		public delegate void __Delegate_LineButtonClicked2(itemDatetime item);
+		public delegate void __Delegate_LineButtonClicked3(itemButton item);
+		public delegate void __Delegate_LineButtonClicked5(itemGroup item);
 
 		/// <summary> 
 		/// 清理所有正在使用的资源。
@@ -226,8 +226,8 @@ namespace Meter
                         // The page key is the text after "tabPage" in the control name, trimmed;
                         // for a page named "tabPage 3" the lookup key is (controller type, "3").
                         // Pages with no dtType row are skipped.
-                        object[] p = new object[2] { lccontroller_type, tabPage2.Name.Substring(tabPage2.Name.IndexOf("tabPage") + 7).Trim() };
-                        DataRow dr = dsSys1.dtType.Rows.Find(p);
+                        object[] keyValues = new object[2] { lccontroller_type, tabPage2.Name.Substring(tabPage2.Name.IndexOf("tabPage") + 7).Trim() };
+                        DataRow dr = dsSys1.dtType.Rows.Find(keyValues);
                         if (dr != null)
                         {
                             // Only pages whose dtType row has cPageType "SETUP" are changed; the
@@ -275,8 +275,8 @@ namespace Meter
 				{
 					if(tabPage2.Name.IndexOf("tabPage")>=0)
 					{
-                        object[] p = new object[2] { lccontroller_type, tabPage2.Name.Substring(tabPage2.Name.IndexOf("tabPage") + 7).Trim() };
-                        DataRow dr = dsSys1.dtType.Rows.Find(p);
+                        object[] keyValues = new object[2] { lccontroller_type, tabPage2.Name.Substring(tabPage2.Name.IndexOf("tabPage") + 7).Trim() };
+                        DataRow dr = dsSys1.dtType.Rows.Find(keyValues);
                         if (dr != null)
                         {
                             // Only pages whose dtType row has cPageType "CALIBRATION" are changed;
@@ -322,39 +322,39 @@ namespace Meter
 		public event __Delegate_LineButtonClicked3 LineButtonClicked3;
 		public event __Delegate_LineButtonClicked5 LineButtonClicked5;
 
-		protected void raise_LineButtonClicked(parameter parameter2)
+		protected void raise_LineButtonClicked(parameter item)
 		{
 			if (LineButtonClicked != null)
 			{
-				LineButtonClicked(parameter2);
+				LineButtonClicked(item);
 			}
 		}
-		protected void raise_LineButtonClicked1(itemSetPsw parameter2)
+		protected void raise_LineButtonClicked1(itemSetPsw item)
 		{
 			if (LineButtonClicked1 != null)
 			{
-				LineButtonClicked1(parameter2);
+				LineButtonClicked1(item);
 			}
 		}
-		protected void raise_LineButtonClicked2(itemDatetime parameter2)
+		protected void raise_LineButtonClicked2(itemDatetime item)
 		{
 			if (LineButtonClicked2 != null)
 			{
-				LineButtonClicked2(parameter2);
+				LineButtonClicked2(item);
 			}
 		}
-		protected void raise_LineButtonClicked3(itemButton parameter2)
+		protected void raise_LineButtonClicked3(itemButton item)
 		{
 			if (LineButtonClicked3 != null)
 			{
-				LineButtonClicked3(parameter2);
+				LineButtonClicked3(item);
 			}
 		}
-		protected void raise_LineButtonClicked5(itemGroup parameter2)
+		protected void raise_LineButtonClicked5(itemGroup item)
 		{
 			if (LineButtonClicked5 != null)
 			{
-				LineButtonClicked5(parameter2);
+				LineButtonClicked5(item);
 			}
 		}
 
@@ -375,7 +375,7 @@ namespace Meter
 		{
 		}
 
-		public void button1_Click(object sender, System.EventArgs e)
+		public void parameterButton_Click(object sender, System.EventArgs e)
 		{
 			Control control1=null;
             parameter parameter1 = null;
@@ -388,48 +388,48 @@ namespace Meter
 		}
 
 
-        public void button1_Click_1(object sender, System.EventArgs e)
+        public void passwordButton_Click(object sender, System.EventArgs e)
 		{
 			Control control1=null;
-            itemSetPsw parameter1 = null;
+            itemSetPsw itemSetPsw1 = null;
 
 
             Button btn1 = (Button)sender;
             control1 = btn1.Parent;
-            parameter1 = control1.Parent as itemSetPsw;
+            itemSetPsw1 = control1.Parent as itemSetPsw;
 
 
 
 
-			raise_LineButtonClicked1(parameter1);
+			raise_LineButtonClicked1(itemSetPsw1);
 		}
 
-        public void button1_Click_2(object sender, System.EventArgs e)
+        public void datetimeButton_Click(object sender, System.EventArgs e)
         {
             Control control1 = null;
-            itemDatetime parameter1 = null;
+            itemDatetime itemDatetime1 = null;
             Button btn1 = (Button)sender;
             control1 = btn1.Parent;
-            parameter1 = control1.Parent as itemDatetime;
-            raise_LineButtonClicked2(parameter1);
+            itemDatetime1 = control1.Parent as itemDatetime;
+            raise_LineButtonClicked2(itemDatetime1);
         }
 
-		public void button1_Click_3(object sender, System.EventArgs e)
+		public void pageButton_Click(object sender, System.EventArgs e)
 		{
             Button btn1 = (Button)sender;
             // Unlike the other items, an item button is the button's direct parent.
             itemButton itemButton1 = btn1.Parent as itemButton;
 			raise_LineButtonClicked3(itemButton1);
 		}
-		public void button1_Click_5(object sender, System.EventArgs e)
+		public void groupButton_Click(object sender, System.EventArgs e)
 		{
             Button btn1 = (Button)sender;
 
             // ImageIndex 0 means the group is shown collapsed, so its sub-items are hidden; any
             // other index shows them. This handler reads the index but does not flip it.
-            int i1 = btn1.ImageIndex;
+            int iImageIndex = btn1.ImageIndex;
             bool lbChecked;
-            if (i1 == 0)
+            if (iImageIndex == 0)
             {
                 lbChecked = false;
             }
@@ -440,18 +440,18 @@ namespace Meter
             Control control1 = btn1.Parent;
             itemGroup groupItem1 = control1.Parent as itemGroup;
             TabPage tabPage1 = groupItem1.Parent as TabPage;
-            foreach (Control t1 in tabPage1.Controls)
+            foreach (Control rowControl in tabPage1.Controls)
             {
-                if (t1.Name.IndexOf("parameter") >= 0)
+                if (rowControl.Name.IndexOf("parameter") >= 0)
                 {
-                    parameter p1 = (parameter)t1;
+                    parameter parameter1 = (parameter)rowControl;
                     // Only parameters of this group whose cSubItem is the literal string "true"
                     // are toggled; the group's own header lines stay visible.
-                    if (p1.cGroup.Equals(groupItem1.cCode))
+                    if (parameter1.cGroup.Equals(groupItem1.cCode))
                     {
-                        if (p1.cSubItem.Equals("true"))
+                        if (parameter1.cSubItem.Equals("true"))
                         {
-                            t1.Visible = lbChecked;
+                            rowControl.Visible = lbChecked;
                         }
                     }
                 }
@@ -460,48 +460,47 @@ namespace Meter
 			raise_LineButtonClicked5(groupItem1);
 
 		}
-        public void button1_Click_6(object sender, System.EventArgs e)
+        public void expandButton_Click(object sender, System.EventArgs e)
         {
-            Button b1 = null;
-            b1 = (Button)sender;
+            Button btn1 = (Button)sender;
             // Toggles between image 1 (expanded) and 0 (collapsed) and copies the new index onto
             // every group, item name and item button on the page so their icons agree.
-            int i1 = b1.ImageIndex;
+            int iImageIndex = btn1.ImageIndex;
             bool lbChecked;
-            if (i1 == 1)
+            if (iImageIndex == 1)
             {
-                b1.ImageIndex = 0; lbChecked = false;
+                btn1.ImageIndex = 0; lbChecked = false;
             }
             else
             {
-                b1.ImageIndex = 1; lbChecked = true;
+                btn1.ImageIndex = 1; lbChecked = true;
             }
             Control control1 = null;
-            control1 = b1.Parent;
+            control1 = btn1.Parent;
             TabPage tabPage1 = control1.Parent as TabPage;
-            foreach (Control t1 in tabPage1.Controls)
+            foreach (Control rowControl in tabPage1.Controls)
             {
-                if (t1.Name.IndexOf("parameter") >= 0)
+                if (rowControl.Name.IndexOf("parameter") >= 0)
                 {
-                    parameter p1 = (parameter)t1;
+                    parameter parameter1 = (parameter)rowControl;
                     // Parameters whose cCode equals Text1 stay visible either way; all others
                     // follow the new expanded state.
-                    if (!p1.cCode.Equals(p1.Text1))
+                    if (!parameter1.cCode.Equals(parameter1.Text1))
                     {
-                        t1.Visible = lbChecked;
+                        rowControl.Visible = lbChecked;
                     }
                 }
-                if(t1.Name.IndexOf("group")>=0)
+                if(rowControl.Name.IndexOf("group")>=0)
                 {
-                    ((itemGroup)t1).button1.ImageIndex=((Button)b1).ImageIndex;
+                    ((itemGroup)rowControl).button1.ImageIndex=btn1.ImageIndex;
                 }
-                if(t1.Name.IndexOf("itemname")>=0)
+                if(rowControl.Name.IndexOf("itemname")>=0)
                 {
-                    ((itemname)t1).button1.ImageIndex=((Button)b1).ImageIndex;
+                    ((itemname)rowControl).button1.ImageIndex=btn1.ImageIndex;
                 }
-				if(t1.Name.IndexOf("itembutton")>=0)
+				if(rowControl.Name.IndexOf("itembutton")>=0)
 				{
-                    ((itemButton)t1).button2.ImageIndex = ((Button)b1).ImageIndex;
+                    ((itemButton)rowControl).button2.ImageIndex = btn1.ImageIndex;
 				}
             }
             tabPage1.Refresh();
@@ -517,8 +516,8 @@ namespace Meter
 			httabPage_Text_Gb=new Hashtable();
 			httabPage_Text_Big5=new Hashtable();
 			httabPage_Text_En=new Hashtable();
-			dr9=new DataView(dsSys1.dtType,"","iDispNumber",DataViewRowState.CurrentRows);
-			foreach (DataRowView drv in dr9)
+			dvType=new DataView(dsSys1.dtType,"","iDispNumber",DataViewRowState.CurrentRows);
+			foreach (DataRowView drv in dvType)
 			{
 				if (!drv["controller_type"].Equals(lccontroller_type))
 				{
@@ -543,8 +542,8 @@ namespace Meter
 				itemButton1.Name="itembutton"+lcType;
 				itemButton1.cCode=lcType;
 				itemButton1.bEN=gbEn;
-				itemButton1.button1.Click+=new System.EventHandler(this.button1_Click_3);
-				itemButton1.button2.Click+=new System.EventHandler(this.button1_Click_6);
+				itemButton1.button1.Click+=new System.EventHandler(this.pageButton_Click);
+				itemButton1.button2.Click+=new System.EventHandler(this.expandButton_Click);
 				addrow(tabPage1,itemButton1);
 			}
 			bSet=gbSet;
@@ -564,7 +563,7 @@ namespace Meter
 				itemGroup1.TC2=Convert.ToString(dr1["cNameCn"]);
 				itemGroup1.TE2=Convert.ToString(dr1["cNameEn"]);
 				itemGroup1.TB2=Convert.ToString(dr1["cNameBig"]);
-				itemGroup1.button1.Click+=new System.EventHandler(this.button1_Click_5);
+				itemGroup1.button1.Click+=new System.EventHandler(this.groupButton_Click);
 				addrow(tabPage1,itemGroup1);
 			}
 			else if (lcJk.Equals("NAME"))
@@ -574,7 +573,7 @@ namespace Meter
 				itemname1.TC2=Convert.ToString(dr1["cNameCn"]);
 				itemname1.TE2=Convert.ToString(dr1["cNameEn"]);
 				itemname1.TB2=Convert.ToString(dr1["cNameBig"]);
-				itemname1.button1.Click+=new System.EventHandler(this.button1_Click_6);
+				itemname1.button1.Click+=new System.EventHandler(this.expandButton_Click);
 				addrow(tabPage1,itemname1);
 			}
 			else if (lcJk.Equals("PASSWORD"))
@@ -588,7 +587,7 @@ namespace Meter
 				itemSetPsw1.TC2=Convert.ToString(dr1["cNameCn"]);
 				itemSetPsw1.TE2=Convert.ToString(dr1["cNameEn"]);
 				itemSetPsw1.TB2=Convert.ToString(dr1["cNameBig"]);
-				itemSetPsw1.button1.Click+=new System.EventHandler(this.button1_Click_1);
+				itemSetPsw1.button1.Click+=new System.EventHandler(this.passwordButton_Click);
 				addrow(tabPage1,itemSetPsw1);
 			}
 			else if (Convert.ToString(dr1["cType1"]).StartsWith("DATETIME"))
@@ -608,7 +607,7 @@ namespace Meter
 				itemDatetime1.W1=Convert.ToInt32(drt["iSize1"]);
 				itemDatetime1.W2=Convert.ToInt32(drt["iSize2"]);
 				itemDatetime1.bEN=gbEn;
-				itemDatetime1.button1.Click+=new System.EventHandler(this.button1_Click_2);
+				itemDatetime1.button1.Click+=new System.EventHandler(this.datetimeButton_Click);
 				addrow(tabPage1,itemDatetime1);
 			}
 			else
@@ -664,7 +663,7 @@ namespace Meter
 				parameter1.bDispMemo=gbDispMemo;
 				parameter1.bEditAddress=gbEditAddress;
 				parameter1.bEN=gbEn;
-				parameter1.button1.Click+=new System.EventHandler(this.button1_Click);
+				parameter1.button1.Click+=new System.EventHandler(this.parameterButton_Click);
 				parameter1.label6.MouseEnter+=new System.EventHandler(this.label6_MouseEnter);
 				addrow(tabPage1,parameter1);
 			}
@@ -725,12 +724,12 @@ namespace Meter
 						}          
 						else if(control1.Name.IndexOf("datetime")>=0)
 						{
-							itemDatetime itemd1=(itemDatetime)control1;
+							itemDatetime itemDatetime1=(itemDatetime)control1;
 							// A date-time item spans three consecutive addresses starting at
 							// iAddress, one value read from each.
-							itemd1.iValue1 =(int)frmdata.readforaddress(itemd1.iAddress,1);
-							itemd1.iValue2 =(int)frmdata.readforaddress(itemd1.iAddress+1,1);
-							itemd1.iValue3 =(int)frmdata.readforaddress(itemd1.iAddress+2,1);
+							itemDatetime1.iValue1 =(int)frmdata.readforaddress(itemDatetime1.iAddress,1);
+							itemDatetime1.iValue2 =(int)frmdata.readforaddress(itemDatetime1.iAddress+1,1);
+							itemDatetime1.iValue3 =(int)frmdata.readforaddress(itemDatetime1.iAddress+2,1);
 						}
 					}
 					
@@ -791,7 +790,6 @@ namespace Meter
 		}
 		public void setlanguage(string lclang)
 		{
-			Control control1=null;
 			TabPage tabPage1=null;
 			
 			
@@ -821,9 +819,8 @@ namespace Meter
 							tabPage1.Text=Convert.ToString(httabPage_Text_Gb[tabPage1.Name]);
 						}
 					}
-					foreach (Control control1_2 in tabPage1.Controls)
+					foreach (Control control1 in tabPage1.Controls)
 					{
-						control1 = control1_2;
 						if(control1.Name.IndexOf("parameter")>=0)
 						{
 							parameter parameter1=(parameter)control1;

@@ -20,7 +20,7 @@ namespace Meter
 		{
 			InitializeComponent();
 		}
-		public delegate void __Delegate_LineSensorClicked(itemButton parameter2);
+		public delegate void __Delegate_LineSensorClicked(itemButton item);
 		public event __Delegate_LineSensorClicked LineSensorClicked;
 
 		private void InitializeComponent()
@@ -134,8 +134,8 @@ namespace Meter
 			}
 			foreach (TabPage tabPage1 in this.tabControl1.TabPages)
 			{
-				object[] p = { lccontroller_type, tabPage1.Name.Substring(7) };
-				tabPage1.Text = Convert.ToString(dsSys1.dtSensor.Rows.Find(p)[lcName]);
+				object[] keyValues = { lccontroller_type, tabPage1.Name.Substring(7) };
+				tabPage1.Text = Convert.ToString(dsSys1.dtSensor.Rows.Find(keyValues)[lcName]);
 				foreach (Control control1 in tabPage1.Controls)
 				{
 					if (control1.Name.IndexOf("parameter") >= 0)
