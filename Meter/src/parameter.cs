@@ -566,8 +566,8 @@ namespace Meter
           // With no display rate, the shown value is scaled by 10 to the power of the decimal
           // places. For example, 12.34 with 2 places gives 1234. The cast to int truncates toward
           // zero.
-          decimal lbvalue=(decimal)Math.Pow(10,Convert.ToDouble(this.numericUpDown1.DecimalPlaces));
-          decimal result=(this.numericUpDown1.Value)*lbvalue;
+          decimal ldScale=(decimal)Math.Pow(10,Convert.ToDouble(this.numericUpDown1.DecimalPlaces));
+          decimal result=(this.numericUpDown1.Value)*ldScale;
           this.ivalue=(int)result;
         }  
         
@@ -684,16 +684,14 @@ namespace Meter
         {
           // Code-list values are stored as the number times 100, in string form. For example, 1.5
           // selects the ListCode "150". An unmatched code leaves the selection to the ComboBox.
-          decimal tt=value*100;
-          int code=Convert.ToInt32(tt);
+          int code=Convert.ToInt32(value*100);
           this.comboBox1.SelectedValue=""+code;
           this.label6.Text=comboBox1.Text;
         }       
       }
       get
       {
-        decimal t=this.numericUpDown1.Value;
-        return t;
+        return this.numericUpDown1.Value;
       }
     }
     
@@ -705,8 +703,7 @@ namespace Meter
       }
       get
       {
-        decimal t=this.numericUpDown1.Maximum;
-        return t;
+        return this.numericUpDown1.Maximum;
       }
     }
     
@@ -718,8 +715,7 @@ namespace Meter
       }
       get
       {
-        decimal t=this.numericUpDown1.Minimum;
-        return t;
+        return this.numericUpDown1.Minimum;
       }
     }
     
@@ -733,10 +729,8 @@ namespace Meter
       set
       {
         this.numericUpDown1.DecimalPlaces=value;
-        decimal temp=0;
         // The increment is one unit of the last decimal place. For example, 2 places gives 0.01.
-        temp=(decimal)(1/Math.Pow(10,value));
-        this.numericUpDown1.Increment=temp;
+        this.numericUpDown1.Increment=(decimal)(1/Math.Pow(10,value));
       }
       get
       {
@@ -911,8 +905,7 @@ namespace Meter
 		{
       if (this.iValueMode==1)
       {
-        decimal tt=(this.numericUpDown1.Value)*100;
-        int code=(int)tt;
+        int code=(int)(this.numericUpDown1.Value*100);
         this.comboBox1.SelectedValue=""+code;
         // Setting SelectedValue to a code that is not in the list does not select anything. This
         // check blanks the box and the memo label so that stale text is not shown.
@@ -950,8 +943,7 @@ namespace Meter
 			this.numericUpDown1.Value=ldPreValue;
       if (this.iValueMode==1)
       {
-        decimal tt=(this.ldPreValue)*100;
-        int code=Convert.ToInt32(tt);
+        int code=Convert.ToInt32(this.ldPreValue*100);
         this.comboBox1.SelectedValue=""+code;
         this.label6.Text=comboBox1.Text;
       }
@@ -1014,12 +1006,12 @@ namespace Meter
 
 
 
-			Rectangle oldRec=this.comboBox1.RectangleToScreen(this.comboBox1.DisplayRectangle);
+			Rectangle comboRect=this.comboBox1.RectangleToScreen(this.comboBox1.DisplayRectangle);
 
 			Point curpos=Control.MousePosition;
 			// The combo box is hidden whenever the pointer is judged to be outside its display
 			// rectangle; both are in screen coordinates.
-			if (curpos.X>oldRec.Right||curpos.X<oldRec.X||curpos.Y<oldRec.Y||curpos.Y>oldRec.Bottom) 
+			if (curpos.X>comboRect.Right||curpos.X<comboRect.X||curpos.Y<comboRect.Y||curpos.Y>comboRect.Bottom) 
 			{
 					this.comboBox1.Visible=false;			
 			}
@@ -1029,10 +1021,10 @@ namespace Meter
 
 		private void parameter_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			Rectangle oldRec=this.RectangleToClient(this.comboBox1.RectangleToScreen(this.comboBox1.DisplayRectangle));
+			Rectangle comboRect=this.RectangleToClient(this.comboBox1.RectangleToScreen(this.comboBox1.DisplayRectangle));
 			int x=e.X;
 			int y=e.Y;
-			if (x>oldRec.Right||x<oldRec.X||y<oldRec.Y||y>oldRec.Bottom) 
+			if (x>comboRect.Right||x<comboRect.X||y<comboRect.Y||y>comboRect.Bottom) 
 			{
 					this.comboBox1.Visible=false;			
 			}
