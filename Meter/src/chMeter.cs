@@ -167,12 +167,12 @@ namespace Meter
 			// The angle is in degrees. Ticks lie on a ray from (xwidth/2, yheight-18). The inner
 			// end is the outer radius scaled by bl1/bl2, so for example radius 100 with 9/10 gives
 			// 90.
-			double bb = Math.PI*kdangle/180;
+			double radians = Math.PI*kdangle/180;
 			int x2,x4,y2,y4;
-			x2 = this.xwidth/2 + (int)((this.yheight -bl3) * Math.Cos(bb));
-			y2 = this.yheight - 18 + (int)((this.yheight - bl3) * Math.Sin(bb));
-			x4 = this.xwidth/2  + (int)((this.yheight -bl3) * Math.Cos(bb)*bl1/bl2);
-			y4 = this.yheight - 18 + (int)((this.yheight - bl3) * Math.Sin(bb)*bl1/bl2);
+			x2 = this.xwidth/2 + (int)((this.yheight -bl3) * Math.Cos(radians));
+			y2 = this.yheight - 18 + (int)((this.yheight - bl3) * Math.Sin(radians));
+			x4 = this.xwidth/2  + (int)((this.yheight -bl3) * Math.Cos(radians)*bl1/bl2);
+			y4 = this.yheight - 18 + (int)((this.yheight - bl3) * Math.Sin(radians)*bl1/bl2);
 			g.DrawLine(kdpen,x2,y2,x4,y4);
 		}
 	}

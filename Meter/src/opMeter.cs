@@ -46,33 +46,22 @@ namespace Meter
 
         private void InitializeComponent()
         {
-            ResourceManager resources = null;
-            resources = new ResourceManager(typeof(opMeter));
+            ResourceManager resources = new ResourceManager(typeof(opMeter));
             base.Image = (Image)resources.GetObject("$this.Image");
-            Size size;
-            size = new Size(110, 110);
-            base.Size = size;
+            base.Size = new Size(110, 110);
             base.SizeMode = PictureBoxSizeMode.StretchImage;
         }
 
         private void initdata()
         {
             this.cValue = "0.00";
-            decimal minLc;
-            decimal maxLc;
-            decimal pAlarm;
-            decimal alarm;
             // Default low alarm thresholds are 180 and 210, on a 0 to 1000 kPa scale.
-            alarm = new decimal(180);
-            this.dAlarmMin = alarm;
-            pAlarm = new decimal(210);
-            this.dpAlarmMin = pAlarm;
+            this.dAlarmMin = new decimal(180);
+            this.dpAlarmMin = new decimal(210);
             this.bHighlight = true;
             this.cUnit = "kPa";
-            maxLc = new decimal(1000);
-            this.dMaxLC = maxLc;
-            minLc = new decimal(0);
-            this.dMinLC = minLc;
+            this.dMaxLC = new decimal(1000);
+            this.dMinLC = new decimal(0);
             this.cCompany = "Torledor";
         }
 
@@ -80,8 +69,7 @@ namespace Meter
         {
             get
             {
-                decimal dMaxLC = this.dMaxLC;
-                return dMaxLC;
+                return this.dMaxLC;
             }
             set
             {
@@ -93,8 +81,7 @@ namespace Meter
         {
             get
             {
-                decimal dMinLC = this.dMinLC;
-                return dMinLC;
+                return this.dMinLC;
             }
             set
             {
@@ -106,8 +93,7 @@ namespace Meter
         {
             get
             {
-                string cUnit = this.cUnit;
-                return cUnit;
+                return this.cUnit;
             }
             set
             {
@@ -119,8 +105,7 @@ namespace Meter
         {
             get
             {
-                string cValue = this.cValue;
-                return cValue;
+                return this.cValue;
             }
             set
             {
@@ -138,8 +123,7 @@ namespace Meter
         {
             get
             {
-                decimal dAlarmMin = this.dAlarmMin;
-                return dAlarmMin;
+                return this.dAlarmMin;
             }
             set
             {
@@ -151,8 +135,7 @@ namespace Meter
         {
             get
             {
-                decimal dpAlarmMin = this.dpAlarmMin;
-                return dpAlarmMin;
+                return this.dpAlarmMin;
             }
             set
             {
@@ -165,8 +148,7 @@ namespace Meter
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool bHighlight = this.bHighlight;
-                return bHighlight;
+                return this.bHighlight;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
@@ -179,8 +161,7 @@ namespace Meter
         {
             get
             {
-                string cCompany = this.cCompany;
-                return cCompany;
+                return this.cCompany;
             }
             set
             {
@@ -255,7 +236,7 @@ namespace Meter
         /// </summary>
         private void kdpaint(Pen kdpen, double kdangle, int bl1, int bl2)
         {
-            double radians = 3.1415926535897931 * kdangle / 180.0;
+            double radians = Math.PI * kdangle / 180.0;
             int centerX = this.xwidth / 2;
             int centerY = this.yheight / 2;
             // The radius comes from the height only, and it goes negative on a control shorter

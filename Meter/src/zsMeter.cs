@@ -297,18 +297,18 @@ namespace Meter
 
 		private void kdpaint(System.Drawing.Pen kdpen,double kdangle,int bl1,int bl2)
 		{
-			double w = kdangle * Math.PI / (double)180;
+			double radians = kdangle * Math.PI / 180;
 
 			int y1;
 			int x1;
 			int y;
 			int x;
 
-			x1 = (int)(xwidth / 2 + (yheight / 2 - 20) * Math.Cos(w));
-			y1 = (int)(yheight / 2 + (yheight / 2 - 20) * Math.Sin(w));
+			x1 = (int)(xwidth / 2 + (yheight / 2 - 20) * Math.Cos(radians));
+			y1 = (int)(yheight / 2 + (yheight / 2 - 20) * Math.Sin(radians));
 
-			x = (int)(xwidth / 2 + (yheight / 2 - 20) * Math.Cos(w) * bl1 / bl2);
-			y = (int)(yheight / 2 + (yheight / 2 - 20) * Math.Sin(w) * bl1 / bl2);
+			x = (int)(xwidth / 2 + (yheight / 2 - 20) * Math.Cos(radians) * bl1 / bl2);
+			y = (int)(yheight / 2 + (yheight / 2 - 20) * Math.Sin(radians) * bl1 / bl2);
 
 			g.DrawLine(kdpen,x1,y1,x,y);
 		}
