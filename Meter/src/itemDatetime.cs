@@ -296,9 +296,9 @@ namespace Meter
                 sL4 = null;
                 sL5 = null;
                 sL6 = null;
-                int iLen1;
-                int iLen2;
-                int iLen3;
+                int iWord1;
+                int iWord2;
+                int iWord3;
 
                 // lcType1 must be set before this getter runs, because a null type throws here.
                 if (this.lcType1.Equals("DATETIME-BCD"))
@@ -308,39 +308,39 @@ namespace Meter
                     // BCD packing: the two decimal fields are joined as text and read as hex, so
                     // 24 and 5 become "2405", which gives 0x2405 = 9221. This only works while
                     // each box holds 0..99.
-                    iLen1 = Convert.ToInt32((sL1 + sL2), 16);
+                    iWord1 = Convert.ToInt32((sL1 + sL2), 16);
                     sL3 = nudDate3.Value.ToString().PadLeft(2, '0');
                     sL4 = nudDate4.Value.ToString().PadLeft(2, '0');
-                    iLen2 = Convert.ToInt32((sL3 + sL4), 16);
+                    iWord2 = Convert.ToInt32((sL3 + sL4), 16);
                     sL5 = nudDate5.Value.ToString().PadLeft(2, '0');
                     sL6 = nudDate6.Value.ToString().PadLeft(2, '0');
-                    iLen3 = Convert.ToInt32((sL5 + sL6), 16);
+                    iWord3 = Convert.ToInt32((sL5 + sL6), 16);
                 }
                 else if (this.lcType1.Equals("DATETIME-HEX"))
                 {
                     // Binary packing: the first box is the high byte and the second the low byte,
                     // so 24 and 5 give 24*256+5 = 6149. Values above 255 in the first box spill
                     // past 16 bits.
-                    iLen1 = Convert.ToInt32(nudDate1.Value) * 256 + Convert.ToInt32(nudDate2.Value);
-                    iLen2 = Convert.ToInt32(nudDate3.Value) * 256 + Convert.ToInt32(nudDate4.Value);
-                    iLen3 = Convert.ToInt32(nudDate5.Value) * 256 + Convert.ToInt32(nudDate6.Value);
+                    iWord1 = Convert.ToInt32(nudDate1.Value) * 256 + Convert.ToInt32(nudDate2.Value);
+                    iWord2 = Convert.ToInt32(nudDate3.Value) * 256 + Convert.ToInt32(nudDate4.Value);
+                    iWord3 = Convert.ToInt32(nudDate5.Value) * 256 + Convert.ToInt32(nudDate6.Value);
                 }
                 else
                 {
                     // Any type other than DATETIME-HEX is packed as BCD, the same as DATETIME-BCD.
                     sL1 = nudDate1.Value.ToString().PadLeft(2, '0');
                     sL2 = nudDate2.Value.ToString().PadLeft(2, '0');
-                    iLen1 = Convert.ToInt32((sL1 + sL2), 16);
+                    iWord1 = Convert.ToInt32((sL1 + sL2), 16);
                     sL3 = nudDate3.Value.ToString().PadLeft(2, '0');
                     sL4 = nudDate4.Value.ToString().PadLeft(2, '0');
-                    iLen2 = Convert.ToInt32((sL3 + sL4), 16);
+                    iWord2 = Convert.ToInt32((sL3 + sL4), 16);
                     sL5 = nudDate5.Value.ToString().PadLeft(2, '0');
                     sL6 = nudDate6.Value.ToString().PadLeft(2, '0');
-                    iLen3 = Convert.ToInt32((sL5 + sL6), 16);
+                    iWord3 = Convert.ToInt32((sL5 + sL6), 16);
                 }
                 // The output is three register words in box order (1-2, 3-4, 5-6), as decimal text
                 // joined by commas, for example "9221,4865,12544".
-                sValue = iLen1.ToString() + "," + iLen2.ToString() + "," + iLen3.ToString();
+                sValue = iWord1.ToString() + "," + iWord2.ToString() + "," + iWord3.ToString();
                 return sValue;
             }
         }
@@ -353,40 +353,40 @@ namespace Meter
             // mirror the packing used by cValue. Setting them before cType1 throws.
             set
             {
-                decimal dValue;
-                dValue = 0;
-                decimal dPosition;
-                dPosition = 0;
-                int itemp1;
-                int itemp2;
+                decimal dHigh;
+                dHigh = 0;
+                decimal dLow;
+                dLow = 0;
+                int iHigh;
+                int iLow;
             //方案 DATETIME-BCD 二進制 BCD 碼時間 
-                itemp1 = (int)Math.Floor((double)(value / 256));
+                iHigh = (int)Math.Floor((double)(value / 256));
                 // A negative word gives negative bytes here, which fail the range check below.
-                itemp2 = value % 256;
+                iLow = value % 256;
                 if (lcType1.Equals("DATETIME-BCD"))
                 {
                     //16->10
-                    dValue = (decimal)(Math.Floor((double)(itemp1 / 16)) * 10 + itemp1 % 16);
-                    dPosition = (decimal)(Math.Floor((double)(itemp2 / 16)) * 10 + itemp2 % 16);
+                    dHigh = (decimal)(Math.Floor((double)(iHigh / 16)) * 10 + iHigh % 16);
+                    dLow = (decimal)(Math.Floor((double)(iLow / 16)) * 10 + iLow % 16);
                 }
                 else if (lcType1.Equals("DATETIME-HEX"))
                 {
                     //16->10
-                    dValue = itemp1;
-                    dPosition = itemp2;
+                    dHigh = iHigh;
+                    dLow = iLow;
                 }
                 else
                 {
                     //16->10
-                    dValue = (decimal)(Math.Floor((double)(itemp1 / 16)) * 10 + itemp1 % 16);
-                    dPosition = (decimal)(Math.Floor((double)(itemp2 / 16)) * 10 + itemp2 % 16);
+                    dHigh = (decimal)(Math.Floor((double)(iHigh / 16)) * 10 + iHigh % 16);
+                    dLow = (decimal)(Math.Floor((double)(iLow / 16)) * 10 + iLow % 16);
                 }
                 // A decoded value outside the box range is not shown. The box falls back to its
                 // Minimum and turns gray, so a bad register is visible instead of throwing on
                 // Value.
-                if ((dValue >= nudDate1.Minimum) && (dValue <= nudDate1.Maximum))
+                if ((dHigh >= nudDate1.Minimum) && (dHigh <= nudDate1.Maximum))
                 {
-                    nudDate1.Value = dValue;
+                    nudDate1.Value = dHigh;
                     // White marks a field that was decoded in range. Each setter resets the color,
                     // so a later good value clears the gray.
                     nudDate1.BackColor = System.Drawing.Color.White;
@@ -396,9 +396,9 @@ namespace Meter
                     nudDate1.Value = nudDate1.Minimum;
                     nudDate1.BackColor = System.Drawing.Color.Gray;
                 }
-                if ((dPosition >= nudDate2.Minimum) && (dPosition <= nudDate2.Maximum))
+                if ((dLow >= nudDate2.Minimum) && (dLow <= nudDate2.Maximum))
                 {
-                    nudDate2.Value = dPosition;
+                    nudDate2.Value = dLow;
                     nudDate2.BackColor = System.Drawing.Color.White;
                 }
                 else
@@ -415,37 +415,37 @@ namespace Meter
         {
             set
             {
-                decimal dValue;
-                dValue = 0;
-                decimal dPosition;
-                dPosition = 0;
-                int itemp1;
-                int itemp2;
-                itemp1 = (int)Math.Floor((double)(value / 256));
+                decimal dHigh;
+                dHigh = 0;
+                decimal dLow;
+                dLow = 0;
+                int iHigh;
+                int iLow;
+                iHigh = (int)Math.Floor((double)(value / 256));
                 // This is the same split as iValue1, applied to the second word, which goes to
                 // boxes 3 and 4.
-                itemp2 = value % 256;
+                iLow = value % 256;
                 if (lcType1.Equals("DATETIME-BCD"))
                 {
                     //16->10
-                    dValue = (decimal)(Math.Floor((double)(itemp1 / 16)) * 10 + itemp1 % 16);
-                    dPosition = (decimal)(Math.Floor((double)(itemp2 / 16)) * 10 + itemp2 % 16);
+                    dHigh = (decimal)(Math.Floor((double)(iHigh / 16)) * 10 + iHigh % 16);
+                    dLow = (decimal)(Math.Floor((double)(iLow / 16)) * 10 + iLow % 16);
                 }
                 else if (lcType1.Equals("DATETIME-HEX"))
                 {
                     //16->10
-                    dValue = itemp1;
-                    dPosition = itemp2;
+                    dHigh = iHigh;
+                    dLow = iLow;
                 }
                 else
                 {
                     //double=decimal -> decimal
-                    dValue = (decimal)(Math.Floor((double)(itemp1 / 16)) * 10 + itemp1 % 16);
-                    dPosition = (decimal)(Math.Floor((double)(itemp2 / 16)) * 10 + itemp2 % 16);
+                    dHigh = (decimal)(Math.Floor((double)(iHigh / 16)) * 10 + iHigh % 16);
+                    dLow = (decimal)(Math.Floor((double)(iLow / 16)) * 10 + iLow % 16);
                 }
-                if ((dValue >= nudDate3.Minimum) && (dValue <= nudDate3.Maximum))
+                if ((dHigh >= nudDate3.Minimum) && (dHigh <= nudDate3.Maximum))
                 {
-                    nudDate3.Value = dValue;
+                    nudDate3.Value = dHigh;
                     nudDate3.BackColor = System.Drawing.Color.White;
                 }
                 else
@@ -453,9 +453,9 @@ namespace Meter
                     nudDate3.Value = nudDate3.Minimum;
                     nudDate3.BackColor = System.Drawing.Color.Gray;
                 }
-                if ((dPosition >= nudDate4.Minimum) && (dPosition <= nudDate4.Maximum))
+                if ((dLow >= nudDate4.Minimum) && (dLow <= nudDate4.Maximum))
                 {
-                    nudDate4.Value = dPosition;
+                    nudDate4.Value = dLow;
                     nudDate4.BackColor = System.Drawing.Color.White;
                 }
                 else
@@ -472,37 +472,37 @@ namespace Meter
         {
             set
             {
-                decimal dValue;
-                dValue = 0;
-                decimal dPosition;
-                dPosition = 0;
-                int itemp1;
-                int itemp2;
-                itemp1 = (int)Math.Floor((double)(value / 256));
+                decimal dHigh;
+                dHigh = 0;
+                decimal dLow;
+                dLow = 0;
+                int iHigh;
+                int iLow;
+                iHigh = (int)Math.Floor((double)(value / 256));
                 // This is the same split as iValue1, applied to the third word, which goes to
                 // boxes 5 and 6.
-                itemp2 = value % 256;
+                iLow = value % 256;
                 if (lcType1.Equals("DATETIME-BCD"))
                 {
                     //16->10
-                    dValue = (decimal)(Math.Floor((double)(itemp1 / 16)) * 10 + itemp1 % 16);
-                    dPosition = (decimal)(Math.Floor((double)(itemp2 / 16)) * 10 + itemp2 % 16);
+                    dHigh = (decimal)(Math.Floor((double)(iHigh / 16)) * 10 + iHigh % 16);
+                    dLow = (decimal)(Math.Floor((double)(iLow / 16)) * 10 + iLow % 16);
                 }
                 else if (lcType1.Equals("DATETIME-HEX"))
                 {
                     //16->10
-                    dValue = itemp1;
-                    dPosition = itemp2;
+                    dHigh = iHigh;
+                    dLow = iLow;
                 }
                 else
                 {
                     //double=decimal -> decimal
-                    dValue = (decimal)(Math.Floor((double)(itemp1 / 16)) * 10 + itemp1 % 16);
-                    dPosition = (decimal)(Math.Floor((double)(itemp2 / 16)) * 10 + itemp2 % 16);
+                    dHigh = (decimal)(Math.Floor((double)(iHigh / 16)) * 10 + iHigh % 16);
+                    dLow = (decimal)(Math.Floor((double)(iLow / 16)) * 10 + iLow % 16);
                 }
-                if ((dValue >= nudDate5.Minimum) && (dValue <= nudDate5.Maximum))
+                if ((dHigh >= nudDate5.Minimum) && (dHigh <= nudDate5.Maximum))
                 {
-                    nudDate5.Value = dValue;
+                    nudDate5.Value = dHigh;
                     nudDate5.BackColor = System.Drawing.Color.White;
                 }
                 else
@@ -510,9 +510,9 @@ namespace Meter
                     nudDate5.Value = nudDate5.Minimum;
                     nudDate5.BackColor = System.Drawing.Color.Gray;
                 }
-                if ((dPosition >= nudDate6.Minimum) && (dPosition <= nudDate6.Maximum))
+                if ((dLow >= nudDate6.Minimum) && (dLow <= nudDate6.Maximum))
                 {
-                    nudDate6.Value = dPosition;
+                    nudDate6.Value = dLow;
                     nudDate6.BackColor = System.Drawing.Color.White;
                 }
                 else
@@ -671,7 +671,7 @@ namespace Meter
             this.button1.Location = new System.Drawing.Point(276, 0);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(34, 24);
-            this.button1.Click += new System.EventHandler(this.btn113_Click);
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.label2);
@@ -681,7 +681,7 @@ namespace Meter
             this.Load += new System.EventHandler(this.itemDatetime_Load);
         }
 
-        private void btn113_Click(object sender, System.EventArgs e)
+        private void button1_Click(object sender, System.EventArgs e)
         {
 
         }
