@@ -43,11 +43,11 @@ namespace Meter
 			// 该调用是 Windows.Forms 窗体设计器所必需的。
 			InitializeComponent();
 		}
-		public delegate void __Delegate_LineButtonClicked(parameter item);
-		public delegate void __Delegate_LineButtonClicked1(itemSetPsw item);
-		public delegate void __Delegate_LineButtonClicked2(itemDatetime item);
-		public delegate void __Delegate_LineButtonClicked3(itemButton item);
-		public delegate void __Delegate_LineButtonClicked5(itemGroup item);
+		public delegate void LineButtonClickedEventHandler(parameter item);
+		public delegate void LineButtonClicked1EventHandler(itemSetPsw item);
+		public delegate void LineButtonClicked2EventHandler(itemDatetime item);
+		public delegate void LineButtonClicked3EventHandler(itemButton item);
+		public delegate void LineButtonClicked5EventHandler(itemGroup item);
 
 		/// <summary> 
 		/// 清理所有正在使用的资源。
@@ -316,11 +316,11 @@ namespace Meter
 			}
 		}
 
-		public event __Delegate_LineButtonClicked LineButtonClicked;
-		public event __Delegate_LineButtonClicked1 LineButtonClicked1;
-		public event __Delegate_LineButtonClicked2 LineButtonClicked2;
-		public event __Delegate_LineButtonClicked3 LineButtonClicked3;
-		public event __Delegate_LineButtonClicked5 LineButtonClicked5;
+		public event LineButtonClickedEventHandler LineButtonClicked;
+		public event LineButtonClicked1EventHandler LineButtonClicked1;
+		public event LineButtonClicked2EventHandler LineButtonClicked2;
+		public event LineButtonClicked3EventHandler LineButtonClicked3;
+		public event LineButtonClicked5EventHandler LineButtonClicked5;
 
 		protected void raise_LineButtonClicked(parameter item)
 		{

@@ -20,8 +20,8 @@ namespace Meter
 		{
 			InitializeComponent();
 		}
-		public delegate void __Delegate_LineSensorClicked(itemButton item);
-		public event __Delegate_LineSensorClicked LineSensorClicked;
+		public delegate void LineSensorClickedEventHandler(itemButton item);
+		public event LineSensorClickedEventHandler LineSensorClicked;
 
 		private void InitializeComponent()
 		{

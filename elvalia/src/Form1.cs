@@ -3156,10 +3156,10 @@ namespace elvalia
 		{
 			// Settings-window events are routed to this form. This must run only once per window,
 			// or each click would be handled twice.
-			frmsetparam.itemTabControl1.LineButtonClicked+= new Meter.itemTabControl.__Delegate_LineButtonClicked(this.itemTabControl1_LineButtonClicked);
-			frmsetparam.itemTabControl1.LineButtonClicked1+= new Meter.itemTabControl.__Delegate_LineButtonClicked1(this.itemTabControl1_LineButtonClicked1);
-			frmsetparam.itemTabControl1.LineButtonClicked2+= new Meter.itemTabControl.__Delegate_LineButtonClicked2(this.itemTabControl1_LineButtonClicked2);
-			frmsetparam.itemTabControl1.LineButtonClicked3+= new Meter.itemTabControl.__Delegate_LineButtonClicked3(this.itemTabControl1_LineButtonClicked3);
+			frmsetparam.itemTabControl1.LineButtonClicked+= new Meter.itemTabControl.LineButtonClickedEventHandler(this.itemTabControl1_LineButtonClicked);
+			frmsetparam.itemTabControl1.LineButtonClicked1+= new Meter.itemTabControl.LineButtonClicked1EventHandler(this.itemTabControl1_LineButtonClicked1);
+			frmsetparam.itemTabControl1.LineButtonClicked2+= new Meter.itemTabControl.LineButtonClicked2EventHandler(this.itemTabControl1_LineButtonClicked2);
+			frmsetparam.itemTabControl1.LineButtonClicked3+= new Meter.itemTabControl.LineButtonClicked3EventHandler(this.itemTabControl1_LineButtonClicked3);
 			frmsetparam.btnSetup.Click+= new System.EventHandler(this.frmsetparam_btnSetup_Click);
 			frmsetparam.btnRead.Click+= new System.EventHandler(this.frmsetparam_btnRead_Click);
 		}
@@ -3461,7 +3461,7 @@ namespace elvalia
 			// rule applies.
 			frmadjust.btnSetup.Click+= new System.EventHandler(this.frmadjust_wriall_Click);
 			frmadjust.btnRead.Click+= new System.EventHandler(this.frmadjust_readall_Click);
-			frmadjust.itemTabSensor1.LineSensorClicked +=new Meter.itemTabSensor.__Delegate_LineSensorClicked(this.itemTabSensor1_LineSensorClicked);
+			frmadjust.itemTabSensor1.LineSensorClicked +=new Meter.itemTabSensor.LineSensorClickedEventHandler(this.itemTabSensor1_LineSensorClicked);
 
 		}
 		private void itemTabSensor1_LineSensorClicked(Meter.itemButton item)
