@@ -18,7 +18,7 @@ namespace Meter
 
 		private static int READ_BUFFER_SIZE = 255;
 
-		private byte[] readBuffer = new byte[255];
+		private byte[] readBuffer = new byte[READ_BUFFER_SIZE];
 
 		private int iSocketType;
 
@@ -114,7 +114,7 @@ namespace Meter
 
 		public int gierrors;
 
-		private LineReceivedEventHandler el;
+		private LineReceivedEventHandler LineReceivedEvent;
 
 		/// <summary>
 		/// Over a connected TcpClient; reading starts at once.
@@ -123,8 +123,7 @@ namespace Meter
 		{
 			this.client = tcpclient;
 			this.iSocketType = 0;
-			AsyncCallback callback = this.StreamReceiver;
-			this.client.GetStream().BeginRead(this.readBuffer, 0, READ_BUFFER_SIZE, callback, null);
+			this.client.GetStream().BeginRead(this.readBuffer, 0, READ_BUFFER_SIZE, this.StreamReceiver, null);
 		}
 
 		public void Close()
@@ -136,8 +135,7 @@ namespace Meter
 		{
 			get
 			{
-				string result = this.strName;
-				return result;
+				return this.strName;
 			}
 			set
 			{
@@ -149,8 +147,7 @@ namespace Meter
 		{
 			get
 			{
-				string result = this.cBtnName;
-				return result;
+				return this.cBtnName;
 			}
 			set
 			{
@@ -162,8 +159,7 @@ namespace Meter
 		{
 			get
 			{
-				short result = this.iFc;
-				return result;
+				return this.iFc;
 			}
 			set
 			{
@@ -175,8 +171,7 @@ namespace Meter
 		{
 			get
 			{
-				short result = this.iRadr;
-				return result;
+				return this.iRadr;
 			}
 			set
 			{
@@ -188,8 +183,7 @@ namespace Meter
 		{
 			get
 			{
-				short result = this.iRnum;
-				return result;
+				return this.iRnum;
 			}
 			set
 			{
@@ -201,8 +195,7 @@ namespace Meter
 		{
 			get
 			{
-				short result = this.iRtuadr;
-				return result;
+				return this.iRtuadr;
 			}
 			set
 			{
@@ -214,8 +207,7 @@ namespace Meter
 		{
 			get
 			{
-				short result = this.iSentnum;
-				return result;
+				return this.iSentnum;
 			}
 			set
 			{
@@ -227,8 +219,7 @@ namespace Meter
 		{
 			get
 			{
-				short result = this.iWhy;
-				return result;
+				return this.iWhy;
 			}
 			set
 			{
@@ -240,8 +231,7 @@ namespace Meter
 		{
 			get
 			{
-				string result = this.strModle;
-				return result;
+				return this.strModle;
 			}
 			set
 			{
@@ -254,8 +244,7 @@ namespace Meter
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool result = this.bRjk;
-				return result;
+				return this.bRjk;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -269,8 +258,7 @@ namespace Meter
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool result = this.bRset;
-				return result;
+				return this.bRset;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -284,8 +272,7 @@ namespace Meter
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool result = this.bRadj;
-				return result;
+				return this.bRadj;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -299,8 +286,7 @@ namespace Meter
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool result = this.bWset;
-				return result;
+				return this.bWset;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -314,8 +300,7 @@ namespace Meter
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool result = this.bWadj;
-				return result;
+				return this.bWadj;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -328,8 +313,7 @@ namespace Meter
 		{
 			get
 			{
-				short result = this.iSendAll;
-				return result;
+				return this.iSendAll;
 			}
 			set
 			{
@@ -341,8 +325,7 @@ namespace Meter
 		{
 			get
 			{
-				short result = this.iSendNow;
-				return result;
+				return this.iSendNow;
 			}
 			set
 			{
@@ -354,8 +337,7 @@ namespace Meter
 		{
 			get
 			{
-				byte[,] result = this.sdArray;
-				return result;
+				return this.sdArray;
 			}
 			set
 			{
@@ -368,8 +350,7 @@ namespace Meter
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool result = this.bLined;
-				return result;
+				return this.bLined;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -382,8 +363,7 @@ namespace Meter
 		{
 			get
 			{
-				short result = this.iRnnumbers;
-				return result;
+				return this.iRnnumbers;
 			}
 			set
 			{
@@ -395,8 +375,7 @@ namespace Meter
 		{
 			get
 			{
-				short result = this.iSendNow;
-				return result;
+				return this.iSendNow;
 			}
 			set
 			{
@@ -408,8 +387,7 @@ namespace Meter
 		{
 			get
 			{
-				short result = this.iSendAll;
-				return result;
+				return this.iSendAll;
 			}
 			set
 			{
@@ -421,8 +399,7 @@ namespace Meter
 		{
 			get
 			{
-				string result = this.cIPAddress;
-				return result;
+				return this.cIPAddress;
 			}
 			set
 			{
@@ -434,8 +411,7 @@ namespace Meter
 		{
 			get
 			{
-				int result = this.iPort;
-				return result;
+				return this.iPort;
 			}
 			set
 			{
@@ -448,8 +424,7 @@ namespace Meter
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool result = this.bserver;
-				return result;
+				return this.bserver;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -460,9 +435,8 @@ namespace Meter
 
 		public void SendData(string Data)
 		{
-			byte[] array = null;
+			byte[] buffer = null;
 			StreamWriter streamWriter = null;
-			Encoding encoding = null;
 			if (this.iSocketType == 0)
 			{
 				NetworkStream networkStream = this.client.GetStream();
@@ -480,9 +454,8 @@ namespace Meter
 			}
 			else if (this.iSocketType == 1)
 			{
-				encoding = Encoding.UTF8;
-				array = encoding.GetBytes(Data);
-				this.socketclient.Send(array, 0, array.Length, SocketFlags.None);
+				buffer = Encoding.UTF8.GetBytes(Data);
+				this.socketclient.Send(buffer, 0, buffer.Length, SocketFlags.None);
 			}
 		}
 
@@ -522,7 +495,6 @@ namespace Meter
 			this.iRadr = (short)senddata.Radr;
 			this.iRnum = (short)senddata.Rnum;
 			this.iWhy = (short)senddata.Why;
-			bool result;
 			if (this.iSocketType == 0)
 			{
 				// The Monitor is taken on the stream object so that concurrent writers and the
@@ -549,22 +521,19 @@ namespace Meter
 				{
 					// Only the raw-socket path reports failure. The TcpClient path lets any
 					// exception propagate.
-					result = false;
-					return result;
+					return false;
 				}
 			}
-			result = true;
-			return result;
+			return true;
 		}
 
 		public void SendCallback(IAsyncResult ar)
 		{
-			string text = null;
-			string text2 = null;
-			MessageBoxButtons messageBoxButtons = MessageBoxButtons.OK;
+			string cMessage = null;
+			string cCaption = null;
 			try
 			{
-				int num = this.socketclient.EndSend(ar);
+				this.socketclient.EndSend(ar);
 			}
 			catch (Exception ex)
 			{
@@ -572,14 +541,11 @@ namespace Meter
 				// silent.
 				if (File.Exists("C:\\torvato"))
 				{
-					text = ex.Message + "\r\n  " + ex.InnerException + "\r\n  " + ex.TargetSite + "\r\n  " + ex.StackTrace;
-					DateTime now = DateTime.Now;
-					DateTime dateTime = now;
-					text = text + "\r\n    __Time:" + Convert.ToString(dateTime);
-					text2 = ex.Source;
-					messageBoxButtons = MessageBoxButtons.OK;
-					text = this.strName + "\r\n" + text;
-					DialogResult dialogResult = MessageBox.Show(text, text2, messageBoxButtons);
+					cMessage = ex.Message + "\r\n  " + ex.InnerException + "\r\n  " + ex.TargetSite + "\r\n  " + ex.StackTrace;
+					cMessage = cMessage + "\r\n    __Time:" + Convert.ToString(DateTime.Now);
+					cCaption = ex.Source;
+					cMessage = this.strName + "\r\n" + cMessage;
+					MessageBox.Show(cMessage, cCaption, MessageBoxButtons.OK);
 				}
 			}
 		}
@@ -589,16 +555,16 @@ namespace Meter
 			while (true)
 			{
 				string data = null;
-				int num = this.socketclient.Receive(this.readBuffer);
-				if (num > 0)
+				int iRead = this.socketclient.Receive(this.readBuffer);
+				if (iRead > 0)
 				{
-					// num - 1 drops the last received byte from the text; raw consumers get the
+					// iRead - 1 drops the last received byte from the text; raw consumers get the
 					// full buffer and count. This loop runs until the peer closes, so it must run
 					// on its own thread.
-					data = Encoding.ASCII.GetString(this.readBuffer, 0, num - 1);
-					if (this.el != null)
+					data = Encoding.ASCII.GetString(this.readBuffer, 0, iRead - 1);
+					if (this.LineReceivedEvent != null)
 					{
-						this.el(this, data, this.readBuffer, num);
+						this.LineReceivedEvent(this, data, this.readBuffer, iRead);
 					}
 				}
 				else
@@ -610,45 +576,44 @@ namespace Meter
 
 		public void StreamReceiver(IAsyncResult ar)
 		{
-			string text = null;
-			string text2 = null;
-			string text3 = null;
+			string cMessage = null;
+			string cCaption = null;
+			string cData = null;
 			try
 			{
 				NetworkStream networkStream = this.client.GetStream();
 				Monitor.Enter(networkStream);
-				int num;
+				int iRead;
 				try
 				{
 					// EndRead returns 0 when the peer closes. The handler still runs with an empty
 					// string and a zero count, and reading then stops.
-					num = networkStream.EndRead(ar);
+					iRead = networkStream.EndRead(ar);
 				}
 				finally
 				{
 					Monitor.Exit(networkStream);
 				}
-				if (num > 0)
+				if (iRead > 0)
 				{
-					text3 = Encoding.Default.GetString(this.readBuffer, 0, num - 1);
+					cData = Encoding.Default.GetString(this.readBuffer, 0, iRead - 1);
 				}
 				else
 				{
-					text3 = Encoding.Default.GetString(this.readBuffer, 0, 0);
+					cData = Encoding.Default.GetString(this.readBuffer, 0, 0);
 				}
-				if (this.el != null)
+				if (this.LineReceivedEvent != null)
 				{
 					// The handler gets the shared readBuffer, which is overwritten by the next
 					// read. Any bytes it needs must be copied before it returns.
-					this.el(this, text3, this.readBuffer, num);
+					this.LineReceivedEvent(this, cData, this.readBuffer, iRead);
 				}
-				if (num > 0)
+				if (iRead > 0)
 				{
 					Monitor.Enter(networkStream);
 					try
 					{
-						AsyncCallback callback = this.StreamReceiver;
-						networkStream.BeginRead(this.readBuffer, 0, READ_BUFFER_SIZE, callback, null);
+						networkStream.BeginRead(this.readBuffer, 0, READ_BUFFER_SIZE, this.StreamReceiver, null);
 					}
 					finally
 					{
@@ -656,62 +621,57 @@ namespace Meter
 					}
 				}
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
 				// An error ends reading, as the peer's close does.
 				if (File.Exists("C:\\torvato"))
 				{
-					text = ex2.Message + "\r\n  " + ex2.InnerException + "\r\n  " + ex2.TargetSite + "\r\n  " + ex2.StackTrace;
-					DateTime now = DateTime.Now;
-					DateTime dateTime = now;
-					text = text + "\r\n    __Time:" + Convert.ToString(dateTime);
-					text2 = ex2.Source;
-					text = this.strName + "\r\n" + text;
-					DialogResult dialogResult = MessageBox.Show(text, text2, MessageBoxButtons.OK);
+					cMessage = ex.Message + "\r\n  " + ex.InnerException + "\r\n  " + ex.TargetSite + "\r\n  " + ex.StackTrace;
+					cMessage = cMessage + "\r\n    __Time:" + Convert.ToString(DateTime.Now);
+					cCaption = ex.Source;
+					cMessage = this.strName + "\r\n" + cMessage;
+					MessageBox.Show(cMessage, cCaption, MessageBoxButtons.OK);
 				}
 			}
 		}
 
 		public void StreamReceiver1(IAsyncResult ar)
 		{
-			string text = null;
-			string text2 = null;
-			string text3 = null;
-			int num = default(int);
-			text3 = string.Empty;
+			string cMessage = null;
+			string cCaption = null;
+			string cData = null;
+			int iRead = 0;
+			cData = string.Empty;
 			try
 			{
-				num = this.socketclient.EndReceive(ar);
-				if (num > 0)
+				iRead = this.socketclient.EndReceive(ar);
+				if (iRead > 0)
 				{
-					text3 = Encoding.ASCII.GetString(this.readBuffer, 0, num - 1);
-					if (this.el != null)
+					cData = Encoding.ASCII.GetString(this.readBuffer, 0, iRead - 1);
+					if (this.LineReceivedEvent != null)
 					{
-						this.el(this, text3, this.readBuffer, num);
+						this.LineReceivedEvent(this, cData, this.readBuffer, iRead);
 					}
 				}
 				else
 				{
-					text3 = Encoding.Default.GetString(this.readBuffer, 0, 0);
+					cData = Encoding.Default.GetString(this.readBuffer, 0, 0);
 				}
 				// Once the peer has closed (0 bytes) reading stops, and so it does on an error.
-				if (num > 0)
+				if (iRead > 0)
 				{
-					AsyncCallback callback = this.StreamReceiver1;
-					this.socketclient.BeginReceive(this.readBuffer, 0, READ_BUFFER_SIZE, SocketFlags.None, callback, this.socketclient);
+					this.socketclient.BeginReceive(this.readBuffer, 0, READ_BUFFER_SIZE, SocketFlags.None, this.StreamReceiver1, this.socketclient);
 				}
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
 				if (File.Exists("C:\\torvato"))
 				{
-					text = ex2.Message + "\r\n  " + ex2.InnerException + "\r\n  " + ex2.TargetSite + "\r\n  " + ex2.StackTrace;
-					DateTime now = DateTime.Now;
-					DateTime dateTime = now;
-					text = text + "\r\n    __Time:" + Convert.ToString(dateTime);
-					text2 = ex2.Source;
-					text = this.strName + "\r\n" + text;
-					DialogResult dialogResult = MessageBox.Show(text, text2, MessageBoxButtons.OK);
+					cMessage = ex.Message + "\r\n  " + ex.InnerException + "\r\n  " + ex.TargetSite + "\r\n  " + ex.StackTrace;
+					cMessage = cMessage + "\r\n    __Time:" + Convert.ToString(DateTime.Now);
+					cCaption = ex.Source;
+					cMessage = this.strName + "\r\n" + cMessage;
+					MessageBox.Show(cMessage, cCaption, MessageBoxButtons.OK);
 				}
 			}
 		}
@@ -722,16 +682,14 @@ namespace Meter
 			byte[] buffer = null;
 			bool result = true;
 			NetworkStream networkStream = null;
-			bool result2;
 			try
 			{
 				networkStream = this.client.GetStream();
 				Monitor.Enter(networkStream);
 				try
 				{
-					byte[] array = new byte[1];
-					array.Initialize();
-					buffer = array;
+					buffer = new byte[1];
+					buffer.Initialize();
 					buffer[0] = 0;
 					// This probe writes one zero byte to the meter. It only detects a broken stream
 					// on the local write, not whether the peer actually received it.
@@ -746,8 +704,7 @@ namespace Meter
 			{
 				result = false;
 			}
-			result2 = result;
-			return result2;
+			return result;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -756,7 +713,6 @@ namespace Meter
 			StreamWriter streamWriter = null;
 			bool result = true;
 			string text = "TEST|ONLINE";
-			bool result2;
 			try
 			{
 				NetworkStream networkStream = this.client.GetStream();
@@ -776,8 +732,7 @@ namespace Meter
 			{
 				result = false;
 			}
-			result2 = result;
-			return result2;
+			return result;
 		}
 
 		public event LineReceivedEventHandler LineReceived
@@ -785,12 +740,12 @@ namespace Meter
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				this.el = (LineReceivedEventHandler)Delegate.Combine(this.el, value);
+				this.LineReceivedEvent = (LineReceivedEventHandler)Delegate.Combine(this.LineReceivedEvent, value);
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				this.el = (LineReceivedEventHandler)Delegate.Remove(this.el, value);
+				this.LineReceivedEvent = (LineReceivedEventHandler)Delegate.Remove(this.LineReceivedEvent, value);
 			}
 		}
 	}
