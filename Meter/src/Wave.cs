@@ -42,8 +42,7 @@ namespace Meter
 		{
 			get
 			{
-				string result = this.cValue;
-				return result;
+				return this.cValue;
 			}
 			set
 			{
@@ -55,8 +54,7 @@ namespace Meter
 		{
 			get
 			{
-				int result = this.iVl;
-				return result;
+				return this.iVl;
 			}
 			set
 			{
@@ -68,8 +66,7 @@ namespace Meter
 		{
 			get
 			{
-				int result = this.iVh;
-				return result;
+				return this.iVh;
 			}
 			set
 			{
@@ -81,8 +78,7 @@ namespace Meter
 		{
 			get
 			{
-				decimal result = this.dAlarmMax;
-				return result;
+				return this.dAlarmMax;
 			}
 			set
 			{
@@ -94,8 +90,7 @@ namespace Meter
 		{
 			get
 			{
-				decimal result = this.dAlarmMin;
-				return result;
+				return this.dAlarmMin;
 			}
 			set
 			{
@@ -107,8 +102,7 @@ namespace Meter
 		{
 			get
 			{
-				decimal result = this.dpAlarmMax;
-				return result;
+				return this.dpAlarmMax;
 			}
 			set
 			{
@@ -120,8 +114,7 @@ namespace Meter
 		{
 			get
 			{
-				decimal result = this.dpAlarmMin;
-				return result;
+				return this.dpAlarmMin;
 			}
 			set
 			{
@@ -134,8 +127,7 @@ namespace Meter
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool result = this.bHighlight;
-				return result;
+				return this.bHighlight;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -186,59 +178,54 @@ namespace Meter
 
 		private void waveBackgroundpaint()
 		{
-			Color color2 = default(Color);
-			Pen pen = null;
-			Pen pen2 = null;
-			int num = 0;
-			int num2 = 0;
-			Color color = Color.LimeGreen;
-			pen = new Pen(color, 1f);
-			Color black = Color.Black;
-			pen2 = new Pen(black, 1f);
-			// Highlight changes the grid colour to silver. The green pen created above is then
+			Pen penGrid = null;
+			Pen penBlack = null;
+			int iLeft = 0;
+			int iTop = 0;
+			penGrid = new Pen(Color.LimeGreen, 1f);
+			penBlack = new Pen(Color.Black, 1f);
+			// Highlight changes the grid colour to silver. The green penGrid created above is then
 			// disposed unused.
 			if (this.bHighlight)
 			{
-				pen.Dispose();
-				color2 = Color.Silver;
-				pen = new Pen(color2, 1f);
+				penGrid.Dispose();
+				penGrid = new Pen(Color.Silver, 1f);
 			}
 			this.xwidth = this.Width;
 			this.yheight = this.Height;
-			color2 = Color.Black;
-			SolidBrush brush = new SolidBrush(color2);
-			this.g.FillRectangle(brush, num, num2, this.xwidth, this.yheight);
+			SolidBrush brush = new SolidBrush(Color.Black);
+			this.g.FillRectangle(brush, iLeft, iTop, this.xwidth, this.yheight);
 			brush.Dispose();
-			this.g.DrawRectangle(pen2, num, num2, this.xwidth, this.yheight);
+			this.g.DrawRectangle(penBlack, iLeft, iTop, this.xwidth, this.yheight);
 			// Vertical lines split the width into 20 columns and horizontal lines split the height
 			// into 6 rows, using integer division. For a width of 400, the lines fall every 20
 			// pixels.
-			this.g.DrawLine(pen, num + this.xwidth / 20, num2, num + this.xwidth / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 2 / 20, num2, num + this.xwidth * 2 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 3 / 20, num2, num + this.xwidth * 3 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 4 / 20, num2, num + this.xwidth * 4 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 5 / 20, num2, num + this.xwidth * 5 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 6 / 20, num2, num + this.xwidth * 6 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 7 / 20, num2, num + this.xwidth * 7 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 8 / 20, num2, num + this.xwidth * 8 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 9 / 20, num2, num + this.xwidth * 9 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 10 / 20, num2, num + this.xwidth * 10 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 11 / 20, num2, num + this.xwidth * 11 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 12 / 20, num2, num + this.xwidth * 12 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 13 / 20, num2, num + this.xwidth * 13 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 14 / 20, num2, num + this.xwidth * 14 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 15 / 20, num2, num + this.xwidth * 15 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 16 / 20, num2, num + this.xwidth * 16 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 17 / 20, num2, num + this.xwidth * 17 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 18 / 20, num2, num + this.xwidth * 18 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num + this.xwidth * 19 / 20, num2, num + this.xwidth * 19 / 20, num2 + this.yheight);
-			this.g.DrawLine(pen, num, num2 + this.yheight / 6, num + this.xwidth, num2 + this.yheight / 6);
-			this.g.DrawLine(pen, num, num2 + this.yheight * 2 / 6, num + this.xwidth, num2 + this.yheight * 2 / 6);
-			this.g.DrawLine(pen, num, num2 + this.yheight * 3 / 6, num + this.xwidth, num2 + this.yheight * 3 / 6);
-			this.g.DrawLine(pen, num, num2 + this.yheight * 4 / 6, num + this.xwidth, num2 + this.yheight * 4 / 6);
-			this.g.DrawLine(pen, num, num2 + this.yheight * 5 / 6, num + this.xwidth, num2 + this.yheight * 5 / 6);
-			pen.Dispose();
-			pen2.Dispose();
+			this.g.DrawLine(penGrid, iLeft + this.xwidth / 20, iTop, iLeft + this.xwidth / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 2 / 20, iTop, iLeft + this.xwidth * 2 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 3 / 20, iTop, iLeft + this.xwidth * 3 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 4 / 20, iTop, iLeft + this.xwidth * 4 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 5 / 20, iTop, iLeft + this.xwidth * 5 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 6 / 20, iTop, iLeft + this.xwidth * 6 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 7 / 20, iTop, iLeft + this.xwidth * 7 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 8 / 20, iTop, iLeft + this.xwidth * 8 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 9 / 20, iTop, iLeft + this.xwidth * 9 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 10 / 20, iTop, iLeft + this.xwidth * 10 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 11 / 20, iTop, iLeft + this.xwidth * 11 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 12 / 20, iTop, iLeft + this.xwidth * 12 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 13 / 20, iTop, iLeft + this.xwidth * 13 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 14 / 20, iTop, iLeft + this.xwidth * 14 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 15 / 20, iTop, iLeft + this.xwidth * 15 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 16 / 20, iTop, iLeft + this.xwidth * 16 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 17 / 20, iTop, iLeft + this.xwidth * 17 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 18 / 20, iTop, iLeft + this.xwidth * 18 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft + this.xwidth * 19 / 20, iTop, iLeft + this.xwidth * 19 / 20, iTop + this.yheight);
+			this.g.DrawLine(penGrid, iLeft, iTop + this.yheight / 6, iLeft + this.xwidth, iTop + this.yheight / 6);
+			this.g.DrawLine(penGrid, iLeft, iTop + this.yheight * 2 / 6, iLeft + this.xwidth, iTop + this.yheight * 2 / 6);
+			this.g.DrawLine(penGrid, iLeft, iTop + this.yheight * 3 / 6, iLeft + this.xwidth, iTop + this.yheight * 3 / 6);
+			this.g.DrawLine(penGrid, iLeft, iTop + this.yheight * 4 / 6, iLeft + this.xwidth, iTop + this.yheight * 4 / 6);
+			this.g.DrawLine(penGrid, iLeft, iTop + this.yheight * 5 / 6, iLeft + this.xwidth, iTop + this.yheight * 5 / 6);
+			penGrid.Dispose();
+			penBlack.Dispose();
 		}
 	}
 }

@@ -28,8 +28,7 @@ namespace Meter
 		{
 			get
 			{
-				string result = this.lcDateTime;
-				return result;
+				return this.lcDateTime;
 			}
 			set
 			{
@@ -41,8 +40,7 @@ namespace Meter
 		{
 			get
 			{
-				int result = this.liAddress;
-				return result;
+				return this.liAddress;
 			}
 			set
 			{
@@ -54,8 +52,7 @@ namespace Meter
 		{
 			get
 			{
-				int result = this.liLen;
-				return result;
+				return this.liLen;
 			}
 			set
 			{
@@ -67,8 +64,7 @@ namespace Meter
 		{
 			get
 			{
-				byte[] result = this.breceive;
-				return result;
+				return this.breceive;
 			}
 			set
 			{
@@ -84,12 +80,12 @@ namespace Meter
 			{
 				// Seven header bytes are shown as two-digit decimal fields in the form "AABB-CC-DD
 				// EE:FF:GG". For example, {20,24,1,5,9,3,7} gives "2024-01-05 09:03:07".
-				string text = bdata1[0].ToString().PadLeft(2, '0');
-				text = text + bdata1[1].ToString().PadLeft(2, '0') + "-";
-				text = text + bdata1[2].ToString().PadLeft(2, '0') + "-";
-				text = text + bdata1[3].ToString().PadLeft(2, '0');
-				text = text + " " + bdata1[4].ToString().PadLeft(2, '0') + ":";
-				this.lcDateTime = text + bdata1[5].ToString().PadLeft(2, '0') + ":" + bdata1[6].ToString().PadLeft(2, '0');
+				string lcText = bdata1[0].ToString().PadLeft(2, '0');
+				lcText = lcText + bdata1[1].ToString().PadLeft(2, '0') + "-";
+				lcText = lcText + bdata1[2].ToString().PadLeft(2, '0') + "-";
+				lcText = lcText + bdata1[3].ToString().PadLeft(2, '0');
+				lcText = lcText + " " + bdata1[4].ToString().PadLeft(2, '0') + ":";
+				this.lcDateTime = lcText + bdata1[5].ToString().PadLeft(2, '0') + ":" + bdata1[6].ToString().PadLeft(2, '0');
 				// The start register is stored big-endian in bytes 7 and 8, and byte 9 is the
 				// reply length in bytes, not registers.
 				this.liAddress = bdata1[7] * 256 + bdata1[8];
@@ -109,33 +105,31 @@ namespace Meter
 		/// </summary>
 		public void readdata()
 		{
-			DataRow dataRow = null;
+			DataRow newRow = null;
 			// liLen counts bytes, so an odd length drops its last byte. breceive must hold at
 			// least liLen bytes.
-			for (int num2 = 0; num2 < this.liLen / 2; num2++)
+			for (int i = 0; i < this.liLen / 2; i++)
 			{
-				int num3 = this.liAddress + num2;
-				DataRow dataRow3 = this.dsSys1.readdata.Rows.Find(Convert.ToString(num3, 16));
-				if (dataRow3 != null)
+				int iRegister = this.liAddress + i;
+				DataRow row = this.dsSys1.readdata.Rows.Find(Convert.ToString(iRegister, 16));
+				if (row != null)
 				{
-					int num4 = 2;
-					dataRow3["dalen"] = num4;
+					row["dalen"] = 2;
 					// rdata holds the unsigned big-endian value as a decimal string. For example,
 					// bytes 0x01, 0x02 give "258", while r0 and r1 keep the raw bytes.
-					dataRow3["rdata"] = Convert.ToString(this.breceive[num2 * 2] * 256 + this.breceive[num2 * 2 + 1]);
-					dataRow3["r0"] = this.breceive[num2 * 2];
-					dataRow3["r1"] = this.breceive[num2 * 2 + 1];
+					row["rdata"] = Convert.ToString(this.breceive[i * 2] * 256 + this.breceive[i * 2 + 1]);
+					row["r0"] = this.breceive[i * 2];
+					row["r1"] = this.breceive[i * 2 + 1];
 				}
 				else
 				{
-					dataRow = this.dsSys1.readdata.NewRow();
-					dataRow["addr"] = Convert.ToString(num3, 16);
-					int num5 = 2;
-					dataRow["dalen"] = num5;
-					dataRow["rdata"] = Convert.ToString(this.breceive[num2 * 2] * 256 + this.breceive[num2 * 2 + 1]);
-					dataRow["r0"] = this.breceive[num2 * 2];
-					dataRow["r1"] = this.breceive[num2 * 2 + 1];
-					this.dsSys1.readdata.Rows.Add(dataRow);
+					newRow = this.dsSys1.readdata.NewRow();
+					newRow["addr"] = Convert.ToString(iRegister, 16);
+					newRow["dalen"] = 2;
+					newRow["rdata"] = Convert.ToString(this.breceive[i * 2] * 256 + this.breceive[i * 2 + 1]);
+					newRow["r0"] = this.breceive[i * 2];
+					newRow["r1"] = this.breceive[i * 2 + 1];
+					this.dsSys1.readdata.Rows.Add(newRow);
 				}
 			}
 			// Accepting the changes marks these rows as unchanged, so later change tracking does

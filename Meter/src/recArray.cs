@@ -20,8 +20,7 @@ namespace Meter
 		{
 			get
 			{
-				readrecdata result = (readrecdata)base.List[index];
-				return result;
+				return (readrecdata)base.List[index];
 			}
 			set
 			{
@@ -31,14 +30,12 @@ namespace Meter
 
 		public int Add(readrecdata value)
 		{
-			int result = base.List.Add(value);
-			return result;
+			return base.List.Add(value);
 		}
 
 		public int IndexOf(readrecdata value)
 		{
-			int result = base.List.IndexOf(value);
-			return result;
+			return base.List.IndexOf(value);
 		}
 
 		public void Insert(int index, readrecdata value)
@@ -54,8 +51,7 @@ namespace Meter
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool Contains(readrecdata value)
 		{
-			bool result = base.List.Contains(value);
-			return result;
+			return base.List.Contains(value);
 		}
 
 		protected override void OnInsert(int index, object value)
@@ -80,9 +76,9 @@ namespace Meter
 		/// </summary>
 		public void AddData(byte[] bdata1, byte[] bdata2)
 		{
-			readrecdata readrecdata = new readrecdata(bdata1, bdata2);
-			readrecdata.dsSys1 = this.dsSys1;
-			base.List.Add(readrecdata);
+			readrecdata record = new readrecdata(bdata1, bdata2);
+			record.dsSys1 = this.dsSys1;
+			base.List.Add(record);
 		}
 	}
 }

@@ -34,8 +34,7 @@ namespace Meter
 		{
 			get
 			{
-				int result = this.iRtuadr;
-				return result;
+				return this.iRtuadr;
 			}
 			set
 			{
@@ -47,8 +46,7 @@ namespace Meter
 		{
 			get
 			{
-				int result = this.iFc;
-				return result;
+				return this.iFc;
 			}
 			set
 			{
@@ -60,8 +58,7 @@ namespace Meter
 		{
 			get
 			{
-				int result = this.iRadr;
-				return result;
+				return this.iRadr;
 			}
 			set
 			{
@@ -73,8 +70,7 @@ namespace Meter
 		{
 			get
 			{
-				int result = this.iRnum;
-				return result;
+				return this.iRnum;
 			}
 			set
 			{
@@ -86,8 +82,7 @@ namespace Meter
 		{
 			get
 			{
-				byte[] result = this.sddata;
-				return result;
+				return this.sddata;
 			}
 		}
 
@@ -95,8 +90,7 @@ namespace Meter
 		{
 			get
 			{
-				int result = this.icount;
-				return result;
+				return this.icount;
 			}
 		}
 
@@ -104,8 +98,7 @@ namespace Meter
 		{
 			get
 			{
-				int result = this.iWhy;
-				return result;
+				return this.iWhy;
 			}
 			set
 			{
@@ -119,20 +112,19 @@ namespace Meter
 		/// </summary>
 		public sendingdata(int irtuadr, int iradr, int irnum, byte[] sdata)
 		{
-			byte b = 255;
-			byte b2 = 255;
+			byte bCrcHi = 255;
+			byte bCrcLo = 255;
 			this.iRtuadr = irtuadr;
 			this.iRadr = iradr;
 			this.iRnum = irnum;
 			this.frmdata = new frmData();
-			int num = sdata.Length;
+			int iDataLen = sdata.Length;
 			// Frame size is the payload plus 9 bytes: address, function, two register-address
 			// bytes, two count bytes, a byte-count byte and two CRC bytes. A 4-byte payload gives
 			// a 13-byte frame.
-			this.icount = num + 9;
-			byte[] array = new byte[this.icount];
-			array.Initialize();
-			this.sddata = array;
+			this.icount = iDataLen + 9;
+			this.sddata = new byte[this.icount];
+			this.sddata.Initialize();
 			this.iFc = 16;
 			this.sddata[0] = (byte)this.iRtuadr;
 			this.sddata[1] = (byte)this.iFc;
@@ -144,29 +136,28 @@ namespace Meter
 			this.sddata[5] = (byte)(this.iRnum & 255);
 			// The byte count is cast to byte, so a payload of 256 bytes or more wraps here while
 			// the frame still holds every byte.
-			this.sddata[6] = (byte)num;
+			this.sddata[6] = (byte)iDataLen;
 			// Payload bytes are copied as given, so each register goes out high byte first. An odd
 			// trailing byte is never copied and stays zero.
-			for (int i = 0; i < num / 2; i++)
+			for (int i = 0; i < iDataLen / 2; i++)
 			{
 				this.sddata[i * 2 + 7] = sdata[i * 2];
 				this.sddata[i * 2 + 8] = sdata[i * 2 + 1];
 			}
 			// CRC runs over every byte except the last two, which then take the checksum; the
 			// checksum must be computed after all header and payload bytes are set.
-			int num4 = this.icount - 3;
-			for (int j = 0; j <= num4; j++)
+			for (int j = 0; j <= this.icount - 3; j++)
 			{
 				// Table-driven CRC: each byte is XORed into the running high byte to pick a table
 				// index, and the two table lookups shift the register along. Both start at 0xFF.
-				int num5 = (int)(b ^ this.sddata[j]);
-				b = (byte)(b2 ^ (int)frmData.auchCRCHi[num5]);
-				b2 = frmData.auchCRCLo[num5];
+				int iIndex = bCrcHi ^ this.sddata[j];
+				bCrcHi = (byte)(bCrcLo ^ frmData.auchCRCHi[iIndex]);
+				bCrcLo = frmData.auchCRCLo[iIndex];
 			}
-			// The byte held in b goes out first, then b2; the receiver checks the CRC in this same
-			// order.
-			this.sddata[this.icount - 2] = b;
-			this.sddata[this.icount - 1] = b2;
+			// The byte held in bCrcHi goes out first, then bCrcLo; the receiver checks the CRC in this
+			// same order.
+			this.sddata[this.icount - 2] = bCrcHi;
+			this.sddata[this.icount - 1] = bCrcLo;
 		}
 
 		/// <summary>
@@ -181,26 +172,24 @@ namespace Meter
 			this.iRnum = irnum;
 			this.frmdata = new frmData();
 			this.icount = 8;
-			byte[] array = new byte[this.icount];
-			array.Initialize();
-			this.sddata = array;
-			byte b = 255;
-			byte b2 = 255;
+			this.sddata = new byte[this.icount];
+			this.sddata.Initialize();
+			byte bCrcHi = 255;
+			byte bCrcLo = 255;
 			this.sddata[0] = (byte)this.iRtuadr;
 			this.sddata[1] = (byte)this.iFc;
 			this.sddata[2] = (byte)((this.iRadr & 65280) / 256);
 			this.sddata[3] = (byte)(this.iRadr & 255);
 			this.sddata[4] = (byte)((this.iRnum & 65280) / 256);
 			this.sddata[5] = (byte)(this.iRnum & 255);
-			int num = this.icount - 3;
-			for (int i = 0; i <= num; i++)
+			for (int i = 0; i <= this.icount - 3; i++)
 			{
-				int num2 = (int)(b ^ this.sddata[i]);
-				b = (byte)(b2 ^ (int)frmData.auchCRCHi[num2]);
-				b2 = frmData.auchCRCLo[num2];
+				int iIndex = bCrcHi ^ this.sddata[i];
+				bCrcHi = (byte)(bCrcLo ^ frmData.auchCRCHi[iIndex]);
+				bCrcLo = frmData.auchCRCLo[iIndex];
 			}
-			this.sddata[this.icount - 2] = b;
-			this.sddata[this.icount - 1] = b2;
+			this.sddata[this.icount - 2] = bCrcHi;
+			this.sddata[this.icount - 1] = bCrcLo;
 		}
 	}
 }
