@@ -40,8 +40,8 @@ namespace Meter
             this.printPreviewDialog1.AutoScrollMinSize = new Size(0, 0);
             this.printPreviewDialog1.ClientSize = new Size(400, 300);
             this.printPreviewDialog1.Enabled = true;
-            this.printPreviewDialog1.Location = new Point(0xed, 0x10);
-            this.printPreviewDialog1.MinimumSize = new Size(0x177, 250);
+            this.printPreviewDialog1.Location = new Point(237, 16);
+            this.printPreviewDialog1.MinimumSize = new Size(375, 250);
             this.printPreviewDialog1.Name = "printPreviewDialog1";
             this.printPreviewDialog1.TransparencyKey = Color.Empty;
             this.printPreviewDialog1.Visible = false;
@@ -62,7 +62,7 @@ namespace Meter
             Pen ppa = null;
             Pen ppg = null;
             Pen ppw = null;
-            Pen drawPen2 = null;
+            Pen penPoint = null;
             Font drawFont = null;
             Point[] pt = null;
             int giScaleVol = 0;
@@ -73,10 +73,10 @@ namespace Meter
             ppg = new Pen(Color.Gray, 0.5f);
             ppg.DashStyle = DashStyle.Dash;
             ppw = new Pen(Color.Black, 2f);
-            drawPen2 = new Pen(Color.Black, 2f);
+            penPoint = new Pen(Color.Black, 2f);
             drawFont = new Font("宋体", 10f);
-            // 0x14 is the same 20 used on the next lines. The chart spans giPpunit * 20 samples.
-            giScaleVol = this.frmdata.giPpunit * 0x14;
+            // The chart spans giPpunit * 20 samples.
+            giScaleVol = this.frmdata.giPpunit * 20;
             k = maxkd - minkd;
             // The 10 extra slots let giWaven run slightly past one full span without overflowing
             // the array.
@@ -85,7 +85,7 @@ namespace Meter
             fh = 100f;
             // The chart has 20 vertical divisions of 10 units each and 6 horizontal bands of about
             // 16.7 units each.
-            float status = fw / 20f;
+            float fC = fw / 20f;
             float fR = fh / 6f;
             //外围线
             ev.Graphics.DrawRectangle(ppa, wx, wy, fw, fh);
@@ -97,25 +97,25 @@ namespace Meter
             ev.Graphics.DrawLine(ppg, wx, wy + 4f * fR, wx + fw, wy + 4f * fR);
             ev.Graphics.DrawLine(ppg, wx, wy + 5f * fR, wx + fw, wy + 5f * fR);
             //纵向线
-            ev.Graphics.DrawLine(ppg, wx + 1f * status, wy, wx + 1f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 2f * status, wy, wx + 2f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 3f * status, wy, wx + 3f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 4f * status, wy, wx + 4f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 5f * status, wy, wx + 5f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 6f * status, wy, wx + 6f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 7f * status, wy, wx + 7f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 8f * status, wy, wx + 8f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 9f * status, wy, wx + 9f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 10f * status, wy, wx + 10f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 11f * status, wy, wx + 11f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 12f * status, wy, wx + 12f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 13f * status, wy, wx + 13f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 14f * status, wy, wx + 14f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 15f * status, wy, wx + 15f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 16f * status, wy, wx + 16f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 17f * status, wy, wx + 17f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 18f * status, wy, wx + 18f * status, wy + fh);
-            ev.Graphics.DrawLine(ppg, wx + 19f * status, wy, wx + 19f * status, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 1f * fC, wy, wx + 1f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 2f * fC, wy, wx + 2f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 3f * fC, wy, wx + 3f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 4f * fC, wy, wx + 4f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 5f * fC, wy, wx + 5f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 6f * fC, wy, wx + 6f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 7f * fC, wy, wx + 7f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 8f * fC, wy, wx + 8f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 9f * fC, wy, wx + 9f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 10f * fC, wy, wx + 10f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 11f * fC, wy, wx + 11f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 12f * fC, wy, wx + 12f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 13f * fC, wy, wx + 13f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 14f * fC, wy, wx + 14f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 15f * fC, wy, wx + 15f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 16f * fC, wy, wx + 16f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 17f * fC, wy, wx + 17f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 18f * fC, wy, wx + 18f * fC, wy + fh);
+            ev.Graphics.DrawLine(ppg, wx + 19f * fC, wy, wx + 19f * fC, wy + fh);
             // i is the slot of the newest sample and gets the marker dot. giWavewn is the next
             // write position in a circular buffer, so the newest sample is one before it. When the
             // write position has wrapped to 0, the newest sample is the last slot, at index
@@ -126,7 +126,7 @@ namespace Meter
             }
             else
             {
-                i = this.frmdata.giPpunit * 0x14;
+                i = this.frmdata.giPpunit * 20;
             }
             // A range of zero or less means the samples cannot be scaled. The grid and title are
             // still drawn, but no points or curve.
@@ -159,27 +159,15 @@ namespace Meter
                         // Decimal samples are scaled by 100 before comparing, then go through the
                         // same formula in decimal. Example: dWave 0.005 becomes 0.5, and 100 * (1
                         // - 0.5) / 1 = 50, which is mid-height.
-                        decimal r2 = 100M * this.frmdata.dWave[n];
-                        decimal l2 = r2;
-                        decimal v2 = maxkd;
-                        if (v2 >= l2)
+                        decimal dSample = 100M * this.frmdata.dWave[n];
+                        if (maxkd >= dSample)
                         {
-                            decimal d2 = k;
-                            decimal s1 = 100M * this.frmdata.dWave[n];
-                            decimal j1 = s1;
-                            decimal m2 = maxkd;
-                            decimal i1 = m2 - j1;
-                            decimal h1 = i1;
-                            decimal b1 = new decimal(fh);
-                            decimal z1 = b1 * h1;
-                            decimal x1 = z1;
-                            decimal l1 = x1 / d2;
-                            decimal t1 = l1;
+                            decimal dOffset = new decimal(fh) * (maxkd - dSample) / k;
                             // Convert.ToInt16 rounds to the nearest whole number with halves going
                             // to the even neighbour. It throws OverflowException once the scaled
                             // offset leaves the Int16 range, which happens for a small k with
                             // samples far below minkd.
-                            iVol = Convert.ToInt16(t1);
+                            iVol = Convert.ToInt16(dOffset);
                         }
                     }
                     // Samples below minkd would fall under the frame, so they are clamped to the
@@ -204,7 +192,7 @@ namespace Meter
                         // sample draws no line.
                         ev.Graphics.DrawCurve(ppw, pt, 0, this.frmdata.giWavewn - 1, 0f);
                     }
-                    if ((this.frmdata.giWaven >= (this.frmdata.giPpunit * 0x14)) && (this.frmdata.giWavewn < ((this.frmdata.giPpunit * 20) - 2)))
+                    if ((this.frmdata.giWaven >= (this.frmdata.giPpunit * 20)) && (this.frmdata.giWavewn < ((this.frmdata.giPpunit * 20) - 2)))
                     {
                         // Segment count example: with giPpunit 1 (20 slots) and giWavewn 5, this
                         // draws 13 segments over slots 6 to 19.
@@ -213,14 +201,14 @@ namespace Meter
                     if (this.frmdata.giWaven > 0)
                     {
                         // A 2 by 2 circle marks the newest sample.
-                        ev.Graphics.DrawPie(drawPen2, pt[i].X - 1, pt[i].Y - 1, 2, 2, 0, 360);
+                        ev.Graphics.DrawPie(penPoint, pt[i].X - 1, pt[i].Y - 1, 2, 2, 0, 360);
                     }
                 }
             }
             ppa.Dispose();
             ppg.Dispose();
             ppw.Dispose();
-            drawPen2.Dispose();
+            penPoint.Dispose();
             drawFont.Dispose();
         }
 
@@ -234,17 +222,17 @@ namespace Meter
         public void printout(object sender, PrintPageEventArgs ev)
         {
             int i = 0;
-            int ifordw = 0;
-            int inter = 0;
+            int iScaleMin = 0;
+            int iScaleMax = 0;
             float offsetx = 0f;
             float offsety = 0f;
-            float hp_s = 0f;
-            float hp_ss = 0f;
-            float hph = 0f;
+            float fRowY = 0f;
+            float fRuleY = 0f;
+            float fTopRuleY = 0f;
             string[] strSets = null;
             string[] strIndex = null;
-            string str = null;
-            string str2 = null;
+            string strTitle = null;
+            string strTime = null;
             int iw = 15;
             int k = 12;
             // Cleared first so that only the readings-page block below can ask for a second page,
@@ -270,7 +258,7 @@ namespace Meter
             // highest index reached, which is 79 in both languages.
             strIndex = new string[80];
             int j = 0;
-            int cwords = 0x10;
+            int cwords = 16;
 
             // Only the exact, case-sensitive string "English" selects the English labels. Any
             // other value, including a different casing, falls through to the Chinese set.
@@ -903,47 +891,45 @@ namespace Meter
             }
 
             string s = null;
-            str2 = null;
-            Rectangle rectangle3 = ev.MarginBounds;
+            strTime = null;
             // The drawing origin is set 35 units left of and 75 units above the margin rectangle.
             // The report deliberately runs into the margins. With default 1-inch margins and
             // GDI+'s 1/100-inch printer units, that leaves 65 units of paper at the left and 25 at
             // the top.
-            float temp_n = rectangle3.Left - 35f;
-            Rectangle rectangle4 = ev.MarginBounds;
-            float temp_f = rectangle4.Top - 75f;
+            float fLeft = ev.MarginBounds.Left - 35f;
+            float fTop = ev.MarginBounds.Top - 75f;
             // If a font family is not installed, System.Drawing substitutes a default family. The
             // layout widths above were chosen for these CJK faces, so a substitute can make labels
             // overlap their suffixes.
-            Font font6 = new Font("宋体", 20f, FontStyle.Bold);
-            Font font5 = new Font("宋体", 12f);
-            Font font3 = new Font("宋体", 12f, FontStyle.Bold);
-            Font font2 = new Font("宋体", 12f, FontStyle.Italic);
-            Font font7 = new Font("宋体", 12f, FontStyle.Underline);
-            Font font = new Font("宋体", 8.5f, FontStyle.Underline);
-            Font font4 = new Font("宋体", 8.5f);
-            Font font9 = new Font("黑体", 18f);
-            Font font8 = new Font("宋体", 10f);
-            Pen pen3 = new Pen(Color.Black, 1f);
-            Pen pen2 = new Pen(Color.Black, 0.5f);
-            Pen pen = new Pen(Color.Black, 1.5f);
-            pen2.DashStyle = DashStyle.Dash;
+            Font fontBig = new Font("宋体", 20f, FontStyle.Bold);
+            Font fontText = new Font("宋体", 12f);
+            Font fontBold = new Font("宋体", 12f, FontStyle.Bold);
+            Font fontItalic = new Font("宋体", 12f, FontStyle.Italic);
+            Font fontUnderline = new Font("宋体", 12f, FontStyle.Underline);
+            Font fontSmallUnderline = new Font("宋体", 8.5f, FontStyle.Underline);
+            Font fontSmall = new Font("宋体", 8.5f);
+            Font fontTitle = new Font("黑体", 18f);
+            Font fontNote = new Font("宋体", 10f);
+            Pen penThin = new Pen(Color.Black, 1f);
+            Pen penDash = new Pen(Color.Black, 0.5f);
+            Pen penRule = new Pen(Color.Black, 1.5f);
+            penDash.DashStyle = DashStyle.Dash;
             int iyc = 0;
-            // These are the column x positions of the readings page, all relative to temp_n. The
+            // These are the column x positions of the readings page, all relative to fLeft. The
             // divider is at +140, and values sit at +150, +312, +372, +534, +614, +777, +834 and
             // +1007. Each pair of columns is a label with its suffix and the matching value
             // column. Changing one offset moves every column after it, because each is defined
             // from the previous one.
-            float moren1 = temp_n + 140f;
-            float hp_s2 = moren1 + 10f;
-            float ry_s4 = hp_s2 + 162f;
-            float ly_s5 = ry_s4 + 60f;
-            float px_s7 = ly_s5 + 162f;
-            float xz_s8 = px_s7 + 80f;
-            float gk_sE = xz_s8 + 163f;
-            float tes_sF = gk_sE + 57f;
-            float sj_s12 = tes_sF + 173f;
-            offsetx = temp_n + 0f;
+            float fDivider = fLeft + 140f;
+            float fLabel1 = fDivider + 10f;
+            float fValue1 = fLabel1 + 162f;
+            float fLabel2 = fValue1 + 60f;
+            float fValue2 = fLabel2 + 162f;
+            float fLabel3 = fValue2 + 80f;
+            float fValue3 = fLabel3 + 163f;
+            float fLabel4 = fValue3 + 57f;
+            float fValue4 = fLabel4 + 173f;
+            offsetx = fLeft + 0f;
             float offsetsx = offsetx;
             // Horizontal rules on the readings page run from the left edge to 1055 units right,
             // which fits a landscape page.
@@ -975,341 +961,341 @@ namespace Meter
                 // it, then draw its unit suffix at label start + per-character width * length, and
                 // draw the same suffix again in the value column. Any added or removed iyc++
                 // shifts every later label into the wrong row.
-                str = strSets[iyc];
-                offsetx = temp_n + 400f;
-                offsety = temp_f;
-                ev.Graphics.DrawString(str, font9, Brushes.Black, (float)(offsetx - offsetS), offsety, new StringFormat());
+                strTitle = strSets[iyc];
+                offsetx = fLeft + 400f;
+                offsety = fTop;
+                ev.Graphics.DrawString(strTitle, fontTitle, Brushes.Black, offsetx - offsetS, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = temp_n + 0f;
+                offsetx = fLeft + 0f;
                 offsety = offsety + 25f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 // The controller ID and number come from frmdata and are drawn right after the
                 // "ID" label. A null value is drawn as nothing.
                 s = this.frmdata.cID;
-                offsetx = temp_n + 100f;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLeft + 100f;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 s = this.frmdata.cNo;
-                offsetx = temp_n + 140f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLeft + 140f;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = temp_n + 850f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLeft + 850f;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = temp_n + 950f;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLeft + 950f;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 offsety = offsety + 20f;
-                // hph stores the y of the top rule. The vertical divider at moren1 is drawn later
-                // from here down to the bottom rule.
-                hp_ss = offsety;
-                ev.Graphics.DrawLine(pen, offsetsx, hp_ss, kbx, hp_ss);
-                hph = hp_ss;
+                // fTopRuleY stores the y of the top rule. The vertical divider at fDivider is drawn
+                // later from here down to the bottom rule.
+                fRuleY = offsety;
+                ev.Graphics.DrawLine(penRule, offsetsx, fRuleY, kbx, fRuleY);
+                fTopRuleY = fRuleY;
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 15f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 // The phase-voltage label uses iw, the line-voltage label uses k, and the engine
                 // rows further down use cwords. The three widths differ per language, so each
                 // column's suffix gap is tuned separately.
-                offsetx = hp_s2 + iw * s.Length;
+                offsetx = fLabel1 + iw * s.Length;
                 s = " (V):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + k * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + k * s.Length;
                 s = " (V):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = tes_sF + iw * s.Length;
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4 + iw * s.Length;
                 s = " (kW):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = sj_s12;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue4;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 28f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + iw * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + iw * s.Length;
                 s = " (V):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + k * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + k * s.Length;
                 s = " (V):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = tes_sF + iw * s.Length;
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4 + iw * s.Length;
                 s = " (kW):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = sj_s12;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue4;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 28f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + iw * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + iw * s.Length;
                 s = " (V):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + k * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + k * s.Length;
                 s = " (V):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = tes_sF + iw * s.Length;
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4 + iw * s.Length;
                 s = " (kW):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = sj_s12;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue4;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = temp_n;
+                offsetx = fLeft;
                 offsety = offsety + 15f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 20f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + iw * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + iw * s.Length;
                 s = " (A):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 // In this row the suffixes use fixed offsets (+70, +85) instead of the width *
                 // length rule, so their spacing does not depend on the label length.
                 s = " (Hz):";
-                offsetx = ly_s5 + 70f;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + 70f;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 s = " (kVA):";
-                offsetx = xz_s8 + 85f;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3 + 85f;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 s = " (kVAr):";
-                offsetx = tes_sF + 85f;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = sj_s12;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4 + 85f;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue4;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 28f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + iw * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + iw * s.Length;
                 s = " (A):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 s = " (kWh):";
-                offsetx = ly_s5 + 70f;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + 70f;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 s = " (kVA):";
-                offsetx = xz_s8 + 85f;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3 + 85f;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 s = " (kVAr):";
-                offsetx = tes_sF + 85f;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = sj_s12;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4 + 85f;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue4;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 28f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + iw * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + iw * s.Length;
                 s = " (A):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 s = " (kVArh):";
-                offsetx = ly_s5 + 70f;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + 70f;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 s = " (kVA):";
-                offsetx = xz_s8 + 85f;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3 + 85f;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 s = " (kVAr):";
-                offsetx = tes_sF + 85f;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = sj_s12;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                // A dashed rule (pen2) separates sections. Only the first and last rules use the
-                // solid 1.5-wide pen.
+                offsetx = fLabel4 + 85f;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue4;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                // A dashed rule (penDash) separates sections. Only the first and last rules use
+                // the solid 1.5-wide pen.
                 offsety = offsety + 30f;
-                hp_ss = offsety;
-                ev.Graphics.DrawLine(pen2, offsetsx, hp_ss, kbx, hp_ss);
+                fRuleY = offsety;
+                ev.Graphics.DrawLine(penDash, offsetsx, fRuleY, kbx, fRuleY);
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 15f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + cwords * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + cwords * s.Length;
                 s = " (RPM):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + cwords * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + cwords * s.Length;
                 s = " (kPa):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = xz_s8 + cwords * s.Length;
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3 + cwords * s.Length;
                 s = " (℃):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = tes_sF + cwords * s.Length;
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4 + cwords * s.Length;
                 s = " (V):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = temp_n + 0f;
+                offsetx = fLeft + 0f;
                 offsety = offsety + 10f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 15f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + cwords * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + cwords * s.Length;
                 s = " (V):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + cwords * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + cwords * s.Length;
                 s = " (V):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = xz_s8 + cwords * s.Length;
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3 + cwords * s.Length;
                 s = "（h）：";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = tes_sF + cwords * s.Length;
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4 + cwords * s.Length;
                 s = " :";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = sj_s12;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue4;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 offsety = offsety + 25f;
-                hp_ss = offsety;
-                ev.Graphics.DrawLine(pen2, offsetsx, hp_ss, kbx, hp_ss);
+                fRuleY = offsety;
+                ev.Graphics.DrawLine(penDash, offsetsx, fRuleY, kbx, fRuleY);
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 15f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + cwords * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + cwords * s.Length;
                 // In English the leading space is dropped from some suffixes. With the narrower
                 // character width, the label plus suffix then stays inside its column.
                 if (this.frmdata.cLanguage.Equals("English"))
@@ -1320,337 +1306,337 @@ namespace Meter
                 {
                     s = " (RPM):";
                 }
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + cwords * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + cwords * s.Length;
                 s = " (RPM):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = tes_sF + cwords * s.Length;
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4 + cwords * s.Length;
                 s = " (S):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = sj_s12;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue4;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = temp_n + 0f;
+                offsetx = fLeft + 0f;
                 offsety = offsety + 25f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + cwords * s.Length;
+                offsetx = fLabel1;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + cwords * s.Length;
                 s = " (S):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + cwords * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + cwords * s.Length;
                 s = " (S):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = xz_s8 + cwords * s.Length;
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3 + cwords * s.Length;
                 s = " (S):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = tes_sF + cwords * s.Length;
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4 + cwords * s.Length;
                 s = " (S):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = sj_s12;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue4;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 25f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + cwords * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + cwords * s.Length;
                 s = " (S):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + cwords * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + cwords * s.Length;
                 s = " (S):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = xz_s8 + cwords * s.Length;
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3 + cwords * s.Length;
                 s = " (S):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = sj_s12;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue4;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 offsety = offsety + 25f;
-                hp_ss = offsety;
-                ev.Graphics.DrawLine(pen2, offsetsx, hp_ss, kbx, hp_ss);
+                fRuleY = offsety;
+                ev.Graphics.DrawLine(penDash, offsetsx, fRuleY, kbx, fRuleY);
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 15f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + cwords * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + cwords * s.Length;
                 s = " (RPM):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + cwords * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + cwords * s.Length;
                 s = " :";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = sj_s12;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue4;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = temp_n + 0f;
+                offsetx = fLeft + 0f;
                 offsety = offsety + 10f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 15f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 // The CT ratio suffix is fixed as "/5" and placed at a fixed +120 offset, not by
                 // label length.
                 s = "(/5):";
-                offsetx = tes_sF + 120f;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = sj_s12;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4 + 120f;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue4;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 offsety = offsety + 25f;
-                hp_ss = offsety;
-                ev.Graphics.DrawLine(pen2, offsetsx, hp_ss, kbx, hp_ss);
+                fRuleY = offsety;
+                ev.Graphics.DrawLine(penDash, offsetsx, fRuleY, kbx, fRuleY);
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 15f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + cwords * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + cwords * s.Length;
                 s = " (V):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + cwords * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + cwords * s.Length;
                 s = " (V):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = xz_s8 + cwords * s.Length;
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3 + cwords * s.Length;
                 s = " (A):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = temp_n + 0f;
+                offsetx = fLeft + 0f;
                 offsety = offsety + 10f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 15f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + cwords * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + cwords * s.Length;
                 s = " (Hz):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + cwords * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + cwords * s.Length;
                 s = " (Hz):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = xz_s8 + cwords * s.Length;
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3 + cwords * s.Length;
                 s = " (kW):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 offsety = offsety + 25f;
-                hp_ss = offsety;
-                ev.Graphics.DrawLine(pen2, offsetsx, hp_ss, kbx, hp_ss);
+                fRuleY = offsety;
+                ev.Graphics.DrawLine(penDash, offsetsx, fRuleY, kbx, fRuleY);
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 15f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + cwords * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + cwords * s.Length;
                 s = " (V):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + cwords * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + cwords * s.Length;
                 s = " (V):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = xz_s8 + cwords * s.Length;
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3 + cwords * s.Length;
                 s = " (A):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = temp_n + 0f;
+                offsetx = fLeft + 0f;
                 offsety = offsety + 10f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 15f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + cwords * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + cwords * s.Length;
                 s = " (Hz):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + cwords * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + cwords * s.Length;
                 s = " (Hz):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = px_s7;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue2;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = xz_s8 + cwords * s.Length;
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3 + cwords * s.Length;
                 s = " (kW):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = gk_sE;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue3;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = tes_sF + cwords * s.Length;
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4 + cwords * s.Length;
                 s = " (kW):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = sj_s12;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue4;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 offsety = offsety + 25f;
-                hp_ss = offsety;
-                ev.Graphics.DrawLine(pen2, offsetsx, hp_ss, kbx, hp_ss);
+                fRuleY = offsety;
+                ev.Graphics.DrawLine(penDash, offsetsx, fRuleY, kbx, fRuleY);
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 15f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + cwords * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + cwords * s.Length;
                 s = " (RPM):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + cwords * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + cwords * s.Length;
                 s = " (RPM):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = xz_s8 + cwords * s.Length;
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3 + cwords * s.Length;
                 if (this.frmdata.cLanguage.Equals("English"))
                 {
                     s = "(kPa):";
@@ -1659,12 +1645,12 @@ namespace Meter
                 {
                     s = " (kPa):";
                 }
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = tes_sF + cwords * s.Length;
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4 + cwords * s.Length;
                 if (this.frmdata.cLanguage.Equals("English"))
                 {
                     s = "(℃):";
@@ -1673,49 +1659,49 @@ namespace Meter
                 {
                     s = " (℃):";
                 }
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = temp_n + 0f;
+                offsetx = fLeft + 0f;
                 offsety = offsety + 10f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
+                offsetx = fLabel1;
                 offsety = offsety + 15f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + cwords * s.Length;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + cwords * s.Length;
                 s = " (V):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ry_s4;
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fValue1;
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 offsety = offsety + 25f;
-                hp_ss = offsety;
-                ev.Graphics.DrawLine(pen2, offsetsx, hp_ss, kbx, hp_ss);
+                fRuleY = offsety;
+                ev.Graphics.DrawLine(penDash, offsetsx, fRuleY, kbx, fRuleY);
                 iyc++;
                 s = strSets[iyc];
-                offsetx = temp_n + 0f;
+                offsetx = fLeft + 0f;
                 offsety = offsety + 17f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = hp_s2;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = hp_s2 + cwords * s.Length;
+                offsetx = fLabel1;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel1 + cwords * s.Length;
                 s = " (RPM):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = ly_s5;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = ly_s5 + cwords * s.Length;
+                offsetx = fLabel2;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel2 + cwords * s.Length;
                 s = " (RPM):";
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = xz_s8;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = xz_s8 + cwords * s.Length;
+                offsetx = fLabel3;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel3 + cwords * s.Length;
                 if (this.frmdata.cLanguage.Equals("English"))
                 {
                     s = "(kPa):";
@@ -1724,12 +1710,12 @@ namespace Meter
                 {
                     s = " (kPa):";
                 }
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
-                offsetx = tes_sF;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
-                offsetx = tes_sF + cwords * s.Length;
+                offsetx = fLabel4;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLabel4 + cwords * s.Length;
                 if (this.frmdata.cLanguage.Equals("English"))
                 {
                     s = "(℃):";
@@ -1738,30 +1724,30 @@ namespace Meter
                 {
                     s = " (℃):";
                 }
-                ev.Graphics.DrawString(s, font3, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontBold, Brushes.Black, offsetx, offsety, new StringFormat());
                 offsety = offsety + 30f;
-                hp_ss = offsety;
-                ev.Graphics.DrawLine(pen, offsetsx, hp_ss, kbx, hp_ss);
+                fRuleY = offsety;
+                ev.Graphics.DrawLine(penRule, offsetsx, fRuleY, kbx, fRuleY);
                 // The vertical divider is drawn only once, after the bottom rule, because it needs
-                // both the top y (hph) and the final bottom y.
-                ev.Graphics.DrawLine(pen, moren1, hph, moren1, hp_ss);
+                // both the top y (fTopRuleY) and the final bottom y.
+                ev.Graphics.DrawLine(penRule, fDivider, fTopRuleY, fDivider, fRuleY);
                 iyc++;
                 s = strSets[iyc];
-                offsetx = temp_n + 0f;
+                offsetx = fLeft + 0f;
                 offsety = offsety + 13f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 // Blank runs of spaces drawn in an underlined font make the signature lines after
                 // "On duty" and "Director".
                 s = "        ";
                 offsetx = offsetx + 60f;
-                ev.Graphics.DrawString(s, font7, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontUnderline, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
                 offsetx = offsetx + 180f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 s = "       ";
                 offsetx = offsetx + 60f;
-                ev.Graphics.DrawString(s, font7, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontUnderline, Brushes.Black, offsetx, offsety, new StringFormat());
                 // The record-time slot is consumed whether or not it is printed. The index must
                 // advance even when bplay is false, or the print-time label would pick up the
                 // wrong string.
@@ -1769,39 +1755,39 @@ namespace Meter
                 if (this.frmdata.bplay)
                 {
                     s = strSets[iyc];
-                    offsetx = temp_n + 500f;
-                    ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                    offsetx = fLeft + 500f;
+                    ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                     s = this.frmdata.cRecTime;
                     offsetx = offsetx + 90f;
-                    ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                    ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 }
                 iyc++;
                 s = strSets[iyc];
-                offsetx = temp_n + 800f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLeft + 800f;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 DateTime now = DateTime.Now;
                 // The print time is formatted with the thread's current culture, so its layout on
                 // paper follows the machine's regional settings.
-                str2 = Convert.ToString(now);
+                strTime = Convert.ToString(now);
                 offsetx = offsetx + 90f;
-                ev.Graphics.DrawString(str2, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(strTime, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 s = "http://www.sample-power.example";
-                offsetx = temp_n + 0f;
+                offsetx = fLeft + 0f;
                 offsety = offsety + 30f;
-                ev.Graphics.DrawString(s, font, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontSmallUnderline, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strSets[iyc];
                 // The footer is placed further left in English because the English footer text is
                 // longer.
                 if (this.frmdata.cLanguage.Equals("English"))
                 {
-                    offsetx = temp_n + 630f;
+                    offsetx = fLeft + 630f;
                 }
                 else
                 {
-                    offsetx = temp_n + 700f;
+                    offsetx = fLeft + 700f;
                 }
-                ev.Graphics.DrawString(s, font4, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontSmall, Brushes.Black, offsetx, offsety, new StringFormat());
 
                 // The only place a second page is requested. The curve page follows the readings
                 // page only when bPrintToPage is set.
@@ -1817,10 +1803,10 @@ namespace Meter
             {
                 iyc = 0;
                 iyc++;
-                str = strIndex[iyc];
-                offsetx = temp_n + 200f;
-                offsety = temp_f;
-                ev.Graphics.DrawString(str, font9, Brushes.Black, (float)(offsetx - offsetS), offsety, new StringFormat());
+                strTitle = strIndex[iyc];
+                offsetx = fLeft + 200f;
+                offsety = fTop;
+                ev.Graphics.DrawString(strTitle, fontTitle, Brushes.Black, offsetx - offsetS, offsety, new StringFormat());
                 iyc++;
                 // s is still null from its declaration when this line runs. String concatenation
                 // treats null as empty, so s becomes just slot 2. It then gets slot 3 put in
@@ -1828,251 +1814,243 @@ namespace Meter
                 s = s + strIndex[iyc];
                 iyc++;
                 s = strIndex[iyc] + s;
-                offsetx = temp_n + 590f;
+                offsetx = fLeft + 590f;
                 offsety = offsety + 10f;
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, offsety, new StringFormat());
                 offsety = offsety + 20f;
-                hp_ss = offsety;
-                ev.Graphics.DrawLine(pen, qxyx2, hp_ss, qxyx1, hp_ss);
-                hph = hp_ss;
-                hp_s = hp_ss + 10f;
+                fRuleY = offsety;
+                ev.Graphics.DrawLine(penRule, qxyx2, fRuleY, qxyx1, fRuleY);
+                fTopRuleY = fRuleY;
+                fRowY = fRuleY + 10f;
                 offsetx = pointw1 - 40f;
                 // This draws the current s three times down the left axis at the top, middle and
                 // bottom of the chart row. At this point s is still the scale note; in later
                 // blocks it is the last caption character read.
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s - 3f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 42f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 88f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY - 3f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 42f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 88f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
                 // The caption characters are stacked vertically 95 units left of the first chart.
                 // Three-character captions use steps of about 37, and four-character captions use
                 // steps of 24.
                 offsetx = pointw1 - 95f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 8f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 8f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 45f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 45f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 80f, new StringFormat());
-                // inter and ifordw become drawqx's maxkd and minkd. A range of 1 to 0 gives k = 1,
-                // so an integer sample of 1 plots at the top of the chart and 0 at the bottom. For
-                // decimal samples (iord 2), the value is scaled by 100 first, so 0.01 maps to the
-                // top and 0.005 to mid-height.
-                inter = 1;
-                ifordw = 0;
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 80f, new StringFormat());
+                // iScaleMax and iScaleMin become drawqx's maxkd and minkd. A range of 1 to 0 gives
+                // k = 1, so an integer sample of 1 plots at the top of the chart and 0 at the bottom.
+                // For decimal samples (iord 2), the value is scaled by 100 first, so 0.01 maps to
+                // the top and 0.005 to mid-height.
+                iScaleMax = 1;
+                iScaleMin = 0;
                 iyc++;
                 // The last argument is the chart's title, taken from the next strIndex slot. The
                 // three charts in a row are drawn at identical y, so they share one scale.
-                this.drawqx(ev, pointw1, hp_s, inter, ifordw, 1, strIndex[iyc]);
+                this.drawqx(ev, pointw1, fRowY, iScaleMax, iScaleMin, 1, strIndex[iyc]);
                 iyc++;
-                this.drawqx(ev, pointw2, hp_s, inter, ifordw, 1, strIndex[iyc]);
+                this.drawqx(ev, pointw2, fRowY, iScaleMax, iScaleMin, 1, strIndex[iyc]);
                 iyc++;
-                this.drawqx(ev, pointw3, hp_s, inter, ifordw, 1, strIndex[iyc]);
+                this.drawqx(ev, pointw3, fRowY, iScaleMax, iScaleMin, 1, strIndex[iyc]);
                 // Each block is 120 units taller than the one above it: a 100-unit chart plus 20
                 // units for its title. The next block starts 10 units below the dashed rule.
-                hp_ss = (hp_s + 20f) + pointh;
-                ev.Graphics.DrawLine(pen2, qxyx2, hp_ss, qxyx1, hp_ss);
-                hp_s = hp_ss + 10f;
+                fRuleY = (fRowY + 20f) + pointh;
+                ev.Graphics.DrawLine(penDash, qxyx2, fRuleY, qxyx1, fRuleY);
+                fRowY = fRuleY + 10f;
                 offsetx = pointw1 - 40f;
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s - 3f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 42f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 88f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY - 3f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 42f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 88f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
                 offsetx = pointw1 - 95f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 8f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 8f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 32f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 32f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 56f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 56f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 80f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 80f, new StringFormat());
                 iyc++;
                 // iord 2 makes drawqx read the decimal series dWave instead of the integer series
                 // iWave.
-                this.drawqx(ev, pointw1, hp_s, inter, ifordw, 2, strIndex[iyc]);
+                this.drawqx(ev, pointw1, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
                 iyc++;
-                this.drawqx(ev, pointw2, hp_s, inter, ifordw, 2, strIndex[iyc]);
+                this.drawqx(ev, pointw2, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
                 iyc++;
-                this.drawqx(ev, pointw3, hp_s, inter, ifordw, 2, strIndex[iyc]);
-                hp_ss = (hp_s + 20f) + pointh;
-                ev.Graphics.DrawLine(pen2, qxyx2, hp_ss, qxyx1, hp_ss);
-                hp_s = hp_ss + 10f;
+                this.drawqx(ev, pointw3, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
+                fRuleY = (fRowY + 20f) + pointh;
+                ev.Graphics.DrawLine(penDash, qxyx2, fRuleY, qxyx1, fRuleY);
+                fRowY = fRuleY + 10f;
                 offsetx = pointw1 - 40f;
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s - 3f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 42f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 88f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY - 3f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 42f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 88f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
                 offsetx = pointw1 - 95f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 8f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 8f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 45f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 45f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 80f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 80f, new StringFormat());
                 iyc++;
-                this.drawqx(ev, pointw1, hp_s, inter, ifordw, 1, strIndex[iyc]);
+                this.drawqx(ev, pointw1, fRowY, iScaleMax, iScaleMin, 1, strIndex[iyc]);
                 iyc++;
-                this.drawqx(ev, pointw2, hp_s, inter, ifordw, 1, strIndex[iyc]);
+                this.drawqx(ev, pointw2, fRowY, iScaleMax, iScaleMin, 1, strIndex[iyc]);
                 iyc++;
-                this.drawqx(ev, pointw3, hp_s, inter, ifordw, 1, strIndex[iyc]);
-                hp_ss = (hp_s + 20f) + pointh;
-                ev.Graphics.DrawLine(pen2, qxyx2, hp_ss, qxyx1, hp_ss);
-                hp_s = hp_ss + 10f;
+                this.drawqx(ev, pointw3, fRowY, iScaleMax, iScaleMin, 1, strIndex[iyc]);
+                fRuleY = (fRowY + 20f) + pointh;
+                ev.Graphics.DrawLine(penDash, qxyx2, fRuleY, qxyx1, fRuleY);
+                fRowY = fRuleY + 10f;
                 offsetx = pointw1 - 40f;
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s - 3f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 42f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 88f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY - 3f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 42f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 88f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
                 offsetx = pointw1 - 95f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 8f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 8f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 32f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 32f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 56f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 56f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 80f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 80f, new StringFormat());
                 iyc++;
-                this.drawqx(ev, pointw1, hp_s, inter, ifordw, 2, strIndex[iyc]);
+                this.drawqx(ev, pointw1, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
                 iyc++;
-                this.drawqx(ev, pointw2, hp_s, inter, ifordw, 2, strIndex[iyc]);
+                this.drawqx(ev, pointw2, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
                 iyc++;
-                this.drawqx(ev, pointw3, hp_s, inter, ifordw, 2, strIndex[iyc]);
-                hp_ss = (hp_s + 20f) + pointh;
-                ev.Graphics.DrawLine(pen2, qxyx2, hp_ss, qxyx1, hp_ss);
-                hp_s = hp_ss + 10f;
+                this.drawqx(ev, pointw3, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
+                fRuleY = (fRowY + 20f) + pointh;
+                ev.Graphics.DrawLine(penDash, qxyx2, fRuleY, qxyx1, fRuleY);
+                fRowY = fRuleY + 10f;
                 offsetx = pointw1 - 40f;
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s - 3f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 42f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 88f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY - 3f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 42f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 88f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
                 offsetx = pointw1 - 95f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 8f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 8f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 32f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 32f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 56f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 56f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 80f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 80f, new StringFormat());
                 iyc++;
-                this.drawqx(ev, pointw1, hp_s, inter, ifordw, 2, strIndex[iyc]);
+                this.drawqx(ev, pointw1, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
                 iyc++;
-                this.drawqx(ev, pointw2, hp_s, inter, ifordw, 2, strIndex[iyc]);
+                this.drawqx(ev, pointw2, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
                 iyc++;
-                this.drawqx(ev, pointw3, hp_s, inter, ifordw, 2, strIndex[iyc]);
-                hp_ss = (hp_s + 20f) + pointh;
-                ev.Graphics.DrawLine(pen2, qxyx2, hp_ss, qxyx1, hp_ss);
-                hp_s = hp_ss + 10f;
+                this.drawqx(ev, pointw3, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
+                fRuleY = (fRowY + 20f) + pointh;
+                ev.Graphics.DrawLine(penDash, qxyx2, fRuleY, qxyx1, fRuleY);
+                fRowY = fRuleY + 10f;
                 offsetx = pointw1 - 40f;
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s - 3f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 42f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 88f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY - 3f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 42f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 88f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
                 offsetx = pointw1 - 95f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 8f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 8f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 32f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 32f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 56f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 56f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 80f, new StringFormat());
-                // deyv and devv are both 0 here, so inter and ifordw become 0. drawqx then gets k
-                // = 0 and draws only the grid and title for these charts, skipping the curve.
-                decimal d = 100M * deyv;
-                decimal d1 = d;
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 80f, new StringFormat());
+                // deyv and devv are both 0 here, so iScaleMax and iScaleMin become 0. drawqx then
+                // gets k = 0 and draws only the grid and title for these charts, skipping the curve.
                 // Convert.ToInt16 rounds to the nearest whole number, with halves going to the
                 // even neighbour. It throws OverflowException for any result outside -32768 to
                 // 32767, which means |100 * value| must stay under about 32767.
-                inter = Convert.ToInt16(d1);
-                decimal d2 = 100M * devv;
-                decimal d11 = d2;
-                ifordw = Convert.ToInt16(d11);
+                iScaleMax = Convert.ToInt16(100M * deyv);
+                iScaleMin = Convert.ToInt16(100M * devv);
                 iyc++;
-                this.drawqx(ev, pointw1, hp_s, inter, ifordw, 2, strIndex[iyc]);
+                this.drawqx(ev, pointw1, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
                 iyc++;
-                this.drawqx(ev, pointw2, hp_s, inter, ifordw, 2, strIndex[iyc]);
+                this.drawqx(ev, pointw2, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
                 iyc++;
-                this.drawqx(ev, pointw3, hp_s, inter, ifordw, 2, strIndex[iyc]);
-                hp_ss = (hp_s + 20f) + pointh;
-                ev.Graphics.DrawLine(pen2, qxyx2, hp_ss, qxyx1, hp_ss);
-                hp_s = hp_ss + 10f;
+                this.drawqx(ev, pointw3, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
+                fRuleY = (fRowY + 20f) + pointh;
+                ev.Graphics.DrawLine(penDash, qxyx2, fRuleY, qxyx1, fRuleY);
+                fRowY = fRuleY + 10f;
                 offsetx = pointw1 - 40f;
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s - 3f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 42f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 88f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY - 3f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 42f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 88f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
                 offsetx = pointw1 - 95f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 8f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 8f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 32f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 32f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 56f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 56f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 80f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 80f, new StringFormat());
                 iyc++;
-                this.drawqx(ev, pointw1, hp_s, inter, ifordw, 2, strIndex[iyc]);
+                this.drawqx(ev, pointw1, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
                 iyc++;
-                this.drawqx(ev, pointw2, hp_s, inter, ifordw, 2, strIndex[iyc]);
+                this.drawqx(ev, pointw2, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
                 iyc++;
-                this.drawqx(ev, pointw3, hp_s, inter, ifordw, 2, strIndex[iyc]);
-                hp_ss = (hp_s + 20f) + pointh;
-                ev.Graphics.DrawLine(pen2, qxyx2, hp_ss, qxyx1, hp_ss);
-                hp_s = hp_ss + 10f;
+                this.drawqx(ev, pointw3, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
+                fRuleY = (fRowY + 20f) + pointh;
+                ev.Graphics.DrawLine(penDash, qxyx2, fRuleY, qxyx1, fRuleY);
+                fRowY = fRuleY + 10f;
                 offsetx = pointw1 - 40f;
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s - 3f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 42f, new StringFormat());
-                ev.Graphics.DrawString(s, font8, Brushes.Black, offsetx, hp_s + 88f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY - 3f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 42f, new StringFormat());
+                ev.Graphics.DrawString(s, fontNote, Brushes.Black, offsetx, fRowY + 88f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
                 offsetx = pointw1 - 95f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 8f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 8f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 32f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 32f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 56f, new StringFormat());
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 56f, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, hp_s + 80f, new StringFormat());
-                decimal d3 = 100M * deyv;
-                decimal d4 = d3;
-                inter = Convert.ToInt16(d4);
-                decimal d5 = 100M * devv;
-                decimal d21 = d5;
-                ifordw = Convert.ToInt16(d21);
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, fRowY + 80f, new StringFormat());
+                iScaleMax = Convert.ToInt16(100M * deyv);
+                iScaleMin = Convert.ToInt16(100M * devv);
                 iyc++;
-                this.drawqx(ev, pointw1, hp_s, inter, ifordw, 2, strIndex[iyc]);
+                this.drawqx(ev, pointw1, fRowY, iScaleMax, iScaleMin, 2, strIndex[iyc]);
                 // The frequency block has only one chart. Its second slot is used as the "Remark"
                 // label, drawn where the second chart would be.
                 iyc++;
                 s = strIndex[iyc];
                 offsetx = pointw2 + 0f;
-                offsety = hp_s + 10f;
-                ev.Graphics.DrawString(s, font2, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsety = fRowY + 10f;
+                ev.Graphics.DrawString(s, fontItalic, Brushes.Black, offsetx, offsety, new StringFormat());
                 // As on the readings page, the record-time slot is skipped even when bplay is
                 // false, so the footer labels after it stay aligned.
                 iyc++;
@@ -2081,41 +2059,42 @@ namespace Meter
                     s = strIndex[iyc];
                     offsetx = offsetx + 100f;
                     offsety = offsety + 15f;
-                    ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                    ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                     s = this.frmdata.cRecTime;
                     offsetx = offsetx + 90f;
-                    ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                    ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 }
-                offsety = hp_s + pointh;
+                offsety = fRowY + pointh;
                 offsety = offsety + 25f;
-                hp_ss = offsety;
-                ev.Graphics.DrawLine(pen, qxyx2, hp_ss, qxyx1, hp_ss);
+                fRuleY = offsety;
+                ev.Graphics.DrawLine(penRule, qxyx2, fRuleY, qxyx1, fRuleY);
                 // The vertical line sits 55 units left of the first chart, between the caption
-                // column and the charts. It spans from the header rule (hph) to the bottom rule.
-                ev.Graphics.DrawLine(pen, pointw1 - 55f, hph, pointw1 - 55f, hp_ss);
+                // column and the charts. It spans from the header rule (fTopRuleY) to the bottom
+                // rule.
+                ev.Graphics.DrawLine(penRule, pointw1 - 55f, fTopRuleY, pointw1 - 55f, fRuleY);
                 iyc++;
                 s = strIndex[iyc];
-                offsetx = temp_n + 0f;
+                offsetx = fLeft + 0f;
                 offsety = offsety + 13f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 s = "        ";
                 offsetx = offsetx + 60f;
-                ev.Graphics.DrawString(s, font7, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontUnderline, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
                 offsetx = offsetx + 180f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 s = "       ";
                 offsetx = offsetx + 60f;
-                ev.Graphics.DrawString(s, font7, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(s, fontUnderline, Brushes.Black, offsetx, offsety, new StringFormat());
                 iyc++;
                 s = strIndex[iyc];
-                offsetx = temp_n + 480f;
-                ev.Graphics.DrawString(s, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                offsetx = fLeft + 480f;
+                ev.Graphics.DrawString(s, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
                 DateTime now = DateTime.Now;
-                str2 = Convert.ToString(now);
+                strTime = Convert.ToString(now);
                 offsetx = offsetx + 90f;
-                ev.Graphics.DrawString(str2, font5, Brushes.Black, offsetx, offsety, new StringFormat());
+                ev.Graphics.DrawString(strTime, fontText, Brushes.Black, offsetx, offsety, new StringFormat());
             }
             if (this.frmdata.bPrintToPage)
             {
@@ -2143,18 +2122,18 @@ namespace Meter
                 ev.HasMorePages = false;
                 this.currentPage = this.frmdata.bPrintFormPage ? 0 : 1;
             }
-            font6.Dispose();
-            font5.Dispose();
-            font3.Dispose();
-            font2.Dispose();
-            font7.Dispose();
-            font.Dispose();
-            font4.Dispose();
-            font9.Dispose();
-            font8.Dispose();
-            pen3.Dispose();
-            pen2.Dispose();
-            pen.Dispose();
+            fontBig.Dispose();
+            fontText.Dispose();
+            fontBold.Dispose();
+            fontItalic.Dispose();
+            fontUnderline.Dispose();
+            fontSmallUnderline.Dispose();
+            fontSmall.Dispose();
+            fontTitle.Dispose();
+            fontNote.Dispose();
+            penThin.Dispose();
+            penDash.Dispose();
+            penRule.Dispose();
         }
 
         /// <summary>
