@@ -298,10 +298,8 @@ namespace Meter
             Decimal dvaluei=dmax;
 
 
-            Decimal ldecvalue;
             DataRow rrdd = null;
             Decimal valume=new Decimal(100);
-            Decimal decTemp;
             // 如果为仪表设定数值DValue的话,返回DValue的值
             arKey = new object[2];
             arKey[0] = this.controller_type;
@@ -312,8 +310,7 @@ namespace Meter
                 rr = this.dssys.dtAdr.Rows.Find(arKey);
                 if ((rr != null) && rr["dValue"] != System.DBNull.Value)
                 {
-                    decTemp = Convert.ToDecimal(rr["dValue"]);
-                    dvaluei = decTemp;
+                    dvaluei = Convert.ToDecimal(rr["dValue"]);
                     //校验是否为仪表设定无效值
                     if (rr["dValue"].Equals(rr["dInvalidation"]))
                     {
@@ -331,9 +328,7 @@ namespace Meter
                         rrdd = this.dssys.dtAdr.Rows.Find(arKey);
                         if ((rrdd != null) && rrdd["dValue"] != System.DBNull.Value)
                         {
-                            ldecvalue = Convert.ToDecimal(rrdd["dValue"]);
-                            decTemp = ldecvalue;
-                            valume = decTemp;
+                            valume = Convert.ToDecimal(rrdd["dValue"]);
                             // dEditRatio.EditValue=ldb." Rated Voltage"  50%*Va
                             // 在公式  valume*50%
                             Decimal ldeca50;
@@ -361,16 +356,12 @@ namespace Meter
             Object[] arKey = null;
             rr = null;
             Decimal dvaluei = new Decimal(0);
-            Decimal ldecvalue;
-            Decimal decTemp;
             Decimal valume = new Decimal(100);
 
             arKey = new object[2];
             arKey[0] = this.controller_type;
             
-            decTemp = Convert.ToDecimal(dr["dValue"]);
-            ldecvalue = decTemp;
-            dvaluei = ldecvalue;
+            dvaluei = Convert.ToDecimal(dr["dValue"]);
             //校验是否为仪表设定无效值
             if (dr["dValue"].Equals(dr["dInvalidation"]))
             {
@@ -388,8 +379,7 @@ namespace Meter
                 rr = this.dssys.dtAdr.Rows.Find(arKey);
                 if ((rr != null) && rr["dValue"] != System.DBNull.Value)
                 {
-                    decTemp = Convert.ToDecimal(rr["dValue"]);
-                    valume = decTemp;
+                    valume = Convert.ToDecimal(rr["dValue"]);
                     // dEditRatio.EditValue=ldb." Rated Voltage"  50%*Va
                     // 在公式  valume*50%
                     Decimal ldeca50;
@@ -460,11 +450,7 @@ namespace Meter
                     //解析数值
                     if ((rr["dValue"] != System.DBNull.Value))
                     {
-                        Decimal ldecvalue;
-                        Decimal decTemp;
-                        decTemp = getBfbfromDr(rr);
-                        ldecvalue = decTemp;
-                        dParamValue = ldecvalue;
+                        dParamValue = getBfbfromDr(rr);
                     }
                     if (rr["cUnit"] != null)
                     {
@@ -544,13 +530,9 @@ namespace Meter
                         if ((rr1["dValue"]!= System.DBNull.Value))
                         {
                             decimal ldIniValue;//初值
-                            Decimal ldecvalue;
-                            Decimal decTemp;
 
                             ldIniValue = Convert.ToDecimal(rr1["dValue"]);
-                            decTemp = ldIniValue;
-                            ldecvalue = decTemp;
-                             dParamValue = ldecvalue;
+                             dParamValue = ldIniValue;
                         }
                         if (rr1["cUnit"] != null)
                         {
@@ -592,8 +574,6 @@ namespace Meter
             arKey = new object[2];
             arKey[0] = this.controller_type;
             rr = null;
-            Decimal decvalue;
-            Decimal decTemp;
             // 0   1   2   3
             // -AL  -WA +WA +AL
             ivaluel =new Decimal(0);
@@ -612,18 +592,10 @@ namespace Meter
                 rr = this.dssys.dtMeter.Rows.Find(arKey);
                 if (rr != null)
                 {
-                    decTemp = this.getBfbValue(rr["cAlarm1"],dmax);
-                    decvalue = decTemp;
-                    ivalueh = decvalue;
-                    decTemp = this.getBfbValue(rr["cAlarm2"],dmax);
-                    decvalue = decTemp;
-                    ivalueph = decvalue;
-                    decTemp = this.getBfbValue(rr["cAlarm3"],new Decimal(0));
-                    decvalue = decTemp;
-                    ivaluepl = decvalue;
-                    decTemp = this.getBfbValue(rr["cAlarm4"],new Decimal(0));
-                    decvalue = decTemp;
-                    ivaluel = decvalue;
+                    ivalueh = this.getBfbValue(rr["cAlarm1"],dmax);
+                    ivalueph = this.getBfbValue(rr["cAlarm2"],dmax);
+                    ivaluepl = this.getBfbValue(rr["cAlarm3"],new Decimal(0));
+                    ivaluel = this.getBfbValue(rr["cAlarm4"],new Decimal(0));
                     if (ivalueph < ivaluel)
                     {
                          ivalueph = ivalueh;
@@ -1115,8 +1087,7 @@ namespace Meter
             else
             {
                 lcvalue = azdata.ToString("X" + Convert.ToString(ilen*2));
-                decimal m0 = new decimal(0);
-                if (decvalue < m0)
+                if (decvalue < 0)
                 {
 
                     lcvalue = lcvalue.Substring(lcvalue.Length - ilen * 2);
@@ -1175,7 +1146,6 @@ namespace Meter
             long laht=1;
             string lcname;
             Decimal decca;
-            Decimal decTemp;
             azdata = 0;
             decca = new Decimal(0d);
 
@@ -1217,8 +1187,7 @@ namespace Meter
                         for (i = 0; i < infi; i++)
                         {
                             
-                            decTemp = (new Decimal(0.1)) * decca;
-                            decca = decTemp;
+                            decca = (new Decimal(0.1)) * decca;
                             
                         }
                 }
@@ -1258,16 +1227,10 @@ namespace Meter
 
                         }
                     }
-                    Decimal decca;
-                    Decimal decTemp;
-                    decTemp = new Decimal(azdata);
-                    decca = decTemp;
-                    return  decca;
+                    return new Decimal(azdata);
                 }
             }
-            Decimal decTemp1;
-            decTemp1 = new Decimal(0d);
-            return decTemp1;
+            return new Decimal(0d);
 
         }
         public string readvalue3(string cAddress, int infi)
@@ -1280,17 +1243,11 @@ namespace Meter
             string lcname;
             azdata = 0;
             Decimal decca;
-            Decimal decTemp;
             NumberFormatInfo m_numberInfo = null;
             CultureInfo provider = new CultureInfo("en-US",false);
             m_numberInfo = provider.NumberFormat;
             m_numberInfo.NumberDecimalDigits = infi;
-            Decimal decTemp1;
-            decTemp = new Decimal(0d);
-            decca = decTemp;
-            Decimal decTemp2;
-            Decimal decTemp3;
-            Decimal decTemp4;
+            decca = new Decimal(0d);
             if (cAddress != null)
             {
                 DataRow rr;
@@ -1314,14 +1271,8 @@ namespace Meter
                     decca = new Decimal(azdata);
                     for (i = 0; i < infi; i++)
                     {
-                        decTemp1 = (new Decimal(0.1)) * decca;
-                        decca = decTemp1;
+                        decca = (new Decimal(0.1)) * decca;
                     }
-                    decTemp1 = decca;
-                    decTemp2 = decTemp1;
-                    decTemp3 = decTemp2;
-                    decTemp4 = decTemp3;
-                    decca = decTemp4;
                     string lcTmp;
                     lcTmp = decca.ToString("F",m_numberInfo);
                     return lcTmp;
@@ -1412,12 +1363,8 @@ namespace Meter
 
                         if ((drf != null) && drf["iAdress"] != System.DBNull.Value && drf["dValue"] != System.DBNull.Value)
                         {
-                            Decimal fvaluedec;
-                            Decimal decTemp;
-                            decTemp = Convert.ToDecimal(drf["dValue"]);
-                            fvaluedec = decTemp;
                             Decimal fvalue;
-                            fvalue = fvaluedec;
+                            fvalue = Convert.ToDecimal(drf["dValue"]);
 
                             llfilter1 = "controller_type = '" + this.controller_type + "' AND cCodeS ='" +
                                  oobj + "'";
@@ -1493,9 +1440,7 @@ namespace Meter
                                         //如果未设置连电价格修改的话,默认关闭
                                         if (dfv["bControlLc"] == System.DBNull.Value)
                                         {
-                                            Byte i;
-                                            i = 0;
-                                            dfv["bControlLc"] = (i != 0);
+                                            dfv["bControlLc"] = false;
                                         }
                                         if (!(Convert.ToBoolean(dfv["bControlLc"])))
                                         {
@@ -2091,17 +2036,7 @@ namespace Meter
                 {
                     azdata = ((65536 - azdata)*-1);
                 }
-                Decimal decTemp;
-                Decimal decTemp1;
-                Decimal decTemp2;
-                Decimal decTemp3;
-                Decimal decTemp4;
-                decTemp1 = new Decimal(azdata);
-                decTemp2 = decTemp1;
-                decTemp3 = ix * decTemp2;
-                decTemp4 = decTemp3;
-                decTemp = decTemp4;
-                lcvalue = decTemp;
+                lcvalue = ix * new Decimal(azdata);
             }
             return lcvalue;
         }
@@ -2112,19 +2047,7 @@ namespace Meter
 
             if (ox != System.DBNull.Value)
             {
-                Decimal decTemp;
-                Decimal decTemp1;
-                Decimal decTemp2;
-                Decimal decTemp3;
-                Decimal decTemp4;
-                Decimal decTemp5;
-                decTemp1 = Convert.ToDecimal(ox);
-                decTemp2 = decTemp1;
-                decTemp3 = decTemp2;
-                decTemp4 = decTemp3 * ix;
-                decTemp5 = decTemp4;
-                decTemp = decTemp5;
-                azdata = Convert.ToInt32(decTemp);
+                azdata = Convert.ToInt32(Convert.ToDecimal(ox) * ix);
                 if (azdata < 0)
                 {
                     azdata = azdata + 65536;
