@@ -340,7 +340,7 @@ namespace Meter {
 			g.DrawArc(mPen,centerx-iDlen,centery-iDlen,iDlen*2,iDlen*2,180,90);
 			for(int i=0;i<=4;i++)
 			{
-				dratio=3.1415926535897931*(180+i*22.5)/180;
+				dratio=Math.PI*(180+i*22.5)/180;
 				g.DrawLine(mPen,(int)(centerx+iDlen*Math.Cos(dratio)),(int)(centery+iDlen*Math.Sin(dratio)),(int)(centerx+(iDlen-6)*Math.Cos(dratio)),(int)(centery+(iDlen-6)*Math.Sin(dratio)));
 				g.DrawString((xs1+(dmaxlc-xs1)*i/4).ToString("0.##"),mFont,mBrush,(float)(centerx+(iDlen-24)*Math.Cos(dratio)-8),(float)(centery+(iDlen-16)*Math.Sin(dratio)-6));
 			}
@@ -420,7 +420,7 @@ namespace Meter {
 			// dxHsz units per degree, so full scale spans only a quarter turn, up to 270. With
 			// MaxLc 300, dxHsz is 300/90 = 3.333, and a Value of 250 gives 180 + 75 = 255 degrees.
 			dr=180+(double)((dValue-xs2)/dxHsz);
-			dratio=3.1415926535897931*dr/180;
+			dratio=Math.PI*dr/180;
 			// The thin line spans the full radius, and the thick one below covers only the inner
 			// half, so the needle tapers toward its tip.
 			paint1=(int)(centerx+(iDlen+startx)*Math.Cos(dratio));
