@@ -552,8 +552,7 @@ namespace Meter
 					// value beyond the Int32 range throws OverflowException.
 					liScaled = Convert.ToInt32(ldMul);
 					decimal ldInt = new decimal(liScaled);
-					decimal ldDivisor= new decimal(Math.Pow(10,liDecimalPlaces));
-					decimal ldRound = ldInt/ldDivisor;
+					decimal ldRound = ldInt/ldScale;
 					lcText = ldRound.ToString();
 
 				}
