@@ -372,6 +372,8 @@ public class ParamsTests : IDisposable
 		Dialog("btnSet", box =>
 		{
 			Authorise(box);
+			// The password write's end redraws the window.
+			QueueEnds();
 			P("13").dValue = 96;
 			Polls(2);
 			P("13").button1.PerformClick();
